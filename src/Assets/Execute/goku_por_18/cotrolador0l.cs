@@ -1,0 +1,559 @@
+using UnityEngine;
+ 
+public class cotrolador0l : MonoBehaviour {
+    private GameObject kamejai;
+    private GameObject kameja2;
+    private GameObject kameja3;
+    private GameObject s4;
+    private GameObject explosion;
+    private GameObject esferad;
+    private GameObject kameja10;
+    private GameObject kameja55;
+    public GameObject kpoder5;
+    public GameObject kamejamono;
+    public GameObject esfera;
+    public GameObject explotar;
+    public GameObject botoncubrir;
+    public GameObject botonarriba;
+    public GameObject botonabajo;
+    public GameObject botonup;
+    public GameObject botonpuño;
+    public GameObject botonpoder1;
+    public GameObject kpoder;
+	public GameObject kpoder1;
+	public GameObject kpoder3;
+    public GameObject kpoder4;
+	public GameObject botonkit;
+	public GameObject botonpatada;
+	public GameObject botonsy;
+    BoxCollider2D ballaregion;
+    BoxCollider2D presiono;
+    BoxCollider2D presionob;
+    BoxCollider2D presionocubrir;
+    BoxCollider2D presionoup;
+    BoxCollider2D presionopuño;
+    BoxCollider2D presionopoder1;
+	BoxCollider2D presionokit;
+	BoxCollider2D presionopatada;
+	BoxCollider2D presionosy;
+	Animator animacion;
+	float Tiempo;
+	public GameObject quejido;
+	public GameObject vida1;
+	public GameObject vida2;
+	public GameObject vida3;
+	public GameObject vida4;
+	public GameObject vida5;
+	public GameObject vida6;
+	public GameObject vida7;
+	public GameObject vida8;
+	public GameObject vida9;
+	public GameObject vida10;
+	public static int nesferas; 
+	int fasesy;
+	int kit;
+	int poderkameja;
+	float tiempoq;
+	private bool explosiondestruida = true;
+	private bool enkit;
+	private bool tocado;
+	public static float x;
+	public static float xc;
+	public static float dc;
+	public static float y;
+	public static float yc;
+	GameObject cellposition;
+	private bool quejidodestruido = true;
+	int kigoku;
+	int kitotal;
+    private bool compradossj5 = false;
+    private bool podergk = false;
+	public static  bool cpuño;
+	public static bool cpatada;
+	GameObject iquejido;
+	private int vidagoku = 500;
+	public static int nivel = 1;
+	private bool cubrir;
+	float Tiempod;
+	float tiempoes;
+	bool monogoku;
+	float valoresf;
+	void Start () {
+        AndroidPurchases.Load ();
+        if (AndroidPurchases.HasPurchased("gokussj5")) // si XX is an IAP producto ‘comprado’
+        {
+            compradossj5 = true;
+            kitotal = 500000;
+			kitgoku.cadena = kitotal;
+            
+        }
+        presionosy = botonsy.GetComponent<BoxCollider2D> ();
+		presionopatada = botonpatada.GetComponent<BoxCollider2D> ();
+		presionocubrir = botoncubrir.GetComponent<BoxCollider2D> ();
+		presionokit = botonkit.GetComponent<BoxCollider2D> ();
+		presionopoder1 = botonpoder1.GetComponent<BoxCollider2D> ();
+		presionopuño = botonpuño.GetComponent<BoxCollider2D> ();
+		presiono = botonarriba.GetComponent<BoxCollider2D> ();
+		presionob = botonabajo.GetComponent<BoxCollider2D> ();
+		cellposition = GameObject.Find ("n18");
+		animacion = GetComponent <Animator> ();
+	}
+	void Update () {
+		tiempoq = tiempoq + 1F * Time.deltaTime;
+		if (tiempoq >= 0.5F) 
+		{
+			if (!quejidodestruido){
+				Destroy (iquejido);
+				quejidodestruido = true;
+				tiempoq=0;
+			}
+		}
+		Tiempo = Tiempo + 1F * Time.deltaTime;
+		if (Tiempo >= 1F && Tiempo < 2F) 
+		{
+			animacion.SetBool("cubrir", false);
+			animacion.SetBool("gmove", false);
+			animacion.SetBool("atras", false);
+			animacion.SetBool("puño", false);
+			animacion.SetBool("parado", true);
+			animacion.SetBool("kameja", false);
+			animacion.SetBool("kit", false);
+			animacion.SetBool("patada", false);
+			animacion.SetBool("golpeado", false);
+			cpuño = false;
+			cubrir = false;
+			tocado = false;
+            podergk = false;
+			if (explosiondestruida == false) 
+			{
+				Destroy (explosion);
+				explosiondestruida = true;
+			}
+			Tiempo = 0F;
+			IAENEMY18.gokukit = false;
+			enkit = false;	
+		}
+		kigoku = kitgoku.cadena;
+		x = transform.position.x;
+		y = transform.position.y;
+		xc = cellposition.transform.position.x;
+		yc = cellposition.transform.position.y;
+		dc = (xc - x);
+		tocandopantalla ();
+		tiempoes = tiempoes + 1F * Time.deltaTime;
+		if (tiempoes >= 8) {
+			animacion.SetBool("oz", false);
+			monogoku = false;
+		}
+		if (tiempoes >= 32) {
+			esferad = (GameObject)Instantiate (esfera, new Vector2 (this.transform.position.x+1, this.transform.position.y+5), this.transform.rotation);
+			tiempoes = 0;
+		}
+		if (cpatada && !cubrir) {
+			tocado = true;
+			animacion.SetBool ("golpeado", true);
+			if (quejidodestruido == true) {
+				vidagoku = vidagoku - 1;
+				iquejido = (GameObject)Instantiate (quejido, new Vector2 (this.transform.position.x, this.transform.position.y), this.transform.rotation);
+				quejidodestruido = false;
+			}
+		}
+		if (cpuño && !cubrir) {
+			tocado = true;
+			animacion.SetBool ("golpeado", true);
+			if (quejidodestruido == true) {
+				vidagoku = vidagoku - 1;
+				iquejido = (GameObject)Instantiate (quejido, new Vector2 (this.transform.position.x, this.transform.position.y+0.7f), this.transform.rotation);
+				quejidodestruido = false;
+			}
+		}
+	}
+	public void tocandopantalla ()
+	{
+		if (vidagoku < 450) {
+			DestroyImmediate (vida10, true);
+		}
+		if (vidagoku < 400) {
+			DestroyImmediate (vida10, true);
+		}
+		if (vidagoku < 350) {
+			DestroyImmediate (vida9, true);
+		}
+		if (vidagoku < 300) {
+			DestroyImmediate (vida8, true);
+		}
+		if (vidagoku < 250) {
+			DestroyImmediate (vida7, true);
+		}
+		if (vidagoku < 200) {
+			DestroyImmediate (vida6, true);
+		}
+		if (vidagoku < 150) {
+			DestroyImmediate (vida5, true);
+		}
+		if (vidagoku < 100) {
+			DestroyImmediate (vida4, true);
+		}
+		if (vidagoku < 50) {
+			DestroyImmediate (vida3, true);
+		}
+		if (vidagoku < 0) {
+			DestroyImmediate (vida2, true);
+			animacion.SetBool("cubrir", false);
+			animacion.SetBool("gmove", false);
+			animacion.SetBool("atras", false);
+			animacion.SetBool("puño", false);
+			animacion.SetBool("parado", true);
+			animacion.SetBool("kameja", false);
+			animacion.SetBool("kit", false);
+			animacion.SetBool("patada", false);
+			animacion.SetBool("golpeado", false);
+			animacion.SetBool("derrotado", true);
+			Tiempod = Tiempod + 1F * Time.deltaTime;
+			if (Tiempod >= 4F) 
+			{
+				Application.LoadLevel(2);
+			}
+		}
+		int i = 0;
+
+		foreach (Touch t in Input.touches) 
+		{
+
+			if (t.phase != TouchPhase.Canceled && t.phase != TouchPhase.Ended ) {
+				i++;
+			}
+		}
+		if (i > 0 | Input.GetMouseButtonDown (0)) 
+		{
+			
+			Vector3 mousePos = Camera.main.ScreenToWorldPoint (Input.mousePosition );
+			Vector2 touchPos = new Vector2 (mousePos.x, mousePos.y);
+
+			bool arriba = presiono.OverlapPoint(touchPos);
+			bool abajo = presionob.OverlapPoint(touchPos);
+			bool cubir = presionocubrir.OverlapPoint(touchPos);
+			bool puñog = presionopuño.OverlapPoint(touchPos);
+			bool poder1 = presionopoder1.OverlapPoint(touchPos);
+			bool kitv = presionokit.OverlapPoint(touchPos);
+			bool patadag = presionopatada.OverlapPoint(touchPos);
+			bool syv = presionosy.OverlapPoint(touchPos);
+			if (arriba && !tocado) 
+			{
+				animacion.SetBool("kameja", false);
+				animacion.SetBool("gmove", true);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool("atras", false);
+				animacion.SetBool("parado", false);
+
+				GetComponent<Rigidbody2D> ().AddForce (new Vector2 (50F, GetComponent<Rigidbody2D> ().velocity.y));
+			}
+			if (abajo && !tocado) 
+			{
+				animacion.SetBool("kameja", false);
+				animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool("atras", true);
+				animacion.SetBool("parado", false);
+				GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-15F, GetComponent<Rigidbody2D> ().velocity.y));
+			}
+			if (cubir) 
+			{
+				animacion.SetBool("kameja", false);
+				animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool("atras", false);
+				animacion.SetBool("parado", true);
+				animacion.SetBool("cubrir", true);
+				
+				cubrir = true;
+			}
+			if (puñog && tocado) 
+			{
+				animacion.SetBool("atras", false);
+				animacion.SetBool("parado", true);
+				animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool("puño", false);
+				animacion.SetBool("kameja", false);
+				animacion.SetBool("golpeado", true);
+			}
+
+			if (puñog && !tocado) 
+			{
+				animacion.SetBool("atras", false);
+				animacion.SetBool("parado", true);
+				animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool("puño", true);
+				animacion.SetBool("kameja", false);
+				if (dc < 2) 
+				{
+					IAENEMY18.gpuño = true;
+				}
+				if (monogoku == true) 
+				{
+					cellposition.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (500F, GetComponent<Rigidbody2D> ().velocity.y));
+				}
+			}
+
+
+			if (poder1 && fasesy == 0 && kigoku > 1000 && !enkit && !podergk) 
+			{
+				kitgoku.cadena = kigoku - 1000; 
+				animacion.SetBool("atras", false);
+				animacion.SetBool("parado", true);
+				animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool("puño", false);
+				animacion.SetBool("kameja", true);
+
+                
+				if (monogoku == true) 
+				{
+                    kamejai = (GameObject)Instantiate (kamejamono, new Vector2 (transform.position.x+2, transform.position.y), transform.rotation);
+                    kamejai.GetComponent<Rigidbody2D>().AddForce(new Vector2(500F, GetComponent<Rigidbody2D>().velocity.y));
+                    poderkameja = 0;
+                    podergk = true;
+				}
+				else
+				{
+					kamejai = (GameObject)Instantiate (kpoder, new Vector2 (transform.position.x+2, transform.position.y), transform.rotation);
+					kamejai.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (300F, GetComponent<Rigidbody2D> ().velocity.y));
+					poderkameja = 0;
+					podergk = true;
+				}
+			}
+			if (poder1 && fasesy == 1 && kigoku > 1000 && !enkit && !podergk) 
+			{
+				kitgoku.cadena = kigoku - 1000;
+				animacion.SetBool("atras", false);
+				animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool("puño", false);
+				animacion.SetBool("kameja", true);
+                
+                if (monogoku == true) 
+				{
+                    kamejai = (GameObject)Instantiate (kamejamono, new Vector2 (transform.position.x+2, transform.position.y), transform.rotation);
+                    kamejai.GetComponent<Rigidbody2D>().AddForce(new Vector2(500F, GetComponent<Rigidbody2D>().velocity.y));
+                    poderkameja = 0;
+                    podergk = true;
+                }
+				else
+				{
+					kameja2 = (GameObject)Instantiate (kpoder1, new Vector2 (transform.position.x+2, transform.position.y), transform.rotation);
+					kameja2.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (300F, GetComponent<Rigidbody2D> ().velocity.y));
+					poderkameja = 0;
+					podergk = true;
+				}
+			}
+			if (poder1 && fasesy == 3 && kigoku > 1000 && !enkit && !podergk) 
+			{	
+				animacion.SetBool("atras", false);
+				kitgoku.cadena = kigoku - 1000;
+				animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool("puño", false);
+				animacion.SetBool("kameja", true);
+				kameja3 = (GameObject)Instantiate (kpoder3, new Vector2 (transform.position.x+2, transform.position.y), transform.rotation);
+				kameja3.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (300F, GetComponent<Rigidbody2D> ().velocity.y));
+				poderkameja = 0;
+                podergk = true;
+			}
+            if (poder1 && fasesy == 4 && kigoku > 1000 && !enkit && !podergk) 
+			{	
+				animacion.SetBool("atras", false);
+				animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool("puño", false);
+				animacion.SetBool("kameja", true);
+                s4 = (GameObject)Instantiate (kpoder4, new Vector2 (transform.position.x+2, transform.position.y), transform.rotation);
+                s4.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (300F, GetComponent<Rigidbody2D> ().velocity.y));
+				poderkameja = 0;
+                podergk = true;
+			}
+			if (poder1 && fasesy == 5 && kigoku > 1000 && !enkit  && !podergk) 
+			{	
+				animacion.SetBool("atras", false);
+				animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool("puño", false);
+				animacion.SetBool("kameja", true);
+                kameja55 = (GameObject)Instantiate (kpoder5, new Vector2 (transform.position.x+2, transform.position.y), transform.rotation);
+                kameja55.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (300F, GetComponent<Rigidbody2D> ().velocity.y));
+				poderkameja = 0;
+                podergk = true;
+            }
+			if (kitv && !tocado) 
+			{
+				kit = kit + 1;
+				animacion.SetBool("atras", false);
+				animacion.SetBool("parado", true);
+				animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool("puño", false);
+				animacion.SetBool("kameja", false);
+				animacion.SetBool("kit", true);
+                poderkameja = poderkameja + 1;
+				IAENEMY18.gokukit = true;
+				enkit = true;
+				kigoku = kitgoku.cadena;
+				kitgoku.cadena = kigoku + 100;
+				kitotal = kitgoku.cadena;
+				if (kitotal > 50000) 
+				{
+					ssj.sj = 1;
+				}
+				if (kitotal > 300000) 
+				{
+					ssj.sj = 3;
+				}
+				if (kitotal > 500000) 
+				{
+					ssj.sj = 4;
+				}
+			}
+
+			if (patadag && !tocado) 
+			{
+				animacion.SetBool("atras", false);
+				animacion.SetBool("parado", true);
+				animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool("puño", false);
+				animacion.SetBool("kameja", false);
+				animacion.SetBool("kit", false);
+				animacion.SetBool("patada", true);
+				if (dc < 2) 
+				{
+					IAENEMY18.gpatada = true;
+				}
+				if (monogoku == true) 
+				{
+					cellposition.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (500F, GetComponent<Rigidbody2D> ().velocity.y));
+				}
+			}
+
+			if (syv && kitotal > 50000) 
+			{
+				fasesy = 1;
+				animacion.SetBool("atras", false);
+				animacion.SetBool("parado", false);
+				animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool("puño", false);
+				animacion.SetBool("kameja", false);
+				animacion.SetBool("kit", false);
+				animacion.SetBool("patada", false);
+				animacion.SetBool("sy1", true);	
+			}
+			if (syv && fasesy == 1 && kitotal > 100000) 
+			{
+				fasesy = 3;
+				animacion.SetBool("atras", false);
+				animacion.SetBool("parado", false);
+				animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool("puño", false);
+				animacion.SetBool("kameja", false);
+				animacion.SetBool("kit", false);
+				animacion.SetBool("patada", false);
+				animacion.SetBool("sy3", true);	
+			}
+			if (syv && fasesy == 3 && kitotal > 150000) 
+			{
+				fasesy = 4;
+				animacion.SetBool("atras", false);
+				animacion.SetBool("parado", false);
+				animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool("puño", false);
+				animacion.SetBool("kameja", false);
+				animacion.SetBool("kit", false);
+				animacion.SetBool("patada", false);
+				animacion.SetBool("sy4", true);	
+			}
+            if (syv && fasesy == 4 && compradossj5) 
+            {
+                fasesy = 5;
+                animacion.SetBool("atras", false);
+                animacion.SetBool("parado", false);
+                animacion.SetBool("gmove", false);
+                animacion.SetBool("gsalta", false);
+                animacion.SetBool("puño", false);
+                animacion.SetBool("kameja", false);
+                animacion.SetBool("kit", false);
+                animacion.SetBool("patada", false);
+                animacion.SetBool("sy5", true);
+            }
+		}
+	}
+	void OnTriggerEnter2D(Collider2D other)
+	{	
+		if (other.name == "podercellk(Clone)") 
+		{
+			if (!cubrir) 
+			{
+				vidagoku = vidagoku -2;
+				animacion.SetBool ("golpeado", true);
+			}
+			Destroy (other.gameObject);
+			animacion.SetBool("gmove", false);
+			IAENEMY18.nuevopoder = true;
+			GetComponent<Rigidbody2D>().AddForce (new Vector2 (-100, GetComponent<Rigidbody2D> ().velocity.y));
+			if (explosiondestruida == true) 
+			{
+				explosion = (GameObject)Instantiate (explotar, new Vector2 (this.transform.position.x, this.transform.position.y), this.transform.rotation);
+			}
+			explosiondestruida = false;
+			tocado = true;
+		}
+		if (other.name == "poderfreezer(Clone)") 
+		{
+			if (!cubrir) 
+			{
+				vidagoku = vidagoku - 2;
+				animacion.SetBool ("golpeado", true);
+			}
+			Destroy (other.gameObject);
+			animacion.SetBool("gmove", false);
+			IAENEMY18.nuevopoder = true;
+			GetComponent<Rigidbody2D>().AddForce (new Vector2 (-100, GetComponent<Rigidbody2D> ().velocity.y));
+			if (explosiondestruida == true) 
+			{
+				explosion = (GameObject)Instantiate (explotar, new Vector2 (this.transform.position.x, this.transform.position.y), this.transform.rotation);
+			}
+			explosiondestruida = false;
+			tocado = true;
+		}
+		if (other.name == "poder18(Clone)") 
+		{
+			if (!cubrir) 
+			{
+				vidagoku = vidagoku -2;
+				animacion.SetBool ("golpeado", true);
+			}
+			Destroy (other.gameObject);
+			animacion.SetBool("gmove", false);
+			IAENEMY18.nuevopoder = true;
+			GetComponent<Rigidbody2D>().AddForce (new Vector2 (-100, GetComponent<Rigidbody2D> ().velocity.y));
+			if (explosiondestruida == true) 
+			{
+				explosion = (GameObject)Instantiate (explotar, new Vector2 (this.transform.position.x, this.transform.position.y), this.transform.rotation);
+			}
+			explosiondestruida = false;
+			tocado = true;
+		}
+        if (other.name == "bola1(Clone)") 
+		{
+			nesferas ++;
+			tesferas.cadena = nesferas;
+			Destroy (other.gameObject);
+			animacion.SetBool ("oz", true);
+			monogoku = true;
+		}
+
+
+	}
+}

@@ -1,0 +1,538 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class cotroladorr4 : MonoBehaviour {
+
+	public static int nivel = 1;
+	private GameObject kamejai;
+	private GameObject kameja2;
+	private GameObject kameja3;
+	private GameObject s4;
+	private GameObject explosion;
+	private GameObject esferad;
+	private GameObject kameja10;
+	private GameObject kameja55;
+	private bool explosiondestruida = true;
+	public GameObject kamejamono;
+	public GameObject esfera;
+	public GameObject explotar;
+	public GameObject botoncubrir;
+	public GameObject botonarriba;
+	public GameObject botonabajo;
+	public GameObject botonup;
+	public GameObject botonpu\u00f1o;
+	public GameObject botonpoder1;
+	public GameObject kpoder;
+	public GameObject kpoder1;
+	public GameObject kpoder3;
+	public GameObject kpoder4;
+	public GameObject kpoder5;
+	public GameObject botonkit;
+	public GameObject botonpatada;
+	public GameObject botonsy;
+	private BoxCollider2D ballaregion;
+	private BoxCollider2D presiono;
+	private BoxCollider2D presionob;
+	private BoxCollider2D presionocubrir;
+	private BoxCollider2D presionoup;
+	private BoxCollider2D presionopu\u00f1o;
+	private BoxCollider2D presionopoder1;
+	private BoxCollider2D presionokit;
+	private BoxCollider2D presionopatada;
+	private BoxCollider2D presionosy;
+	private Animator animacion;
+	private float Tiempo;
+	public GameObject quejido;
+	public GameObject vida1;
+	public GameObject vida2;
+	public GameObject vida3;
+	public GameObject vida4;
+	public GameObject vida5;
+	public GameObject vida6;
+	public GameObject vida7;
+	public GameObject vida8;
+	public GameObject vida9;
+	public GameObject vida10;
+	private int vidagoku = 500;
+	public static int nesferas;
+	private int fasesy;
+	private int kit;
+	private int poderkameja;
+	private float tiempoq;
+	private bool quejidodestruido = true;
+	private bool enkit = false;
+	private bool tocado = false;
+	private bool compradossj5 = false;
+	public static float x;
+	public static float xc;
+	public static float dc;
+	public static float y;
+	public static float yc;
+	private GameObject cellposition;
+	private int kigoku;
+	private int kitotal;
+	private bool podergk= false;
+	public static bool cpu\u00f1o = false;
+	public static bool cpatada = false;
+	private GameObject iquejido;
+	private bool cubrir = false;
+	private float Tiempod;
+	private float tiempoes;
+	private bool monogoku = false;
+	private float valoresf;
+
+	void Start () {
+		presionosy = botonsy.GetComponent<BoxCollider2D> ();
+		presionopatada = botonpatada.GetComponent<BoxCollider2D> ();
+		presionocubrir = botoncubrir.GetComponent<BoxCollider2D> ();
+		presionokit = botonkit.GetComponent<BoxCollider2D> ();
+		presionopoder1 = botonpoder1.GetComponent<BoxCollider2D> ();
+		presionopu\u00f1o = botonpu\u00f1o.GetComponent<BoxCollider2D> ();
+		presiono = botonarriba.GetComponent<BoxCollider2D> ();
+		presionob = botonabajo.GetComponent<BoxCollider2D> ();
+		cellposition = GameObject.Find ("maji");//localizar al objeto negro
+		animacion = GetComponent<Animator> ();
+	}
+
+	void Update () {
+		tiempoq = tiempoq + 1.0f * Time.deltaTime;
+		if (tiempoq >= 0.5f && !quejidodestruido) {
+			Destroy (iquejido);
+			quejidodestruido = true;
+			tiempoq = 0f;
+		}
+		Tiempo = Tiempo + 1.0f * Time.deltaTime;
+		if (Tiempo >= 1f & Tiempo < 2f){
+			animacion.SetBool ("cubrir", false);
+			animacion.SetBool("gmove", false);
+			animacion.SetBool("atras", false);
+			animacion.SetBool("pu\u00f1o", false);
+			animacion.SetBool("parado", true);
+			animacion.SetBool("kameja", false);
+			animacion.SetBool("kit", false);
+			animacion.SetBool("patada", false);
+			animacion.SetBool("golpeado", false);
+			cpu\u00f1o = false;
+			cubrir = false;
+			tocado = false;
+			podergk = false;
+			if (!explosiondestruida) {
+				Destroy (explosion);		
+				explosiondestruida = true;
+			}
+			Tiempo = 0f;
+			IAENEMIMG.gokukit= false;
+			enkit = false;
+		}
+
+		//SCRIPT DE GBOOLEAN
+		kigoku = kitgoku.cadena;
+		x = transform.position.x;
+		y = transform.position.y;
+		xc = cellposition.transform.position.x;
+		yc = cellposition.transform.position.y;
+		dc = xc - x;
+		tocandopantalla ();
+
+		tiempoes = tiempoes + 1.0f * Time.deltaTime;
+		if (tiempoes >= 8f) {
+			animacion.SetBool ("oz", false);
+			monogoku = false;
+		}
+		if (tiempoes >= 32f) {
+			esferad = (GameObject)Instantiate (esfera, new Vector2 (transform.position.x + 1f, transform.position.y + 5f), transform.rotation);
+			tiempoes = 0f;
+		}
+		if (cpatada && !cubrir) {//recibe daño de p-esfera
+			tocado = true;
+			animacion.SetBool ("golpeado", true);
+			if (quejidodestruido == true) {
+				vidagoku = vidagoku - 1;
+				iquejido = (GameObject)Instantiate (quejido, new Vector2 (transform.position.x, transform.position.y), transform.rotation);
+				quejidodestruido = false;
+			}
+		}
+		if (cpu\u00f1o && !cubrir) {//recibe daño de p-punio
+			tocado = true;
+			animacion.SetBool ("golpeado", true);
+			if (quejidodestruido == true) {
+				vidagoku = vidagoku - 1;
+				iquejido = (GameObject)Instantiate (quejido, new Vector2 (transform.position.x, transform.position.y + 0.7f), transform.rotation);
+				quejidodestruido = false;
+			}
+		}
+	}
+    public void tocandopantalla(){
+        if (vidagoku < 450)
+        {
+            DestroyImmediate(vida10, true);//despues del golpe es destruido el objeto de vida en la vida de goku himg
+        }
+        if (vidagoku < 400)
+        {
+            DestroyImmediate(vida10, true);
+        }
+        if (vidagoku < 350)
+        {
+            DestroyImmediate(vida9, true);
+        }
+        if (vidagoku < 300)
+        {
+            DestroyImmediate(vida8, true);
+        }
+        if (vidagoku < 250)
+        {
+            DestroyImmediate(vida7, true);
+        }
+        if (vidagoku < 200)
+        {
+            DestroyImmediate(vida6, true);
+        }
+        if (vidagoku < 150)
+        {
+            DestroyImmediate(vida5, true);
+        }
+        if (vidagoku < 100)
+        {
+            DestroyImmediate(vida4, true);
+        }
+        if (vidagoku < 50)
+        {
+            DestroyImmediate(vida3, true);
+        }
+        if (vidagoku < 0)
+        {           
+            DestroyImmediate(vida2, true);
+            animacion.SetBool("cubrir", false);
+            animacion.SetBool("gmove", false);
+            animacion.SetBool("atras", false);
+            animacion.SetBool("pu\u00f1o", false);
+            animacion.SetBool("parado", true);
+            animacion.SetBool("kameja", false);
+            animacion.SetBool("kit", false);
+            animacion.SetBool("patada", false);
+            animacion.SetBool("golpeado", false);
+            animacion.SetBool("derrotado", true);
+            Tiempod = Tiempod + 1.0f * Time.deltaTime;
+            if (Tiempod >= 4f)
+            {
+                Application.LoadLevel(2);
+            }
+        }
+
+        //TOQUE EN PANTALLA
+        int fingerCount = 0;
+        foreach (Touch touch in Input.touches) {
+        	if(touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled)
+                fingerCount++;
+        }
+        if (fingerCount > 0 || Input.GetMouseButtonDown(0)) {
+			Vector3 wp = Camera.main.ScreenToWorldPoint (Input.mousePosition);
+			Vector2 touchpos = new Vector2 (wp.x, wp.y); //posicion de toque de pantalla
+
+			bool tocoarriba = presiono.OverlapPoint (touchpos);
+			bool tocoabajo = presionob.OverlapPoint (touchpos);
+			bool tococubrir = presionocubrir.OverlapPoint (touchpos);
+			bool tocopu\u00f1o = presionopu\u00f1o.OverlapPoint (touchpos);
+			bool tocopoder = presionopoder1.OverlapPoint (touchpos);
+			bool tocokit = presionokit.OverlapPoint (touchpos);
+			bool tocopatada = presionopatada.OverlapPoint (touchpos);
+			bool tocosy = presionosy.OverlapPoint (touchpos);
+			//ARRIBA
+			if (tocoarriba&!tocado) {
+                animacion.SetBool ("kameja", false);
+				animacion.SetBool ("gmove", true);
+				animacion.SetBool ("gsalta", false);
+				animacion.SetBool("atras", false);
+				animacion.SetBool("parado", false);
+				GetComponent<Rigidbody2D> ().AddForce (new Vector2 (50, GetComponent<Rigidbody2D> ().velocity.y));
+			} //ABAJO
+			if (tocoabajo&!tocado) {
+                animacion.SetBool("kameja", false);
+                animacion.SetBool ("gmove", false);
+				animacion.SetBool ("gsalta", false);
+				animacion.SetBool("atras", true);
+				animacion.SetBool("parado", false);
+				GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-15, GetComponent<Rigidbody2D> ().velocity.y));
+			}
+			//CUBRIR
+			if(tococubrir){
+                    animacion.SetBool("kameja", false);
+                    animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool("atras", false);
+				animacion.SetBool("parado", true);
+				animacion.SetBool("cubrir",true);
+				cubrir = true;
+			}
+			//PUÑO
+			if(tocopu\u00f1o&tocado){
+				animacion.SetBool("atras", false);
+				animacion.SetBool("parado", true);
+				animacion.SetBool ("gmove", false);
+				animacion.SetBool ("gsalta", false);
+				animacion.SetBool ("pu\u00f1o", false);
+				animacion.SetBool("kameja", false);
+				animacion.SetBool ("golpeado", true);
+			}
+			if (tocopu\u00f1o&!tocado) {
+				animacion.SetBool("atras", false);
+				animacion.SetBool("parado", true);
+                animacion.SetBool("gmove", false);
+				animacion.SetBool ("gsalta", false);
+				animacion.SetBool ("pu\u00f1o", true);
+				animacion.SetBool ("kameja", false);
+				if (dc < 2f) {
+					IAENEMIMG.gpu\u00f1o = true;
+				}
+				if (monogoku) {
+					cellposition.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (500, GetComponent<Rigidbody2D> ().velocity.y));
+				}
+			
+			}
+			//KAMEJA
+			if(tocopoder&fasesy==0&kigoku>1000&enkit==false&podergk==false){
+				kitgoku.cadena = kigoku - 1000;
+				animacion.SetBool("atras", false);
+				animacion.SetBool("parado", true);
+				animacion.SetBool ("gmove", false);
+				animacion.SetBool ("gsalta", false);
+				animacion.SetBool ("pu\u00f1o", false);
+				animacion.SetBool("kameja", true);
+				if (monogoku) {
+					kamejai = (GameObject)Instantiate (kamejamono, new Vector2 (transform.position.x + 2, transform.position.y), transform.rotation);
+					kamejai.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (500, GetComponent<Rigidbody2D> ().velocity.y));
+					poderkameja = 0;
+					podergk = true;
+				} else {
+					kamejai = (GameObject)Instantiate (kpoder, new Vector2 (transform.position.x + 2, transform.position.y), transform.rotation);
+					kamejai.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (300, GetComponent<Rigidbody2D> ().velocity.y));
+					poderkameja = 0;
+					podergk = true;
+				}		
+			}
+			//KAMEJA 2
+			if(tocopoder&fasesy==1&kigoku>1000&enkit==false&podergk==false){
+				kitgoku.cadena = kigoku - 1000;
+				animacion.SetBool("atras", false);
+				animacion.SetBool ("gmove", false);
+				animacion.SetBool ("gsalta", false);
+				animacion.SetBool ("pu\u00f1o", false);
+				animacion.SetBool("kameja", true);
+				if (monogoku) {
+					kamejai = (GameObject)Instantiate (kamejamono, new Vector2 (transform.position.x + 2, transform.position.y), transform.rotation);
+					kamejai.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (500, GetComponent<Rigidbody2D> ().velocity.y));
+					poderkameja = 0;
+					podergk = true;
+				} else {
+					kameja2 = (GameObject)Instantiate (kpoder1, new Vector2 (transform.position.x + 2, transform.position.y), transform.rotation);
+					kameja2.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (300, GetComponent<Rigidbody2D> ().velocity.y));
+					poderkameja = 0;
+					podergk = true;
+				}
+			}
+			//KAMEJA 3
+			if(tocopoder&fasesy==3&kigoku>1000&enkit==false&podergk==false){
+				animacion.SetBool("atras", false);
+				kitgoku.cadena = kigoku - 1000;
+				animacion.SetBool ("gmove", false);
+				animacion.SetBool ("gsalta", false);
+				animacion.SetBool ("pu\u00f1o", false);
+				animacion.SetBool("kameja", true);
+				kameja3 = (GameObject)Instantiate (kpoder3, new Vector2 (transform.position.x + 2, transform.position.y), transform.rotation);
+				kameja3.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (300, GetComponent<Rigidbody2D> ().velocity.y));
+				poderkameja = 0;
+				podergk = true;
+			}
+			//KAMEJA 4
+			if(tocopoder&fasesy==4&kigoku>1000&enkit==false&podergk==false){
+				animacion.SetBool("atras", false);
+				animacion.SetBool ("gmove", false);
+				animacion.SetBool ("gsalta", false);
+				animacion.SetBool ("pu\u00f1o", false);
+				animacion.SetBool("kameja", true);
+				s4 = (GameObject)Instantiate (kpoder4, new Vector2 (transform.position.x + 2, transform.position.y), transform.rotation);
+				s4.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (300, GetComponent<Rigidbody2D> ().velocity.y));
+				poderkameja = 0;
+				podergk = true;
+			}
+			//KAMEJA 5
+			if(tocopoder&fasesy==5&kigoku>1000&enkit==false&podergk==false){
+				animacion.SetBool("atras", false);
+				animacion.SetBool ("gmove", false);
+				animacion.SetBool ("gsalta", false);
+				animacion.SetBool ("pu\u00f1o", false);
+				animacion.SetBool("kameja", true);
+				kameja55 = (GameObject)Instantiate (kpoder5, new Vector2 (transform.position.x + 2, transform.position.y), transform.rotation);
+				kameja55.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (300, GetComponent<Rigidbody2D> ().velocity.y));
+				poderkameja = 0;
+				podergk = true;
+			}
+			//kit
+			if(tocokit&!tocado){
+				kit = kit+1;
+				animacion.SetBool("atras", false);
+				animacion.SetBool("parado", true);
+				animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool("pu\u00f1o", false);
+				animacion.SetBool("kameja", false);
+				animacion.SetBool("kit", true);
+				poderkameja=poderkameja+1;
+				IAENEMIMG.gokukit = true;
+				enkit = true;
+				kigoku = kitgoku.cadena;
+				kitgoku.cadena = kigoku+100;
+				kitotal = kitgoku.cadena;
+				if(kitotal>50000){
+					ssj.sj = 1;
+				}
+				if (kitotal > 300000) {
+					ssj.sj = 3;
+				}
+				if (kitotal > 500000) {
+					ssj.sj = 4;
+				}
+			}
+			//patada(??)
+			if(tocopatada&!tocado){
+				animacion.SetBool("atras", false);
+				animacion.SetBool("parado", true);
+                animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool ("pu\u00f1o", false);
+				animacion.SetBool ("kameja", false);
+				animacion.SetBool ("kit", false);
+				animacion.SetBool("patada", true);
+				if (dc < 2f) {
+					IAENEMIMG.gpatada = true;
+				}
+				if (monogoku) {
+					cellposition.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (500, GetComponent<Rigidbody2D> ().velocity.y));
+				}
+
+			}
+			//SUPERSAIYAN
+			if (tocosy && kitotal > 50000) {
+				fasesy = 1;
+				animacion.SetBool ("atras", false);
+				animacion.SetBool ("parado", false);
+				animacion.SetBool ("gmove", false);
+				animacion.SetBool ("gsalta", false);
+				animacion.SetBool ("pu\u00f1o", false);
+				animacion.SetBool ("kameja", false);
+				animacion.SetBool ("kit", false);
+				animacion.SetBool ("patada", false);
+				animacion.SetBool ("sy1", true);
+			}
+			//SY arriba de 3
+			if (tocosy && fasesy == 1 && kitotal > 100000) {
+				fasesy = 3;
+				animacion.SetBool("atras", false);
+				animacion.SetBool("parado", false);
+				animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool ("pu\u00f1o", false);
+				animacion.SetBool ("kameja", false);
+				animacion.SetBool ("kit", false);
+				animacion.SetBool ("patada", false);
+				animacion.SetBool ("sy3", true);
+			}
+			//SY arriba de 4
+			if (tocosy && fasesy == 3 && kitotal > 150000) {
+				fasesy = 4;
+				animacion.SetBool("atras", false);
+				animacion.SetBool("parado", false);
+				animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool ("pu\u00f1o", false);
+				animacion.SetBool ("kameja", false);
+				animacion.SetBool ("kit", false);
+				animacion.SetBool ("patada", false);
+				animacion.SetBool ("sy4", true);
+			}
+			//SY arriba de 5
+			if (tocosy && fasesy == 4 && compradossj5){
+				fasesy = 5;
+				animacion.SetBool("atras", false);
+				animacion.SetBool("parado", false);
+				animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool ("pu\u00f1o", false);
+				animacion.SetBool ("kameja", false);
+				animacion.SetBool ("kit", false);
+				animacion.SetBool ("patada", false);
+				animacion.SetBool ("sy5", true);
+			}
+			}
+
+		}
+    void OnTriggerEnter2D(Collider2D other){//recibe daño de kameja o error proyectd
+		if (other.name == "poderm1(Clone)") {//recibe impacto enemigo de gohan
+			if (cubrir == false) {
+				vidagoku = vidagoku - 2;
+				animacion.SetBool("golpeado",true);
+			}
+			Destroy (other.gameObject);
+			animacion.SetBool ("gmove", false);
+			IAENEMIMG.nuevopoder = true;
+			GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-100f, GetComponent<Rigidbody2D> ().velocity.y));
+			if (explosiondestruida == true) {
+				explosion = (GameObject)Instantiate (explotar, new Vector2 (transform.position.x, transform.position.y), transform.rotation);
+			}
+			explosiondestruida = false;
+			tocado = true;
+		}
+		if (other.name == "podercellk(Clone)") {//recibe impacto enemigo de cell
+			if (cubrir == false) {
+				vidagoku = vidagoku - 2;
+				animacion.SetBool("golpeado",true);
+			}
+			Destroy (other.gameObject);
+			animacion.SetBool ("gmove", false);
+			IAENEMIMG.nuevopoder = true;
+			GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-100f, GetComponent<Rigidbody2D> ().velocity.y));
+			if (explosiondestruida == true) {
+				explosion = (GameObject)Instantiate (explotar, new Vector2 (transform.position.x, transform.position.y), transform.rotation);
+			}
+			explosiondestruida = false;
+			tocado = true;
+		}
+		if (other.name == "poderfreezer(Clone)") {//recibe impacto enemigo de freezer
+			if (cubrir == false) {
+				vidagoku = vidagoku - 2;
+				animacion.SetBool("golpeado",true);
+			}
+			Destroy (other.gameObject);
+			animacion.SetBool ("gmove", false);
+			IAENEMIMG.nuevopoder = true;
+			GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-100f, GetComponent<Rigidbody2D> ().velocity.y));
+			if (explosiondestruida == true) {
+				explosion = (GameObject)Instantiate (explotar, new Vector2 (transform.position.x, transform.position.y), transform.rotation);
+			}
+			explosiondestruida = false;
+			tocado = true;
+		}
+		if (other.name == "poderfreezer1(Clone)") {//recibe impacto enemigo de freezer
+			if (cubrir == false) {
+				vidagoku = vidagoku - 2;
+				animacion.SetBool("golpeado",true);
+			}
+			Destroy (other.gameObject);
+			animacion.SetBool ("gmove", false);
+			IAENEMIMG.nuevopoder = true;
+			GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-100f, GetComponent<Rigidbody2D> ().velocity.y));
+			if (explosiondestruida == true) {
+				explosion = (GameObject)Instantiate (explotar, new Vector2 (transform.position.x, transform.position.y), transform.rotation);
+			}
+			explosiondestruida = false;
+			tocado = true;
+		}
+		if(other.name == "bola1(Clone)"){
+			nesferas = nesferas+1;
+			tesferas.cadena = nesferas;
+			Destroy (other.gameObject);
+			animacion.SetBool("oz",true);
+			monogoku = true;
+		}
+	}
+}

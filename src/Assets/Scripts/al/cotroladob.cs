@@ -1,0 +1,623 @@
+using UnityEngine;
+
+public class cotroladob : MonoBehaviour {
+	public static int nivel=1;
+	private GameObject kamejai;
+	private GameObject kameja2;
+	private GameObject kameja3;
+	private GameObject s4;
+	private GameObject explosion;
+	private GameObject esferad;
+	private GameObject kameja10;
+	private GameObject kameja55;
+	public GameObject kpoder5;
+	public GameObject kamejamono;
+	public GameObject esfera;
+	public GameObject explotar;
+	public GameObject botoncubrir;
+	public GameObject botonarriba;
+	public GameObject botonabajo;
+	public GameObject botonup;
+	public GameObject botonpuño;
+	public GameObject botonpoder1;
+	public GameObject kpoder;
+	public GameObject kpoder1;
+	public GameObject kpoder3;
+	public GameObject kpoder4;
+	public GameObject botonkit;
+	public GameObject botonpatada;
+	public GameObject botonsy;
+	BoxCollider2D ballaregion;
+	BoxCollider2D presiono;
+	BoxCollider2D presionob;
+	BoxCollider2D presionocubrir;
+	BoxCollider2D presionoup;
+	BoxCollider2D presionopuño;
+	BoxCollider2D presionopoder1;
+	BoxCollider2D presionokit;
+	BoxCollider2D presionopatada;
+	BoxCollider2D presionosy;
+	private Animator animacion;
+	private float Tiempo;
+	public GameObject quejido;
+	public GameObject vida1;
+	public GameObject vida2;
+	public GameObject vida3;
+	public GameObject vida4;
+	public GameObject vida5;
+	public GameObject vida6;
+	public GameObject vida7;
+	public GameObject vida8;
+	public GameObject vida9;
+	public GameObject vida10;
+	public static int nesferas;
+	private int fasesy=0;
+	private int kit;
+	private int poderkameja;
+	private float tiempoq=0f;
+	private bool enkit=false;
+	private bool tocado=false;
+	private bool explosiondestruida=true;
+	private int vidagoku=500;
+	private bool quejidodestruido=true;
+	public static float x;
+	public static float xc;
+	public static float dc;
+	public static float y;
+	public static float yc;
+	GameObject cellposition;
+	int kigoku;
+	int kitotal;
+	bool compradossj5=false;
+	bool podergk;
+	public static bool cpuño = false;
+	public static bool cpatada = false;
+	GameObject iquejido;
+	bool cubrir;
+	float Tiempod;
+	float tiempoes;
+	bool monogoku;
+	float valoresf;
+	// Use this for initialization
+	void Start () {
+
+		AndroidPurchases.Load();
+
+		if(AndroidPurchases.HasPurchased ("gokussj5")){
+
+			compradossj5=true;
+			kitotal=500000;
+			kitgoku.cadena=kitotal;
+		}
+		presionosy = botonsy.GetComponent<BoxCollider2D> ();
+		presionopatada = botonpatada.GetComponent<BoxCollider2D> ();
+		presionocubrir = botoncubrir.GetComponent<BoxCollider2D> ();
+		presionokit = botonkit.GetComponent<BoxCollider2D> ();
+		presionopoder1 = botonpoder1.GetComponent<BoxCollider2D> ();
+		presionopuño = botonpuño.GetComponent<BoxCollider2D> ();
+		presiono = botonarriba.GetComponent<BoxCollider2D> ();
+		presionob = botonabajo.GetComponent<BoxCollider2D> ();
+		cellposition = GameObject.Find ("broly");
+		animacion=GetComponent<Animator> ();
+		
+		}
+	
+	// Update is called once per frame
+	void Update () {
+		tiempoq=tiempoq+ 1*Time.deltaTime;
+		if (tiempoq>=.5f & !quejidodestruido) {
+			
+			Destroy(iquejido);
+			quejidodestruido=true;
+			tiempoq=0;
+		}
+		Tiempo=Tiempo + 1 * Time.deltaTime;
+		if (Tiempo>=1 & Tiempo<2) {
+			
+			animacion.SetBool("cubrir",false);
+			animacion.SetBool("gmove",false);
+			animacion.SetBool("atras",false);
+			animacion.SetBool("puño",false);
+			animacion.SetBool("parado",true);
+			animacion.SetBool("kameja",false);
+			animacion.SetBool("kit",false);
+			animacion.SetBool("patada",false);
+			animacion.SetBool("golpeado",false);
+			cpuño=false;
+			cubrir=false;
+			tocado=false;
+			podergk=false;
+			
+			if(!explosiondestruida){
+				Destroy(explosion);
+				explosiondestruida=true;
+				
+			}
+			Tiempo=0;
+			IAENEMYb.gokukit=false;
+			enkit=false;
+		}
+		kigoku = kitgoku.cadena;
+		x = transform.position.x;
+		y = transform.position.y;
+		xc = cellposition.transform.position.x;
+		yc = cellposition.transform.position.y;
+		dc = xc - x;
+		tocandopantalla ();
+		tiempoes = tiempoes + 1 * Time.deltaTime;
+		if (tiempoes>=8) {
+			animacion.SetBool("oz",false);
+			monogoku=false;
+		}
+		if(tiempoes>=32){
+			esferad=(GameObject)Instantiate(esfera, new Vector2(transform.position.x+1, 
+			                                                      transform.position.y+5), 
+											transform.rotation); 
+			tiempoes=0;
+		}
+		if (cpatada & !cubrir) {
+			
+			tocado=true;
+			animacion.SetBool("golpeado",true);
+			if(quejidodestruido){
+				vidagoku=vidagoku-1;
+				iquejido=(GameObject)Instantiate(quejido, new Vector2(transform.position.x,
+			                                                        transform.position.y ), 
+				                      transform.rotation); 
+				quejidodestruido=false;
+			}
+		}
+		if (cpuño & !cubrir) {
+			
+			tocado=true;
+			animacion.SetBool("golpeado",true);
+			if(quejidodestruido){
+				vidagoku=vidagoku-1;
+				iquejido=(GameObject)Instantiate(quejido, new Vector2(transform.position.x,
+			                                                        transform.position.y+.7f ), 
+				                      transform.rotation); 
+				quejidodestruido=false;
+			}
+		}
+	}
+	public void tocandopantalla(){
+		if (vidagoku < 450) {
+			DestroyImmediate(vida10,true);
+		}
+		if (vidagoku < 400) {
+			DestroyImmediate(vida10,true);
+		}
+		if (vidagoku < 350) {
+			DestroyImmediate(vida9,true);
+		}
+		if (vidagoku < 300) {
+			DestroyImmediate(vida8,true);
+		}
+		if (vidagoku < 250) {
+			DestroyImmediate(vida7,true);
+		}
+		if (vidagoku < 200) {
+			DestroyImmediate(vida6,true);
+		}
+		if (vidagoku < 150) {
+			DestroyImmediate(vida5,true);
+		}
+		if (vidagoku < 100) {
+			DestroyImmediate(vida4,true);
+		}
+		if (vidagoku < 50) {
+			DestroyImmediate(vida3,true);
+		}
+		if (vidagoku < 0) {
+			DestroyImmediate(vida2,true);
+			animacion.SetBool("cubrir",false);
+			animacion.SetBool("gmove",false);
+			animacion.SetBool("atras",false);
+			animacion.SetBool("puño",false);
+			animacion.SetBool("parado",true);
+			animacion.SetBool("kameja",false);
+			animacion.SetBool("kit",false);
+			animacion.SetBool("patada",false);
+			animacion.SetBool("golpeado",false);
+			animacion.SetBool("derrotado",true);
+			Tiempod=Tiempod + 1 * Time.deltaTime;
+			if (Tiempod>=4) {
+				Application.LoadLevel(2);
+			}
+		}
+		
+		
+		var touchCount = 0;
+		foreach (Touch t in Input.touches) 
+		{
+			if(t.phase != TouchPhase.Ended && t.phase != TouchPhase.Canceled)  
+			{
+				touchCount++;
+			}
+		}
+		if(touchCount > 0 || Input.GetMouseButtonDown(0)) {
+			
+			Vector3 coord = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+			Vector2 touchPos = new Vector2(coord.x, coord.y);
+			
+			
+			bool collison = presiono.OverlapPoint(touchPos);
+			bool collisonb = presionob.OverlapPoint(touchPos);
+			bool collisoncubrir = presionocubrir.OverlapPoint(touchPos);
+			bool collisonpuño = presionopuño.OverlapPoint(touchPos);
+			bool collisonpoder = presionopoder1.OverlapPoint(touchPos);
+			bool collisonkit = presionokit.OverlapPoint(touchPos);
+			bool collisonpatada = presionopatada.OverlapPoint(touchPos);
+			bool collisonsy = presionosy.OverlapPoint(touchPos);
+			if (collison & !tocado){
+				
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("gmove",true); 
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",false);
+				GetComponent<Rigidbody2D>().AddForce(new Vector2(50f,GetComponent<Rigidbody2D>().velocity.y));
+				
+				
+			}
+			if (collisonb & !tocado){
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("gmove",false); 
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("atras",true);
+				animacion.SetBool("parado",false);
+				GetComponent<Rigidbody2D>().AddForce(new Vector2(-15f,GetComponent<Rigidbody2D>().velocity.y));
+				
+				
+			}
+			if (collisoncubrir){
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("gmove",false); 
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",true);
+				animacion.SetBool("cubrir",true);
+				cubrir=true;
+				
+				
+			}
+			if (collisonpuño & tocado){
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",true);
+				animacion.SetBool("gmove",false); 
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("golpeado",true);
+
+			}
+			if (collisonpuño & !tocado) {
+
+				animacion.SetBool ("atras", false);
+				animacion.SetBool ("parado", true);
+				animacion.SetBool ("gmove", false); 
+				animacion.SetBool ("gsalta", false);
+				animacion.SetBool ("puño", true);
+				animacion.SetBool ("kameja", false);
+				if (dc < 2) {
+					IAENEMYb.gpuño = true;
+				}
+				if (monogoku) {
+					cellposition.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (500f, GetComponent<Rigidbody2D> ().velocity.y));
+				}
+			}
+			if (collisonpoder & fasesy==0 & kigoku>1000 & !enkit &! podergk) {
+				kitgoku.cadena=kigoku-1000;
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",true); 	
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",true);
+				if (monogoku){
+					kamejai=(GameObject)Instantiate(kamejamono, new Vector2(transform.position.x+2, 
+					                                                   transform.position.y), 
+					                              transform.rotation);
+					kamejai.GetComponent<Rigidbody2D>().AddForce(new Vector2(500f,GetComponent<Rigidbody2D>().velocity.y));
+					poderkameja=0;
+					podergk=true;
+				}else{
+					
+					kamejai=(GameObject)Instantiate(kpoder, new Vector2(transform.position.x+2, 
+				                                                   transform.position.y), 
+				                              transform.rotation);
+					kamejai.GetComponent<Rigidbody2D>().AddForce(new Vector2(300f,GetComponent<Rigidbody2D>().velocity.y));
+					poderkameja=0;
+					podergk=true;
+				}
+				
+			}
+			
+			
+			
+			if (collisonpoder & fasesy==1 & kigoku>1000 & !enkit & !podergk) {
+				kitgoku.cadena=kigoku-1000;
+				animacion.SetBool("atras",false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",true);
+				if (monogoku){
+					kamejai=(GameObject)Instantiate(kamejamono, new Vector2(transform.position.x+2, 
+					                                                   transform.position.y), 
+					                              transform.rotation);
+					kamejai.GetComponent<Rigidbody2D>().AddForce(new Vector2(500f,GetComponent<Rigidbody2D>().velocity.y));
+					poderkameja=0;
+					podergk=true;
+				}else{
+					kameja2=(GameObject)Instantiate(kpoder1, new Vector2(transform.position.x+2, 
+				                                                   transform.position.y), 
+				                              transform.rotation);
+					kameja2.GetComponent<Rigidbody2D>().AddForce(new Vector2(300f,GetComponent<Rigidbody2D>().velocity.y));
+					poderkameja=0;
+					podergk=true;
+				}
+			}
+			
+			if (collisonpoder & fasesy==3 & kigoku>1000 & !enkit &! podergk) {
+				animacion.SetBool("atras",false);
+				kitgoku.cadena=kigoku-1000;
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",true);
+				kameja3=(GameObject)Instantiate(kpoder3, new Vector2(transform.position.x+2, 
+				                                                   transform.position.y), 
+				                              transform.rotation);
+				kameja3.GetComponent<Rigidbody2D>().AddForce(new Vector2(300f,GetComponent<Rigidbody2D>().velocity.y));
+				poderkameja=0;
+				podergk=true;
+				
+			}
+			if (collisonpoder & fasesy==4 & kigoku>1000 & !enkit &! podergk) {
+				animacion.SetBool("atras",false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",true);
+				s4=(GameObject)Instantiate(kpoder4, new Vector2(transform.position.x+2, 
+				                                                transform.position.y), 
+				                           transform.rotation);
+				s4.GetComponent<Rigidbody2D>().AddForce(new Vector2(300f,GetComponent<Rigidbody2D>().velocity.y));
+				poderkameja=0;
+				podergk=true;
+				
+			}
+			if (collisonpoder & fasesy==5 & kigoku>1000 & !enkit &! podergk) {
+				animacion.SetBool("atras",false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",true);
+				kameja55=(GameObject)Instantiate(kpoder5, new Vector2(transform.position.x+2, 
+				                                                    transform.position.y), 
+				                               transform.rotation);
+				kameja55.GetComponent<Rigidbody2D>().AddForce(new Vector2(300f,GetComponent<Rigidbody2D>().velocity.y));
+				poderkameja=0;
+				podergk=true;
+				
+			}
+			if (collisonkit & !tocado) {
+				kit=kit+1;
+				animacion.SetBool ("atras", false);
+				animacion.SetBool ("parado", true);
+				animacion.SetBool ("gmove", false);
+				animacion.SetBool ("gsalta", false);
+				animacion.SetBool ("puño", false);
+				animacion.SetBool ("kameja", false);
+				animacion.SetBool ("kit", true);
+				poderkameja = poderkameja + 1;			
+				IAENEMYb.gokukit = true;
+				enkit=true;
+				kigoku = kitgoku.cadena;
+				kitgoku.cadena = kigoku + 100;
+				kitotal=kitgoku.cadena;
+				if(kitotal>50000){
+					ssj.sj=1;
+				}
+				if(kitotal>300000){
+					ssj.sj=3;
+				}
+				if(kitotal>500000){
+					ssj.sj=4;
+				}
+			}
+			if (collisonpatada & !tocado) {
+				animacion.SetBool ("atras", false);
+				animacion.SetBool ("parado", true);
+				animacion.SetBool ("gmove", false);
+				animacion.SetBool ("gsalta", false);
+				animacion.SetBool ("puño", false);
+				animacion.SetBool ("kameja", false);
+				animacion.SetBool ("kit", false);
+				animacion.SetBool ("patada", true);
+				if (dc < 2) {
+					IAENEMYb.gpatada = true;
+				}
+				if (monogoku) {
+					cellposition.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (500f, GetComponent<Rigidbody2D> ().velocity.y));
+				}
+			}
+			if(collisonsy & kitotal>50000){
+				fasesy=1;
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("kit",false);
+				animacion.SetBool("patada",false);
+				animacion.SetBool("sy1",true);
+			}
+			if(collisonsy & fasesy==1 & kitotal>100000){
+				fasesy=3;
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("kit",false);
+				animacion.SetBool("patada",false);
+				animacion.SetBool("sy3",true);
+			}
+			if(collisonsy & fasesy==3 & kitotal>150000){
+				fasesy=4;
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("kit",false);
+				animacion.SetBool("patada",false);
+				animacion.SetBool("sy4",true);
+			}
+			if(collisonsy & fasesy==4 & compradossj5){
+				fasesy=5;
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("kit",false);
+				animacion.SetBool("patada",false);
+				animacion.SetBool("sy5",true);
+			}
+		}
+	}
+	
+	void OnTriggerEnter2D (Collider2D other) {         
+		if (other.name == "poderg3(Clone)") {
+			
+			
+			if(!cubrir){
+				vidagoku=vidagoku - 2;
+				animacion.SetBool("golpeado",true);
+			}
+			Destroy(other.gameObject); 
+			animacion.SetBool("gmove",false);
+			IAENEMYb.nuevopoder=true;
+			GetComponent<Rigidbody2D>().AddForce(new Vector2(-100f,GetComponent<Rigidbody2D>().velocity.y));
+			if(explosiondestruida){
+				explosion=(GameObject)Instantiate(explotar, new Vector2(transform.position.x, 
+				                                                         transform.position.y), 
+				                                transform.rotation);
+				
+			}
+			explosiondestruida=false;
+			tocado=true;
+		}
+		
+		if (other.name == "poderb1(Clone)") {
+			if(!cubrir){
+				vidagoku=vidagoku - 2;
+				animacion.SetBool("golpeado",true);
+			}
+			Destroy(other.gameObject); 
+			animacion.SetBool("gmove",false);
+			IAENEMYb.nuevopoder=true;
+			GetComponent<Rigidbody2D>().AddForce(new Vector2(-100f,GetComponent<Rigidbody2D>().velocity.y));
+			if(explosiondestruida){
+				explosion=(GameObject)Instantiate(explotar, new Vector2(transform.position.x, 
+				                                                        transform.position.y), 
+				                                transform.rotation);
+				
+			}
+			explosiondestruida=false;
+			tocado=true;
+		}
+		if (other.name == "poderm1(Clone)") {
+			if(!cubrir){
+				vidagoku=vidagoku - 2;
+				animacion.SetBool("golpeado",true);
+			}
+			Destroy(other.gameObject); 
+			animacion.SetBool("gmove",false);
+			IAENEMYb.nuevopoder=true;
+			GetComponent<Rigidbody2D>().AddForce(new Vector2(-100f,GetComponent<Rigidbody2D>().velocity.y));
+			if(explosiondestruida){
+				explosion=(GameObject)Instantiate(explotar, new Vector2(transform.position.x, 
+				                                                        transform.position.y), 
+				                                transform.rotation);
+				
+			}
+			explosiondestruida=false;
+			tocado=true;
+		}
+		
+		if (other.name == "podercellk(Clone)") {
+			if(!cubrir){
+				vidagoku=vidagoku - 2;
+				animacion.SetBool("golpeado",true);
+			}
+			Destroy(other.gameObject); 
+			animacion.SetBool("gmove",false);
+			IAENEMYb.nuevopoder=true;
+			GetComponent<Rigidbody2D>().AddForce(new Vector2(-100f,GetComponent<Rigidbody2D>().velocity.y));
+			if(explosiondestruida){
+				explosion=(GameObject)Instantiate(explotar, new Vector2(transform.position.x, 
+				                                                        transform.position.y), 
+				                                transform.rotation);
+				
+			}
+			explosiondestruida=false;
+			tocado=true;
+		}
+		
+		if (other.name == "poderfreezer(Clone)") {
+			if(!cubrir){
+				vidagoku=vidagoku - 2;
+				animacion.SetBool("golpeado",true);
+			}
+			Destroy(other.gameObject); 
+			animacion.SetBool("gmove",false);
+			IAENEMYb.nuevopoder=true;
+			GetComponent<Rigidbody2D>().AddForce(new Vector2(-100f,GetComponent<Rigidbody2D>().velocity.y));
+			
+			if(explosiondestruida){
+				explosion=(GameObject)Instantiate(explotar, new Vector2(transform.position.x, 
+				                                                        transform.position.y), 
+				                                transform.rotation);
+				
+			}
+			explosiondestruida=false;
+			tocado=true;
+		}
+		
+		if (other.name == "poder18(Clone)") {
+			if(!cubrir){
+				vidagoku=vidagoku - 2;
+				animacion.SetBool("golpeado",true);
+			}
+			Destroy(other.gameObject); 
+			animacion.SetBool("gmove",false);
+			IAENEMYb.nuevopoder=true;
+			GetComponent<Rigidbody2D>().AddForce(new Vector2(-100f,GetComponent<Rigidbody2D>().velocity.y));
+			
+			if(explosiondestruida){
+				explosion=(GameObject)Instantiate(explotar, new Vector2(transform.position.x, 
+				                                                        transform.position.y), 
+				                                transform.rotation);
+				
+			}
+			explosiondestruida=false;
+			tocado=true;
+		}
+		
+		if (other.name == "bola1(Clone)") {
+			nesferas=nesferas+1;
+			tesferas.cadena=nesferas;
+			Destroy(other.gameObject); 
+			animacion.SetBool("oz",true);
+			monogoku=true;
+		}
+	}
+}

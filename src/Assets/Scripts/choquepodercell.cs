@@ -1,0 +1,192 @@
+using UnityEngine;
+
+public class choquepodercell : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+
+	void OnTriggerEnter2D(Collider2D other)
+	{
+
+
+		if (other.name == "kameja1000(Clone)")
+		{
+			
+			Destroy (other.gameObject);
+
+
+		
+
+		}
+		if (other.name == "poderkig(Clone)")
+		{
+			
+			Destroy (other.gameObject);
+
+
+
+
+		}
+
+		if (other.name == "pikameja(Clone)")
+		{
+			
+			Destroy (other.gameObject);
+
+
+
+
+
+
+		}
+		if (other.name == "poderp(Clone)")
+		{
+			
+			Destroy (other.gameObject);
+
+
+
+
+
+		}
+		if (other.name == "podervegeta(Clone)")
+		{
+			
+			Destroy (other.gameObject);
+
+
+
+		}
+
+
+		if (other.name == "podervegeta1(Clone)")
+		{
+			
+			Destroy (other.gameObject);
+
+
+
+
+		}
+
+
+		if (other.name == "podervegeta2(Clone)")
+		{
+			
+			Destroy (other.gameObject);
+
+
+
+
+		}
+
+
+		if (other.name == "kameja1(Clone)")
+		{
+
+			Destroy (other.gameObject);
+
+
+
+
+
+		}
+
+		if (other.name == "kameja1000(Clone)")
+		{
+
+			Destroy (other.gameObject);
+
+
+
+
+
+		}
+
+
+
+		if (other.name == "kameja2(Clone)")
+		{
+
+			Destroy (other.gameObject);
+
+
+
+		}
+
+
+		if (other.name == "kameja5(Clone)")
+		{
+
+			Destroy (other.gameObject);
+
+
+
+
+		}
+
+
+
+
+
+		if (other.name == "kameja6(Clone)")
+		{
+
+			Destroy (other.gameObject);
+
+
+
+
+
+
+		}
+
+
+
+
+
+		if (other.name == "kameja7(Clone)")
+		{
+
+			Destroy (other.gameObject);
+
+
+
+
+
+		}
+		if (other.name == "kameja11(Clone)")
+		{
+
+			Destroy (other.gameObject);
+
+
+
+		}
+
+
+		if (other.name == "ssy3poder(Clone)")
+		{
+
+			Destroy (other.gameObject);
+
+
+
+		}
+
+
+		if (other.name == "poderssy4(Clone)")
+		{
+
+			
+			Destroy (other.gameObject);
+}
+	}
+}

@@ -1,0 +1,434 @@
+using UnityEngine;
+
+public class cotroladorgohan2L : MonoBehaviour {
+	private GameObject kamejai;
+	private GameObject kameja2;
+	private GameObject kameja3;
+	private GameObject s4;
+	private GameObject explosion;
+	public static float x = 0;
+	public GameObject explotar;
+	public GameObject botoncubrir;
+	public GameObject botonarriba;
+	public GameObject botonabajo;
+	public GameObject botonup;
+	public GameObject botonpuño;
+	public GameObject botonpoder1;
+	public GameObject kpoder;
+	public GameObject kpoder1;
+	public GameObject kpoder3;
+	public GameObject kpoder4;
+	public GameObject botonkit;
+	public GameObject botonpatada;
+	public GameObject botonsy;
+	private BoxCollider2D ballaregion;
+	private BoxCollider2D presiono;
+	private BoxCollider2D presionob;
+	private BoxCollider2D presionocubrir;
+	private BoxCollider2D presionoup;
+	private BoxCollider2D presionopuño;
+	private BoxCollider2D presionopoder1;
+	private BoxCollider2D presionokit;
+	private BoxCollider2D presionopatada;
+	private BoxCollider2D presionosy;
+	private Animator animacion;
+	private float Tiempo;
+	public GameObject quejido;
+	public GameObject vida1;
+	public GameObject vida2;
+	public GameObject vida3;
+	public GameObject vida4;
+	public GameObject vida5;
+	public GameObject vida6;
+	public GameObject vida7;
+	public GameObject vida8;
+	public GameObject vida9;
+	public GameObject vida10;
+	private int vidagoku = 500;
+	private int fasesy;
+	private bool  explosiondestruida = true;
+	private int kit;
+	private int poderkameja;
+	private bool enkit;
+	private bool tocado;
+	public static float xc;
+	public static float dc;
+	public static float y;
+	public static float yc;
+	private GameObject cellposition;
+	private int kigoku;
+	private int kitotal;
+	private bool podergk;
+	public static bool cpuño;
+	public static bool cpatada;
+	private GameObject iquejido;
+	private bool quejidodestruido = true;
+	private bool cubrir;
+	private float Tiempod;
+
+	// Use this for initialization
+	void Start () {
+		presionosy = botonsy.GetComponent<BoxCollider2D> ();
+		presionopatada = botonpatada.GetComponent<BoxCollider2D> ();
+		presionocubrir = botoncubrir.GetComponent<BoxCollider2D> ();
+		presionokit = botonkit.GetComponent<BoxCollider2D> ();
+		presionopoder1 = botonpoder1.GetComponent<BoxCollider2D> ();
+		presionopuño = botonpuño.GetComponent<BoxCollider2D> ();
+		presiono = botonarriba.GetComponent<BoxCollider2D>();
+		presionob = botonabajo.GetComponent<BoxCollider2D>();
+		cellposition = GameObject.Find("frrezerm");
+		animacion = GetComponent<Animator> ();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		kigoku = kitgoku.cadena; 
+		x = transform.position.x;
+		y = transform.position.y;
+		xc = cellposition.transform.position.x;
+		yc = cellposition.transform.position.y;
+		dc = (xc - x);
+
+		tocandopantalla ();
+		Tiempo = Tiempo + 1 * 1*Time.deltaTime;
+		if ((Tiempo >= 1 && Tiempo <2))
+		{
+			animacion.SetBool("cubrir", false);
+			animacion.SetBool("gmove", false);
+			animacion.SetBool("atras", false);
+			animacion.SetBool("puño", false);
+			animacion.SetBool("parado", true);
+			animacion.SetBool("kameja", false);
+			animacion.SetBool("kit", false);
+			animacion.SetBool("patada", false);
+			animacion.SetBool("golpeado", false);
+			cpuño = false;
+			cubrir = false;
+			tocado = false;
+			podergk = false;
+			if(!explosiondestruida){
+				Destroy (explosion);
+				explosiondestruida = true;
+			}
+			if(!quejidodestruido){
+				Destroy (iquejido);
+				quejidodestruido = true;
+			}
+			Tiempo = 0;
+			IAENEMYFR.gokukit = false;
+			enkit = false;
+		}
+		if (cpuño==true && cubrir==false) {
+			animacion.SetBool("golpeado", true);
+			if (quejidodestruido == true) {
+				vidagoku = (vidagoku - 1);
+				iquejido = Instantiate (quejido,
+			                         new Vector2 (transform.position.x, transform.position.y), transform.rotation) as GameObject;
+				quejidodestruido = false;
+			}
+		}
+	}
+	public void tocandopantalla(){
+		if (vidagoku < 450)
+		{
+			Destroy(vida10);
+		}
+		if (vidagoku < 400)
+		{
+			Destroy(vida9);
+		}
+		if (vidagoku < 350)
+		{
+			Destroy(vida8);
+		}
+		if (vidagoku < 300)
+		{
+			Destroy(vida7);
+		}
+		if (vidagoku < 250)
+		{
+			Destroy(vida6);
+		}
+		if (vidagoku < 200)
+		{
+			Destroy(vida5);
+		}
+		if (vidagoku < 150)
+		{
+			Destroy(vida4);
+		}
+		if (vidagoku < 100)
+		{
+			Destroy(vida3);
+		}
+		if (vidagoku < 50)
+		{
+			Destroy(vida2);
+		}
+		if (vidagoku < 0)
+		{
+			Destroy(vida1);
+			animacion.SetBool("cubrir", false);
+			animacion.SetBool("gmove", false);
+			animacion.SetBool("atras", false);
+			animacion.SetBool("puño", false);
+			animacion.SetBool("parado", true);
+			animacion.SetBool("kameja", false);
+			animacion.SetBool("kit", false);
+			animacion.SetBool("patada", false);
+			animacion.SetBool("golpeado", false);
+			animacion.SetBool("derrotado", true);
+			Tiempod = Tiempod + 1 * 1*Time.deltaTime;
+			if ((Tiempod >= 1 && Tiempod <3))
+			{
+				Application.LoadLevel (2);
+			}
+		}
+
+
+		int nActTouchCount= 0;
+		foreach( Touch oTouch in Input.touches )
+		{
+			if( oTouch.phase != TouchPhase.Ended &&
+			   oTouch.phase != TouchPhase.Canceled )
+				nActTouchCount ++;
+		}
+		if(nActTouchCount > 0 || Input.GetMouseButtonDown(0))
+		{
+			Vector3 wp = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+			Vector2 touchPos = new Vector2(wp.x, wp.y);
+			bool presiona = presiono.OverlapPoint(touchPos);
+			bool presionab = presionob.OverlapPoint(touchPos);
+			bool presionac = presionocubrir.OverlapPoint(touchPos);
+			bool presionap = presionopuño.OverlapPoint(touchPos);
+			bool presionape = presionopoder1.OverlapPoint(touchPos);
+			bool presionapk = presionokit.OverlapPoint(touchPos);
+			bool presionapt = presionopatada.OverlapPoint(touchPos);
+			bool presionasy = presionosy.OverlapPoint(touchPos);
+			if(presiona && tocado == false){
+				animacion.SetBool("kameja", false);
+				animacion.SetBool("gmove", true);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool("atras", false);
+				animacion.SetBool("parado", false);
+				rigidbody2D.AddForce (new Vector2 (50, rigidbody2D.velocity.y));
+
+			}
+			if(presionab && tocado == false){
+				animacion.SetBool("kameja", false);
+				animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool("atras", true);
+				animacion.SetBool("parado", false);
+				rigidbody2D.AddForce (new Vector2 (-15, rigidbody2D.velocity.y));
+			}
+			if(presionac)
+			{
+				animacion.SetBool("kameja", false);
+				animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool("atras", false);
+				animacion.SetBool("parado", true);
+				animacion.SetBool("cubrir", true);
+				cubrir = true;
+			}
+			if(presionap && tocado == false){
+				animacion.SetBool("atras", false);
+				animacion.SetBool("parado", true);
+				animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool("puño", true);
+				animacion.SetBool("kameja", false);
+				if (dc < 2){
+					IAENEMYFR.gpuño = true;
+				}
+			}
+			if(presionape && fasesy==0 && kigoku > 1000 && enkit == false && podergk == false){
+				kitgoku.cadena = kigoku - 1000;
+				animacion.SetBool("atras", false);
+				animacion.SetBool("parado", true);
+				animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool("puño", false);
+				animacion.SetBool("kameja", true);
+				kamejai = Instantiate (kpoder,
+				                       new Vector2 (transform.position.x + 2, transform.position.y+1), transform.rotation) as GameObject;
+				kamejai.rigidbody2D.AddForce (new Vector2 (300, rigidbody2D.velocity.y));
+				poderkameja = 0;
+				podergk = true;
+			}
+			if(presionape && fasesy==1 && kigoku > 1000 && enkit == false && podergk == false){
+				kitgoku.cadena = kigoku - 1000;
+				animacion.SetBool("atras", false);
+				animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool("puño", false);
+				animacion.SetBool("kameja", true);
+				kameja2 = Instantiate (kpoder1, new Vector2 (transform.position.x + 1, transform.position.y + 1),
+				                       transform.rotation) as GameObject;
+				kameja2.rigidbody2D.AddForce (new Vector2 (300, rigidbody2D.velocity.y));
+				poderkameja = 0;
+				podergk = true;
+			}
+			if (presionape && fasesy==2 && kigoku > 1000 && enkit==false && podergk == false){
+				kitgoku.cadena = kigoku - 1000;
+				animacion.SetBool("atras", false);
+				animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool("puño", false);
+				animacion.SetBool("kameja", true);
+				kameja2 = Instantiate (kpoder3, new Vector2 (transform.position.x + 1, transform.position.y + 1),
+				                      transform.rotation) as GameObject;
+				kameja2.rigidbody2D.AddForce (new Vector2 (300, rigidbody2D.velocity.y));
+				poderkameja = 0;
+				podergk = true;
+			}
+			if(presionapk && tocado == false){
+				kit = kit + 1;
+				animacion.SetBool("atras", false);
+				animacion.SetBool("parado", true);
+				animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool("puño", false);
+				animacion.SetBool("kameja", false);
+				animacion.SetBool("kit", true);
+				poderkameja = poderkameja + 1;
+				IAENEMYFR.gokukit = true;
+				enkit = true;
+				kigoku= kitgoku.cadena; 
+				kitgoku.cadena = kigoku + 100;
+				kitotal = kitgoku.cadena; 
+
+				if(kitotal > 50000){
+					ssj.sj = 1;
+				}
+				if(kitotal > 300000){
+					ssj.sj = 3;
+				}
+				if(kitotal > 500000){
+					ssj.sj = 4;
+				}
+			}
+			if(presionapt && tocado == false){
+				animacion.SetBool("atras", false);
+				animacion.SetBool("parado", true);
+				animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool("puño", false);
+				animacion.SetBool("kameja", false);
+				animacion.SetBool("kit", false);
+				animacion.SetBool("patada", true);
+				if(dc < 2){
+					IAENEMYFR.gpatada = true;
+				}
+			}
+			if(presionasy && kitotal >50000){
+				fasesy = 1;
+				animacion.SetBool("atras", false);
+				animacion.SetBool("parado", false);
+				animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool("puño", false);
+				animacion.SetBool("kameja", false);
+				animacion.SetBool("kit", false);
+				animacion.SetBool("patada", false);
+				animacion.SetBool("sy1", true);
+			}
+			if(presionasy && kitotal >100000){
+				fasesy = 2;
+				animacion.SetBool("atras", false);
+				animacion.SetBool("parado", false);
+				animacion.SetBool("gmove", false);
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool("puño", false);
+				animacion.SetBool("kameja", false);
+				animacion.SetBool("kit", false);
+				animacion.SetBool("patada", false);
+				animacion.SetBool("sy2", true);
+			}
+		}
+	}
+
+	void OnTriggerEnter2D (Collider2D other) {
+		if (other.name == "poderg1(Clone)") {
+			if(cubrir == false){
+				vidagoku = (vidagoku - 2);
+				animacion.SetBool("golpeado", true);
+			}
+			Destroy(other.gameObject);
+			animacion.SetBool("gmove", false);
+			IAENEMYFR.nuevopoder = true;
+			rigidbody2D.AddForce (new Vector2 (-100, rigidbody2D.velocity.y));
+			if(explosiondestruida==true){
+				explosion = Instantiate (explotar, new Vector2 (transform.position.x, transform.position.y),
+			                     transform.rotation) as GameObject;
+			}
+			explosiondestruida = false;
+			tocado = true;
+		}
+		if (other.name == "poderg3(Clone)") {
+			if(cubrir == false){
+				vidagoku = (vidagoku - 2);
+				animacion.SetBool("golpeado", true);
+			}
+			Destroy(other.gameObject);
+			animacion.SetBool("gmove", false);
+			IAENEMYFR.nuevopoder = true;
+			rigidbody2D.AddForce (new Vector2 (-100, rigidbody2D.velocity.y));
+			if(explosiondestruida==true){
+				explosion = Instantiate (explotar, new Vector2 (transform.position.x, transform.position.y),
+				                     transform.rotation) as GameObject;
+			}
+			explosiondestruida = false;
+			tocado = true;
+		}
+		if (other.name == "podercellk(Clone)") {
+			if(cubrir == false){
+				vidagoku = (vidagoku - 2);
+				animacion.SetBool("golpeado", true);
+			}
+			Destroy(other.gameObject);
+			animacion.SetBool("gmove", false);
+			IAENEMYFR.nuevopoder = true;
+			rigidbody2D.AddForce (new Vector2 (-100, rigidbody2D.velocity.y));
+			if(explosiondestruida==true){
+				explosion = Instantiate (explotar, new Vector2 (transform.position.x, transform.position.y),
+				                     transform.rotation) as GameObject;
+			}
+			explosiondestruida = false;
+			tocado = true;
+		}
+		if (other.name == "poderfreezer(Clone)") {
+			if(cubrir == false){
+				vidagoku = (vidagoku - 2);
+				animacion.SetBool("golpeado", true);
+			}
+			Destroy(other.gameObject);
+			animacion.SetBool("gmove", false);
+			IAENEMYFR.nuevopoder = true;
+			rigidbody2D.AddForce (new Vector2 (-100, rigidbody2D.velocity.y));
+			if(explosiondestruida==true){
+				explosion = Instantiate (explotar, new Vector2 (transform.position.x, transform.position.y),
+				                         transform.rotation) as GameObject;
+			}
+			explosiondestruida = false;
+			tocado = true;
+		}
+		if (other.name == "poderfreezer1(Clone)") {
+			if(cubrir == false){
+				vidagoku = (vidagoku - 2);
+				animacion.SetBool("golpeado", true);
+			}
+			Destroy(other.gameObject);
+			animacion.SetBool("gmove", false);
+			IAENEMYFR.nuevopoder = true;
+			rigidbody2D.AddForce (new Vector2 (-100, rigidbody2D.velocity.y));
+			if(explosiondestruida==true){
+				explosion = Instantiate (explotar, new Vector2 (transform.position.x, transform.position.y),
+				                         transform.rotation) as GameObject;
+			}
+			explosiondestruida = false;
+			tocado = true;
+		}
+	}
+}

@@ -1,0 +1,640 @@
+using UnityEngine;
+
+public class cotroladorp : MonoBehaviour {
+
+	//VARIABLE
+	public static int nivel=1;
+	private GameObject kamejai;
+	private GameObject kameja2;
+	private GameObject kameja3;
+	private GameObject s4;
+	private GameObject explosion;
+	public GameObject kamejamono;
+	public GameObject esfera;
+	public GameObject explotar;
+	private GameObject esferad;
+	public GameObject botoncubrir;
+	public GameObject botonarriba;
+	public GameObject botonabajo;
+	public GameObject botonup;
+	public GameObject botonpuño;
+	public GameObject botonpoder1;
+	public GameObject kpoder;
+	public GameObject kpoder1;
+	public GameObject kpoder3;
+	public GameObject kpoder4;
+	private GameObject kameja10;
+	public GameObject kpoder5;
+	private GameObject kameja55;
+	public GameObject botonkit;
+	public GameObject botonpatada;
+	public GameObject botonsy;
+	private BoxCollider2D ballaregion;
+	private BoxCollider2D presiono;
+	private BoxCollider2D presionob;
+	private BoxCollider2D presionocubrir;
+	private BoxCollider2D presionoup;
+	private BoxCollider2D presionopuño;
+	private BoxCollider2D presionopoder1;
+	private BoxCollider2D presionokit;
+	private BoxCollider2D presionopatada;
+	private BoxCollider2D presionosy;
+	private Animator animacion;
+	public static int nesferas;
+	private int fasesy=0;
+	private int kit=0;
+	private int poderkameja = 0;
+	private float tiempoq;
+	private float Tiempo;
+	private bool enkit;
+	private bool tocado;
+	private bool compradossj5 = false;
+	public static float x;
+	public static float xc;
+	public static float dc;
+	public static float y;
+	public static float yc;
+	private GameObject cellposition;
+	private int kigoku;
+	private int kitotal;
+
+	private bool podergk=false;
+
+	public static bool cpuño=false;
+	public static bool cpatada=false;
+	public GameObject quejido;
+	private GameObject iquejido;
+	private bool cubrir=false;
+	public GameObject vida1;
+	public GameObject vida2;
+	public GameObject vida3;
+	public GameObject vida4;
+	public GameObject vida5;
+	public GameObject vida6;
+	public GameObject vida7;
+	public GameObject vida8;
+	public GameObject vida9;
+	public GameObject vida10;
+	private bool explosiondestruida=true;
+	private bool quejidodestruido=true;
+	private float Tiempod=0;
+	private int vidagoku=500;
+	private float tiempoes=0;
+	private bool monogoku=false;
+	private float valoresf=0;
+	// Use this for initialization
+	
+	void Start () {
+		presionosy = botonsy.GetComponent<BoxCollider2D> ();
+		presionopatada = botonpatada.GetComponent<BoxCollider2D> ();
+		presionocubrir= botoncubrir.GetComponent<BoxCollider2D> ();
+		presionokit = botonkit.GetComponent<BoxCollider2D> ();
+		presionopoder1 = botonpoder1.GetComponent<BoxCollider2D> ();
+		presionopuño = botonpuño.GetComponent<BoxCollider2D> ();
+		presiono = botonarriba.GetComponent<BoxCollider2D> ();
+		presionob = botonabajo.GetComponent<BoxCollider2D> ();
+		cellposition = GameObject.Find ("frrezerm");
+		animacion = GetComponent<Animator> ();
+
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		tiempoq=tiempoq+1*Time.deltaTime;
+		if(tiempoq>=.5 && quejidodestruido==false){
+			Destroy(iquejido);
+			quejidodestruido=true;
+			tiempoq=0;
+		}
+		Tiempo = Tiempo + 1 * Time.deltaTime;
+		
+		if (Tiempo >= 1 && Tiempo < 2) {
+			
+			animacion.SetBool ("cubrir", false);
+			animacion.SetBool ("gmove", false);
+			
+			animacion.SetBool ("atras", false);
+			
+			
+			animacion.SetBool ("puño", false);
+			
+			
+			animacion.SetBool ("parado", true);
+			
+			animacion.SetBool ("kameja", false);
+			animacion.SetBool ("kit", false);
+			
+			animacion.SetBool ("patada", false);
+			animacion.SetBool ("golpeado", false);
+			
+			cpuño = false;
+			
+			cubrir=false;
+			tocado = false;
+			podergk=false;
+			if(explosiondestruida==false){
+				Destroy(explosion);
+				explosiondestruida=true;
+			}
+			Tiempo = 0;
+			
+			IAENEMYFR.gokukit= false;
+			
+			enkit = false;
+		}
+		kigoku = kitgoku.cadena;
+		x = transform.position.x;
+		y = transform.position.y;
+		
+		xc = cellposition.transform.position.x;
+		yc = cellposition.transform.position.y;
+		dc = xc-x;
+		
+		
+		
+		
+		
+		
+		
+		
+		
+		
+		tocandopantalla ();
+		
+		tiempoes=tiempoes+1*Time.deltaTime;
+		if(tiempoes>=8f){
+			animacion.SetBool ("oz", false);
+			monogoku = false;
+		}
+		if(tiempoes>=32f){
+			//esfera goku
+			esferad=(GameObject)Instantiate(esfera, new Vector2(transform.position.x+1,transform.position.y+5), transform.rotation);
+			tiempoes=0;
+		}
+		
+		//goku recibe patada
+		if (cpatada == true && cubrir==false) {
+			tocado=true;
+			animacion.SetBool ("golpeado", true);
+			if(quejidodestruido==true){
+				vidagoku=vidagoku-1;
+				iquejido=(GameObject)Instantiate(quejido, new Vector2(transform.position.x,transform.position.y), transform.rotation);
+				quejidodestruido=false;
+			}
+		}
+		//goku recibe peñetazo
+		if (cpuño == true && cubrir==false) {
+			tocado=true;
+			
+			animacion.SetBool ("golpeado", true);
+			if(quejidodestruido==true){
+				vidagoku=vidagoku-1;
+				iquejido=(GameObject)Instantiate(quejido, new Vector2(transform.position.x,transform.position.y+.7f), transform.rotation);
+				quejidodestruido=false;
+			}
+		}
+		
+	}
+	
+	public void tocandopantalla(){
+		//vidas goku
+		if(vidagoku<450){
+			DestroyImmediate (vida10,true);
+		}
+		if(vidagoku<400){
+			DestroyImmediate (vida10,true);
+		}
+		if(vidagoku<350){
+			DestroyImmediate (vida9,true);
+		}
+		if(vidagoku<300){
+			DestroyImmediate (vida8,true);
+		}
+		if(vidagoku<250){
+			DestroyImmediate (vida7,true);
+		}
+		if(vidagoku<200){
+			DestroyImmediate (vida6,true);
+		}
+		if(vidagoku<150){
+			DestroyImmediate (vida5,true);
+		}
+		if(vidagoku<100){
+			DestroyImmediate (vida4,true);
+		}
+		if(vidagoku<50){
+			DestroyImmediate (vida3,true);
+		}
+		if(vidagoku<0){
+			DestroyImmediate (vida2,true);
+			animacion.SetBool ("cubrir", false);
+			animacion.SetBool ("gmove", false);
+			
+			animacion.SetBool ("atras", false);
+			
+			
+			animacion.SetBool ("puño", false);
+			
+			
+			animacion.SetBool ("parado", true);
+			
+			animacion.SetBool ("kameja", false);
+			animacion.SetBool ("kit", false);
+			
+			animacion.SetBool ("patada", false);
+			animacion.SetBool ("golpeado", false);
+			animacion.SetBool ("derrotado", true);
+			Tiempod = Tiempod + 1 * Time.deltaTime;
+			if(Tiempod>=4f){
+				Application.LoadLevel (2);
+				instanciador.jugador=1;
+			}
+			
+		}
+		
+		int toques=0;
+		foreach (Touch t in Input.touches) {
+			if (t.phase != TouchPhase.Ended && t.phase != TouchPhase.Canceled)
+				toques++;
+		}
+		if (toques > 0 || Input.GetMouseButtonDown (0)) {
+			Vector3 posicioncursor = Camera.main.ScreenToWorldPoint (Input.mousePosition);
+			Vector2 posicioncursor2d = new Vector2 (posicioncursor.x, posicioncursor.y);
+			bool arriba = presiono.OverlapPoint (posicioncursor2d);
+			bool abajo = presionob.OverlapPoint (posicioncursor2d);
+			bool cubrirf = presionocubrir.OverlapPoint (posicioncursor2d);
+			bool puño = presionopuño.OverlapPoint (posicioncursor2d);
+			bool kmj = presionopoder1.OverlapPoint (posicioncursor2d);
+			bool kitb = presionokit.OverlapPoint (posicioncursor2d);
+			bool patada = presionopatada.OverlapPoint (posicioncursor2d);
+			bool sy = presionosy.OverlapPoint (posicioncursor2d);
+			
+			
+			
+			if (arriba && tocado==false) {
+				animacion.SetBool ("kameja", false);
+				animacion.SetBool ("gmove", true);
+				
+				animacion.SetBool ("gsalta", false);
+				
+				animacion.SetBool ("atras", false);
+				
+				
+				animacion.SetBool ("parado", false);
+				
+				
+				
+				GetComponent<Rigidbody2D> ().AddForce (new Vector2 (50, GetComponent<Rigidbody2D> ().velocity.y));
+				
+			}
+			if (abajo && tocado==false) {
+				animacion.SetBool ("kameja", false);
+				animacion.SetBool ("gmove", false);
+				
+				animacion.SetBool ("gsalta", false);
+				
+				animacion.SetBool ("atras", true);
+				
+				
+				animacion.SetBool ("parado", false);
+				
+				GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-15, GetComponent<Rigidbody2D> ().velocity.y));
+				
+			}
+			if (cubrirf) {
+				animacion.SetBool ("kameja", false);
+				animacion.SetBool ("gmove", false);
+				
+				animacion.SetBool ("gsalta", false);
+				
+				animacion.SetBool ("atras", false);
+				
+				
+				animacion.SetBool ("parado", true);
+				
+				animacion.SetBool ("cubrir", true);
+				cubrir=true;
+
+			}
+			
+			
+			if (puño && tocado==true) {
+				
+				animacion.SetBool ("atras", false);
+				
+				
+				animacion.SetBool ("parado", true);
+				
+				animacion.SetBool ("gmove", false);
+				
+				animacion.SetBool ("gsalta", false);
+				
+				animacion.SetBool ("puño", false);
+				
+				animacion.SetBool ("kameja", false);
+				animacion.SetBool ("golpeado", true);
+				
+			}
+			if (puño && tocado==false) {
+				
+				animacion.SetBool ("atras", false);
+				
+				
+				animacion.SetBool ("parado", true);
+				
+				animacion.SetBool ("gmove", false);
+				
+				animacion.SetBool ("gsalta", false);
+				
+				animacion.SetBool ("puño", true);
+				animacion.SetBool ("kameja", false);
+				if(dc<2){
+					IAENEMYFR.gpuño = true;
+				}
+				if(monogoku==true){
+					cellposition.GetComponent<Rigidbody2D>().AddForce(new Vector2(500,GetComponent<Rigidbody2D>().velocity.y));
+				}
+			}
+			
+			
+			if(kmj && fasesy==0 && kigoku>1000 && enkit == false && podergk == false ){
+				kitgoku.cadena = kigoku - 1000;
+				
+				animacion.SetBool ("atras", false);
+				
+				
+				animacion.SetBool ("parado", true);
+				
+				animacion.SetBool ("gmove", false);
+				
+				animacion.SetBool ("gsalta", false);
+				
+				animacion.SetBool ("puño", false);
+				
+				animacion.SetBool ("kameja", true);
+				if(monogoku==true){
+					kamejai=(GameObject)Instantiate(kamejamono, new Vector2(transform.position.x+2,transform.position.y), transform.rotation);
+					kamejai.GetComponent<Rigidbody2D>().AddForce(new Vector2(500,GetComponent<Rigidbody2D>().velocity.y));
+					poderkameja = 0;
+					podergk=true;
+					
+				}
+				else{
+					kamejai=(GameObject)Instantiate(kpoder, new Vector2(transform.position.x+2,transform.position.y), transform.rotation);
+					kamejai.GetComponent<Rigidbody2D>().AddForce(new Vector2(300,GetComponent<Rigidbody2D>().velocity.y));
+					poderkameja = 0;
+					podergk=true;
+				}
+			}
+			if(kmj && fasesy==1 && kigoku>1000 && enkit == false && podergk == false ){
+				kitgoku.cadena = kigoku - 1000;
+				
+				animacion.SetBool ("atras", false);
+				
+				animacion.SetBool ("gmove", false);
+				
+				animacion.SetBool ("gsalta", false);
+				
+				animacion.SetBool ("puño", false);
+				
+				animacion.SetBool ("kameja", true);
+				if(monogoku==true){
+					kamejai=(GameObject)Instantiate(kamejamono, new Vector2(transform.position.x+2,transform.position.y), transform.rotation);
+					kamejai.GetComponent<Rigidbody2D>().AddForce(new Vector2(500,GetComponent<Rigidbody2D>().velocity.y));
+					poderkameja = 0;
+					podergk=true;
+				}
+				
+				else{
+					kameja2=(GameObject)Instantiate(kpoder1, new Vector2(transform.position.x+2,transform.position.y), transform.rotation);
+					kameja2.GetComponent<Rigidbody2D>().AddForce(new Vector2(300,GetComponent<Rigidbody2D>().velocity.y));
+					poderkameja = 0;
+					podergk=true;
+				}
+			}
+			if(kmj && fasesy==3  && kigoku>1000 && enkit == false && podergk == false){
+				animacion.SetBool ("atras", false);
+				
+				kitgoku.cadena = kigoku - 1000;
+				
+				animacion.SetBool ("gmove", false);
+				
+				animacion.SetBool ("gsalta", false);
+				
+				animacion.SetBool ("puño", false);
+				
+				animacion.SetBool ("kameja", true);
+				kameja3=(GameObject)Instantiate(kpoder3, new Vector2(transform.position.x+2,transform.position.y), transform.rotation);
+				kameja3.GetComponent<Rigidbody2D>().AddForce(new Vector2(300,GetComponent<Rigidbody2D>().velocity.y));
+				poderkameja = 0;
+				podergk=true;
+				
+			}
+			if(kmj && fasesy==4 && kigoku>1000 && enkit == false && podergk == false){
+				animacion.SetBool ("atras", false);
+				
+				animacion.SetBool ("gmove", false);
+				
+				animacion.SetBool ("gsalta", false);
+				
+				animacion.SetBool ("puño", false);
+				
+				animacion.SetBool ("kameja", true);
+				s4=(GameObject)Instantiate(kpoder4, new Vector2(transform.position.x+2,transform.position.y), transform.rotation);
+				s4.GetComponent<Rigidbody2D>().AddForce(new Vector2(300,GetComponent<Rigidbody2D>().velocity.y));
+				poderkameja = 0;
+				podergk=true;
+			}
+			if(kmj && fasesy==5 && kigoku>1000 && enkit == false && podergk == false){
+				animacion.SetBool ("atras", false);
+				
+				animacion.SetBool ("gmove", false);
+				
+				animacion.SetBool ("gsalta", false);
+				
+				animacion.SetBool ("puño", false);
+				
+				animacion.SetBool ("kameja", true);
+				kameja55=(GameObject)Instantiate(kpoder5, new Vector2(transform.position.x+2,transform.position.y), transform.rotation);
+				kameja55.GetComponent<Rigidbody2D>().AddForce(new Vector2(300,GetComponent<Rigidbody2D>().velocity.y));
+				poderkameja = 0;
+				podergk=true;
+			}
+			if (kitb && tocado==false) {
+				kit = kit + 1;
+				animacion.SetBool ("atras", false);
+				
+				
+				animacion.SetBool ("parado", true);
+				
+				animacion.SetBool ("gmove", false);
+				
+				animacion.SetBool ("gsalta", false);
+				
+				animacion.SetBool ("puño", false);
+				
+				animacion.SetBool ("kameja", false);
+				animacion.SetBool ("kit", true);
+				poderkameja = poderkameja+1;
+				IAENEMYFR.gokukit= true;
+				
+				enkit = true;
+				kigoku = kitgoku.cadena;
+				kitgoku.cadena = kigoku + 100;
+				kitotal = kitgoku.cadena;
+				if (kitotal > 50000) {
+					ssj.sj=1;
+				}
+				if (kitotal > 300000) {
+					ssj.sj=3;
+				}
+				if (kitotal > 500000) {
+					ssj.sj=4;
+				}
+			}
+			
+			
+			if (patada && tocado==false) {
+				animacion.SetBool ("atras", false);
+				
+				
+				animacion.SetBool ("parado", true);
+				
+				animacion.SetBool ("gmove", false);
+				
+				animacion.SetBool ("gsalta", false);
+				
+				animacion.SetBool ("puño", false);
+				
+				animacion.SetBool ("kameja", false);
+				
+				
+				
+				animacion.SetBool ("kit", false);
+				
+				
+				animacion.SetBool ("patada", true);
+				if(dc<2){
+					IAENEMYFR.gpatada = true;
+				}
+				if(monogoku==true){
+					cellposition.GetComponent<Rigidbody2D>().AddForce(new Vector2(500,GetComponent<Rigidbody2D>().velocity.y));
+				}
+			}
+			
+		}
+	}
+	void OnTriggerEnter2D(Collider2D other){
+		//				goku recibe ataque
+		if (other.name == "poderg1(Clone)") {
+			
+			if(cubrir==false){
+				vidagoku=vidagoku-2;
+				animacion.SetBool ("golpeado", true);
+			}
+			Destroy (other.gameObject);
+			animacion.SetBool ("gmove", false);
+			IAENEMYFR.nuevopoder = true;
+			GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-100, GetComponent<Rigidbody2D> ().velocity.y));
+			if(explosiondestruida==true){
+				explosion = (GameObject)Instantiate(explotar, new Vector2(transform.position.x,transform.position.y), transform.rotation);
+				
+			}
+			explosiondestruida=false;
+			
+			tocado = true;
+			
+		}
+		if (other.name == "poderg3(Clone)") {
+			
+			if(cubrir==false){
+				vidagoku=vidagoku-2;
+				animacion.SetBool ("golpeado", true);
+			}
+			Destroy (other.gameObject);
+			animacion.SetBool ("gmove", false);
+			IAENEMYFR.nuevopoder = true;
+			GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-100, GetComponent<Rigidbody2D> ().velocity.y));
+			if(explosiondestruida==true){
+				explosion = (GameObject)Instantiate(explotar, new Vector2(transform.position.x,transform.position.y), transform.rotation);
+				
+			}
+			explosiondestruida=false;
+			
+			tocado = true;
+			
+		}
+		if (other.name == "podercellk(Clone)") {
+			
+			if(cubrir==false){
+				vidagoku=vidagoku-2;
+				animacion.SetBool ("golpeado", true);
+			}
+			Destroy (other.gameObject);
+			animacion.SetBool ("gmove", false);
+			IAENEMYFR.nuevopoder = true;
+			GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-100, GetComponent<Rigidbody2D> ().velocity.y));
+			if(explosiondestruida==true){
+				explosion = (GameObject)Instantiate(explotar, new Vector2(transform.position.x,transform.position.y), transform.rotation);
+				
+			}
+			explosiondestruida=false;
+			
+			tocado = true;
+			
+		}
+		if (other.name == "poderfreezer(Clone)") {
+			
+			if(cubrir==false){
+				vidagoku=vidagoku-2;
+				animacion.SetBool ("golpeado", true);
+			}
+			Destroy (other.gameObject);
+			animacion.SetBool ("gmove", false);
+			IAENEMYFR.nuevopoder = true;
+			GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-100, GetComponent<Rigidbody2D> ().velocity.y));
+			if(explosiondestruida==true){
+				explosion = (GameObject)Instantiate(explotar, new Vector2(transform.position.x,transform.position.y), transform.rotation);
+				
+			}
+			explosiondestruida=false;
+			
+			tocado = true;
+			
+		}
+		if (other.name == "poderfreezer1(Clone)") {
+			
+			if(cubrir==false){
+				vidagoku=vidagoku-2;
+				animacion.SetBool ("golpeado", true);
+			}
+			Destroy (other.gameObject);
+			animacion.SetBool ("gmove", false);
+			IAENEMYFR.nuevopoder = true;
+			GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-100, GetComponent<Rigidbody2D> ().velocity.y));
+			if(explosiondestruida==true){
+				explosion = (GameObject)Instantiate(explotar, new Vector2(transform.position.x,transform.position.y), transform.rotation);
+				
+			}
+			explosiondestruida=false;
+			
+			tocado = true;
+			
+		}
+		//				goku comiendo esferas
+		if (other.name == "bola1(Clone)") {
+			
+			nesferas = nesferas + 1;
+			tesferas.cadena = nesferas;
+			
+			Destroy (other.gameObject);
+			
+			//aparecemonogoku
+			animacion.SetBool ("oz", true);
+			monogoku = true;
+			
+		}
+		
+	}
+}

@@ -1,0 +1,440 @@
+using UnityEngine;
+
+public class cotroladorgohan : MonoBehaviour {
+	private GameObject kamejai;
+	private GameObject kameja2;
+	private GameObject kameja3;
+	private GameObject s4;
+	private bool explosiondestruida = true;
+	private GameObject explosion;
+	public GameObject explotar;
+	public GameObject botoncubrir;
+	public GameObject botonarriba;
+	public GameObject botonabajo;
+	public GameObject botonup;
+	public GameObject botonpuño;
+	public GameObject botonpoder1;
+	public GameObject kpoder;
+	public GameObject kpoder1;
+	public GameObject kpoder3;
+	public GameObject kpoder4;
+	public GameObject botonkit;
+	public GameObject botonpatada;
+	public GameObject botonsy;
+	private BoxCollider2D ballaregion;
+	private BoxCollider2D presiono;
+	private BoxCollider2D presionob;
+	private BoxCollider2D presionocubrir;
+	private BoxCollider2D presionoup;
+	private BoxCollider2D presionopuño;
+	private BoxCollider2D presionopoder1;
+	private BoxCollider2D presionokit;
+	private BoxCollider2D presionopatada;
+	private BoxCollider2D presionosy;
+	private Animator animacion;
+	private float Tiempo;
+	private float Tiempod;
+    public GameObject quejido;
+    public GameObject vida1;
+    public GameObject vida2;
+    public GameObject vida3;
+    public GameObject vida4;
+    public GameObject vida5;
+    public GameObject vida6;
+    public GameObject vida7;
+    public GameObject vida8;
+    public GameObject vida9;
+    public GameObject vida10;
+
+
+
+    private int vidagoku = 500;
+	private int fasesy;
+	private int kit;
+	private int poderkameja;
+	private bool enkit;
+	private bool quejidodestruido = true;
+	private bool tocado;
+	public static float x = 0;
+	public static float xc;
+	public static float dc;
+	public static float y;
+	public static float yc;
+	private GameObject cellposition;
+	private int kigoku;
+	private int kitotal;
+	private bool podergk;
+	public static bool cpuño;
+	public static bool cpatada;
+	private GameObject iquejido;
+	private bool cubrir;
+
+	// Use this for initialization
+	void Start () {
+		presionosy = botonsy.GetComponent<BoxCollider2D> ();
+		presionopatada = botonpatada.GetComponent<BoxCollider2D> ();
+		presionocubrir = botoncubrir.GetComponent<BoxCollider2D> ();
+		presionokit = botonkit.GetComponent<BoxCollider2D> ();
+		presionopoder1 = botonpoder1.GetComponent<BoxCollider2D> ();
+		presionopuño = botonpuño.GetComponent<BoxCollider2D> ();
+		presiono = botonarriba.GetComponent<BoxCollider2D> ();
+		presionob = botonabajo.GetComponent<BoxCollider2D> ();
+		cellposition = GameObject.Find ("cell");
+		animacion = GetComponent<Animator>();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		kigoku = kitgoku.cadena;
+		x = gameObject.transform.position.x;
+		y = gameObject.transform.position.y;
+		xc = cellposition.transform.position.x;
+		yc = cellposition.transform.position.y;
+		dc = xc - x;
+		tocandopantalla ();
+
+		Tiempo = Tiempo + 1f * Time.deltaTime; 
+		if (Tiempo >= 1 && Tiempo < 2) {
+			animacion.SetBool ("cubrir", false);
+			animacion.SetBool ("gmove", false);
+			animacion.SetBool ("atras", false);
+			animacion.SetBool ("puño", false);
+			animacion.SetBool ("parado", true);
+			animacion.SetBool ("kameja", false);
+			animacion.SetBool ("kit", false);
+			animacion.SetBool ("patada", false);
+			animacion.SetBool ("golpeado", false);
+			cpuño = false;
+			cubrir = false;
+			tocado = false;
+			podergk = false;
+
+			if (explosiondestruida == false) {
+				Destroy (explosion);
+				explosiondestruida = true;
+			}
+			if (quejidodestruido == false) {
+				Destroy (iquejido);
+				quejidodestruido = true;
+			}
+			Tiempo = 0;
+			IAENEMY.gokukit = false;
+			enkit = false;
+		}
+
+		if (cpuño == true) {
+			if (cubrir == false) {
+				animacion.SetBool ("golpeado", true);
+				if (quejidodestruido == true) {
+					vidagoku = vidagoku - 1;
+					iquejido = Instantiate (quejido, new Vector2 (transform.position.x - 2, transform.position.y), transform.rotation) as GameObject;
+					quejidodestruido = false;
+				}
+			}
+		}
+	}
+		
+	public void tocandopantalla(){
+		if (vidagoku < 450) {
+			Destroy (vida10);
+		}
+		if (vidagoku < 400 ) {
+			Destroy (vida9);
+		}
+		if (vidagoku < 350 ) {
+			Destroy (vida8);
+		}
+		if (vidagoku < 300 ) {
+			Destroy (vida7);
+		}
+		if (vidagoku < 250 ) {
+			Destroy (vida6);
+		}
+		if (vidagoku < 200 ) {
+			Destroy (vida5);
+		}
+		if (vidagoku < 150 ) {
+			Destroy (vida4);
+		}
+		if (vidagoku < 100 ) {
+			Destroy (vida3);
+		}
+		if (vidagoku < 50 ) {
+			Destroy (vida2);
+		}
+
+		if (vidagoku < 0) {
+			Destroy (vida1);
+			animacion.SetBool ("cubrir", false);
+			animacion.SetBool ("gmove", false);
+			animacion.SetBool ("atras", false);
+			animacion.SetBool ("puño", false);
+			animacion.SetBool ("parado", true);
+			animacion.SetBool ("kameja", false);
+			animacion.SetBool ("kit", false);
+			animacion.SetBool ("patada", false);
+			animacion.SetBool ("golpeado", false);
+			animacion.SetBool ("derrotado", true);
+
+
+			Tiempod = Tiempod + 1f * Time.deltaTime; 
+			if (Tiempod >= 1 && Tiempod < 3) {
+				Application.LoadLevel (2);
+			}
+		
+		}
+
+
+
+
+
+		int touches = 0;
+		//check touch
+		foreach (Touch touch in Input.touches) {
+			if(touch.phase != TouchPhase.Canceled && touch.phase != TouchPhase.Ended)touches++;
+		}
+		if(touches > 0 || Input.GetMouseButtonDown(0)) {
+			Vector3 wp = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+			Vector2 touchPos = new Vector2(wp.x, wp.y);
+			bool cpresiono = presiono.OverlapPoint(touchPos);
+			bool cpresionob = presionob.OverlapPoint(touchPos);
+			bool cpresionocubrir = presionocubrir.OverlapPoint(touchPos);
+			bool cpresionopuño = presionopuño.OverlapPoint(touchPos);
+			bool cpresionopoder1 = presionopoder1.OverlapPoint(touchPos);
+			bool cpresionokit = presionokit.OverlapPoint(touchPos);
+			bool cpresionopatada = presionopatada.OverlapPoint(touchPos);
+			bool cpresionosy = presionosy.OverlapPoint(touchPos);
+
+
+			if(cpresiono == true && tocado == false){
+				animacion.SetBool ("kameja", false);
+				animacion.SetBool ("gmove", true);
+				animacion.SetBool ("gsalta", false);
+				animacion.SetBool ("atras", false);
+				animacion.SetBool ("parado", false);
+				rigidbody2D.AddForce (new Vector2 (50, rigidbody2D.velocity.y));
+			}
+
+			if(cpresionob == true && tocado == false){
+				animacion.SetBool ("kameja", false);
+				animacion.SetBool ("gmove", false);
+				animacion.SetBool ("gsalta", false);
+				animacion.SetBool ("atras", true);
+				animacion.SetBool ("parado", false);
+				rigidbody2D.AddForce (new Vector2 (-15, rigidbody2D.velocity.y));
+			}
+
+			if (cpresionocubrir == true) {
+				animacion.SetBool ("kameja", false);
+				animacion.SetBool ("gmove", false);
+				animacion.SetBool ("gsalta", false);
+				animacion.SetBool ("atras", false);
+				animacion.SetBool ("parado", true);
+				animacion.SetBool ("cubrir", true);
+				cubrir = true;
+			}
+
+			if (cpresionopuño == true && tocado == false) {
+				animacion.SetBool ("atras", false);
+				animacion.SetBool ("parado", true);
+				animacion.SetBool ("gmove", false);
+				animacion.SetBool ("gsalta", false);
+				animacion.SetBool ("puño", true);
+				animacion.SetBool ("kameja", false);
+				if (dc < 2) {
+					IAENEMY.gpuño = true;
+				}
+			}
+
+			if (cpresionopoder1 == true && fasesy == 0 && kigoku > 1000 && enkit == false && podergk == false) {
+				kitgoku.cadena = kigoku - 1000;
+				animacion.SetBool ("atras", false);
+				animacion.SetBool ("parado", true);
+				animacion.SetBool ("gmove", false);
+				animacion.SetBool ("gsalta", false);
+				animacion.SetBool ("puño", false);
+				animacion.SetBool ("kameja", true);
+				kamejai = Instantiate (kpoder, new Vector2 (transform.position.x + 2, transform.position.y + 1), transform.rotation) as GameObject;
+				kamejai.rigidbody2D.AddForce (new Vector2 (300, rigidbody2D.velocity.y));
+				poderkameja = 0;
+				podergk = true;
+			}
+
+			if (cpresionopoder1 == true && fasesy == 1 && kigoku > 1000 && enkit == false && podergk == false) {
+				kitgoku.cadena = kigoku - 1000;
+				animacion.SetBool ("atras", false);
+				animacion.SetBool ("gmove", false);
+				animacion.SetBool ("gsalta", false);
+				animacion.SetBool ("puño", false);
+				animacion.SetBool ("kameja", true);
+				kameja2 = Instantiate (kpoder1, new Vector2 (transform.position.x + 1, transform.position.y + 1), transform.rotation) as GameObject;
+				kameja2.rigidbody2D.AddForce (new Vector2 (300, rigidbody2D.velocity.y));
+				poderkameja = 0;
+				podergk = true;
+			}
+
+			if (cpresionopoder1 == true && fasesy == 2 && kigoku > 1000 && enkit == false && podergk == false) {
+				kitgoku.cadena = kigoku - 1000;
+				animacion.SetBool ("atras", false);
+				animacion.SetBool ("gmove", false);
+				animacion.SetBool ("gsalta", false);
+				animacion.SetBool ("puño", false);
+				animacion.SetBool ("kameja", true);
+				kameja2 = Instantiate (kpoder3, new Vector2 (transform.position.x + 1, transform.position.y + 1), transform.rotation) as GameObject;
+				kameja2.rigidbody2D.AddForce (new Vector2 (300, rigidbody2D.velocity.y));
+				poderkameja = 0;
+				podergk = true;
+			}
+
+
+			if (cpresionokit == true && tocado == false) {
+				kit = kit + 1;
+				animacion.SetBool ("atras", false);
+				animacion.SetBool ("parado", true);
+				animacion.SetBool ("gmove", false);
+				animacion.SetBool ("gsalta", false);
+				animacion.SetBool ("puño", false);
+				animacion.SetBool ("kameja", false);
+				animacion.SetBool ("kit", true);
+				poderkameja = poderkameja + 1;
+				IAENEMY.gokukit = true;
+				enkit = true;
+				kigoku = kitgoku.cadena;
+				kitgoku.cadena = kigoku + 100;
+				kitotal = kitgoku.cadena;
+				if (kitotal > 50000) {
+					ssj.sj = 1;
+				}
+				if (kitotal > 300000) {
+					ssj.sj = 3;
+				}
+				if (kitotal > 500000) {
+					ssj.sj = 4;
+				}
+			}
+
+			if (cpresionopatada == true && tocado == false) {
+				animacion.SetBool ("atras", false);
+				animacion.SetBool ("parado", true);
+				animacion.SetBool ("gmove", false);
+				animacion.SetBool ("gsalta", false);
+				animacion.SetBool ("puño", false);
+				animacion.SetBool ("kameja", false);
+				animacion.SetBool ("kit", false);
+				animacion.SetBool ("patada", true);
+				if (dc < 2) {
+					IAENEMY.gpatada = true;
+				}
+			}
+
+			if (cpresionosy == true && kitotal > 50000) {
+				fasesy = 1;
+				animacion.SetBool ("atras", false);
+				animacion.SetBool ("parado", false);
+				animacion.SetBool ("gmove", false);
+				animacion.SetBool ("gsalta", false);
+				animacion.SetBool ("puño", false);
+				animacion.SetBool ("kameja", false);
+				animacion.SetBool ("kit", false);
+				animacion.SetBool ("patada", false);
+				animacion.SetBool ("sy1", true);
+			}
+
+			if (cpresionosy == true && kitotal > 100000) {
+				fasesy = 2;
+				animacion.SetBool ("atras", false);
+				animacion.SetBool ("parado", false);
+				animacion.SetBool ("gmove", false);
+				animacion.SetBool ("gsalta", false);
+				animacion.SetBool ("puño", false);
+				animacion.SetBool ("kameja", false);
+				animacion.SetBool ("kit", false);
+				animacion.SetBool ("patada", false);
+				animacion.SetBool ("sy2", true);
+			}
+
+
+
+		}
+		
+	}
+
+	void OnTriggerEnter2D(Collider2D other){
+		if (other.name == "podercellk(Clone)") {
+			
+			if (cubrir == false) {
+				vidagoku = vidagoku - 2;
+				animacion.SetBool ("golpeado", true);
+			}
+			Destroy (other.gameObject);
+			animacion.SetBool ("gmove", false);
+			IAENEMY.nuevopoder = true;
+			rigidbody2D.AddForce (new Vector2 (-100, rigidbody2D.velocity.y));
+			if (explosiondestruida == true) {
+				explosion = Instantiate (explotar, new Vector2 (transform.position.x, transform.position.y), transform.rotation) as GameObject;
+			}
+			explosiondestruida = false;
+			tocado = true;
+
+		}
+
+		if (other.name == "poderfreezer(Clone)") {
+
+			if (cubrir == false) {
+				vidagoku = vidagoku - 2;
+				animacion.SetBool ("golpeado", true);
+			}
+			Destroy (other.gameObject);
+			animacion.SetBool ("gmove", false);
+			IAENEMY.nuevopoder = true;
+			rigidbody2D.AddForce (new Vector2 (-100, rigidbody2D.velocity.y));
+			if (explosiondestruida == true) {
+				explosion = Instantiate (explotar, new Vector2 (transform.position.x, transform.position.y), transform.rotation) as GameObject;
+			}
+			explosiondestruida = false;
+			tocado = true;
+
+		}
+
+		if (other.name == "poderfreezer1(Clone)") {
+
+			if (cubrir == false) {
+				vidagoku = vidagoku - 2;
+				animacion.SetBool ("golpeado", true);
+			}
+			Destroy (other.gameObject);
+			animacion.SetBool ("gmove", false);
+			IAENEMY.nuevopoder = true;
+			rigidbody2D.AddForce (new Vector2 (-100, rigidbody2D.velocity.y));
+			if (explosiondestruida == true) {
+				explosion = Instantiate (explotar, new Vector2 (transform.position.x, transform.position.y), transform.rotation) as GameObject;
+			}
+			explosiondestruida = false;
+			tocado = true;
+
+		}
+
+		if (other.name == "poder18(Clone)") {
+
+			if (cubrir == false) {
+				vidagoku = vidagoku - 2;
+				animacion.SetBool ("golpeado", true);
+			}
+			Destroy (other.gameObject);
+			animacion.SetBool ("gmove", false);
+			IAENEMY.nuevopoder = true;
+			rigidbody2D.AddForce (new Vector2 (-100, rigidbody2D.velocity.y));
+			if (explosiondestruida == true) {
+				explosion = Instantiate (explotar, new Vector2 (transform.position.x, transform.position.y), transform.rotation) as GameObject;
+			}
+			explosiondestruida = false;
+			tocado = true;
+
+		}
+	}
+
+
+
+
+
+}

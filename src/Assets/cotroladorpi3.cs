@@ -1,0 +1,511 @@
+using UnityEngine;
+
+public class cotroladorpi3 : MonoBehaviour {
+	private GameObject kamejai;
+	private GameObject kameja2;
+	private GameObject kameja3;
+	private GameObject s4;
+	private GameObject explosion;
+	private GameObject esferad;
+	private GameObject kameja10;
+	private GameObject kameja55;
+	public GameObject kamejamono;
+	public GameObject esfera;
+	public GameObject explotar;
+	public GameObject botoncubrir;
+	public GameObject botonarriba;
+	public GameObject botonabajo;
+	public GameObject botonup;
+	public GameObject botonpuño;
+	public GameObject botonpoder1;
+	public GameObject kpoder;
+	public GameObject kpoder1;
+	public GameObject kpoder3;
+	public GameObject kpoder4;
+	public GameObject kpoder5;
+	public GameObject botonkit;
+	public GameObject botonpatada;
+	public GameObject botonsy;
+	BoxCollider2D ballaregion;
+	BoxCollider2D presiono;
+	BoxCollider2D presionob;
+	BoxCollider2D presionocubrir;
+	BoxCollider2D presionoup;
+	BoxCollider2D presionopuño;
+	BoxCollider2D presionopoder1;
+	BoxCollider2D presionokit;
+	BoxCollider2D presionopatada;
+	BoxCollider2D presionosy;
+	private Animator animacion;
+	float Tiempo = new float();
+	bool explosiondestruida=true;
+	public GameObject quejido;
+	int vidagoku=500;
+	public GameObject vida1;
+	public GameObject vida2;
+	public GameObject vida3;
+	public GameObject vida4;
+	public GameObject vida5;
+	public GameObject vida6;
+	public GameObject vida7;
+	public GameObject vida8;
+	public GameObject vida9;
+	public GameObject vida10;
+	public static  int nesferas;
+	int fasesy;
+	int kit;
+	int poderkameja;
+
+	float tiempoq;
+	bool quejidodestruido = true;
+	bool enkit;
+	bool tocado;
+	bool compradossj5;
+	public static float x;
+	public static float xc;//enemigo
+	public static float dc;
+	public static float y;//goku
+	public static float yc;
+	GameObject cellposition;
+	int kigoku;
+	int kitotal;
+	bool podergk;
+	public static bool cpuño;
+	public static bool cpatada;
+	GameObject iquejido;
+	bool cubrir;
+	float Tiempod;
+	public static int nivel =1;
+	float tiempoes;
+	bool monogoku;
+	float valoresf;
+	// Use this for initialization
+	void Start () {
+		presionosy = botonsy.GetComponent<BoxCollider2D>();
+		presionopatada = botonpatada.GetComponent<BoxCollider2D>();
+		presionocubrir = botoncubrir.GetComponent<BoxCollider2D> ();
+		presionokit = botonkit.GetComponent<BoxCollider2D> ();
+		presionopoder1=botonpoder1.GetComponent<BoxCollider2D>();
+		presionopuño=botonpuño.GetComponent<BoxCollider2D>();
+		presiono= botonarriba.GetComponent<BoxCollider2D> ();//boton adelantar
+		presionob= botonabajo.GetComponent<BoxCollider2D> ();//boton regresar
+		cellposition=GameObject.Find("cell");
+		animacion=GetComponent<Animator>();//animaciondegoku
+	}
+	// Update is called once per frame
+	void Update () {
+		tiempoq = tiempoq+ 1*Time.deltaTime;
+		if (tiempoq >= 0.5f && quejidodestruido ==false) {
+				Destroy(iquejido);
+				quejidodestruido=true;
+				tiempoq=0f;
+		}
+		Tiempo = Tiempo + 1*Time.deltaTime;
+		if (Tiempo >= 1 && Tiempo<2) {
+			animacion.SetBool ("cubrir", false);
+			animacion.SetBool ("gmove", false);
+			animacion.SetBool ("atras", false);
+			animacion.SetBool("puño",false);
+			animacion.SetBool("parado",true);
+			animacion.SetBool("kameja",false);
+			animacion.SetBool("kit",false);
+			animacion.SetBool("patada",false);
+			animacion.SetBool("golpeado",false);
+			cpuño=false;
+			cubrir=false;
+			tocado=false;
+			podergk=false;
+			if (explosiondestruida==false){
+				Destroy(explosion);
+				explosiondestruida=true;
+			}
+			Tiempo=0;
+			IAENEMY.gokukit=false;
+			enkit=false;
+		}
+		kigoku = kitgoku.cadena;
+		x = transform.position.x;
+		y = transform.position.y;
+		xc = cellposition.transform.position.x;
+		yc = cellposition.transform.position.y;
+		dc = xc - x;
+
+		tocandopantalla ();
+		tiempoes = tiempoes + 1*Time.deltaTime;
+		if (tiempoes >= 8) {
+			animacion.SetBool("oz",false);
+			monogoku=false;
+				}
+		if (tiempoes >= 32) {
+			esferad=(GameObject)Instantiate (esfera,new Vector2(transform.position.x+1f,transform.position.y+5f),transform.rotation);
+			tiempoes=0;
+		}
+		if (cpatada && !cubrir) {
+			tocado=true;
+			animacion.SetBool("golpeado",true);
+				if (quejidodestruido) {
+						vidagoku = vidagoku - 1;
+						iquejido=(GameObject)Instantiate (quejido,new Vector2(transform.position.x,transform.position.y),transform.rotation);
+						quejidodestruido=false;
+			}
+		}
+		if (cpuño && !cubrir) {
+			tocado=true;
+			animacion.SetBool("golpeado",true);
+			if (quejidodestruido) {
+				vidagoku = vidagoku - 1;
+				iquejido=(GameObject)Instantiate (quejido,new Vector2(transform.position.x,transform.position.y+0.7f),transform.rotation);
+				quejidodestruido=false;
+			}
+		}
+
+	}
+
+	public void tocandopantalla(){
+		if (vidagoku < 450) {
+						DestroyImmediate (vida10, true);
+				}
+		if (vidagoku < 400) {
+						DestroyImmediate (vida10, true);
+				}
+		if (vidagoku < 350) {
+			DestroyImmediate(vida9,true);
+
+		}
+		if (vidagoku<300) {
+			DestroyImmediate(vida8,true);
+				}
+		if (vidagoku<250) {
+			DestroyImmediate(vida7,true);
+		}
+		if(vidagoku<200){
+			DestroyImmediate(vida6,true);
+		}
+		if(vidagoku<150){
+			DestroyImmediate(vida5,true);
+		}
+		if(vidagoku<100){
+			DestroyImmediate(vida4,true);
+		}
+		if(vidagoku<50){
+			DestroyImmediate(vida3,true);
+		}
+
+		if(vidagoku<0){
+			DestroyImmediate(vida2,true);
+			animacion.SetBool ("cubrir", false);
+			animacion.SetBool ("gmove", false);
+			animacion.SetBool ("atras", false);
+			animacion.SetBool("puño",false);
+			animacion.SetBool("parado",true);
+			animacion.SetBool("kameja",false);
+			animacion.SetBool("kit",false);
+			animacion.SetBool("patada",false);
+			animacion.SetBool("golpeado",false);
+			animacion.SetBool ("derrotado", true);	
+			Tiempod+= 1*Time.deltaTime;
+			if (Tiempod>=4){
+				Application.LoadLevel (2);
+			}
+
+		}
+		int i = 0;
+		foreach (Touch t in Input.touches) { // buenas para oprimir botones
+			if (t.phase != TouchPhase.Ended && t.phase != TouchPhase.Canceled) {
+								i++;
+			}
+		}
+		if (i > 0 || Input.GetMouseButtonDown (0)) {
+			Vector3 point = Camera.main.ScreenToWorldPoint (Input.mousePosition);
+			Vector2 touchPos = new Vector2 (point.x, point.y);
+			
+
+			
+			bool arriba =presiono.OverlapPoint(touchPos); //bool para saber si presiono el boton
+			bool abajo =presionob.OverlapPoint(touchPos);
+			bool cubrir =presionocubrir.OverlapPoint(touchPos);
+			bool puño =presionopuño.OverlapPoint(touchPos);
+			bool poder1 =presionopoder1.OverlapPoint(touchPos);
+			bool kit=presionokit.OverlapPoint(touchPos);
+			bool patada=presionopatada.OverlapPoint(touchPos);
+			bool sy =presionosy.OverlapPoint(touchPos);
+			
+			if (arriba && tocado==false) {//si lo presiono
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("gmove", true);//poner la animacion
+				animacion.SetBool("gsalta", false);
+				animacion.SetBool ("atras", false);	
+				animacion.SetBool("parado",false);
+				GetComponent<Rigidbody2D>().AddForce(new Vector2(50,this.GetComponent<Rigidbody2D>().velocity.y));	
+			}
+			
+		
+			if (abajo && tocado==false) {
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool ("atras", true);
+				animacion.SetBool("parado",false);
+				GetComponent<Rigidbody2D>().AddForce(new Vector2(-15,this.GetComponent<Rigidbody2D>().velocity.y));
+			}
+			
+			if (cubrir) {
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool ("atras", false);
+				animacion.SetBool("parado",true);
+				animacion.SetBool("cubrir",true);
+				this.cubrir=true;
+			}
+			if (puño && tocado==true) {
+				animacion.SetBool ("atras", false);
+				animacion.SetBool("parado",true);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("golpeado",true);
+			}
+			if (puño && tocado==false) {
+				animacion.SetBool ("atras", false);
+				animacion.SetBool("parado",true);	
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",true);
+				animacion.SetBool("kameja",false);
+				if(dc<2){
+					IAENEMY.gpuño=true;
+				}
+				if (monogoku) {
+					cellposition.GetComponent<Rigidbody2D>().AddForce(new Vector2(500,this.GetComponent<Rigidbody2D>().velocity.y));
+				}
+			}
+			if (poder1 && fasesy==0 && kigoku>1000 && enkit==false && podergk==false) {
+				kitgoku.cadena=kigoku-1000;
+				animacion.SetBool ("atras", false);
+				animacion.SetBool("parado",true);	
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",true);
+				if (monogoku) {
+					kamejai=(GameObject)Instantiate (kamejamono,new Vector2(transform.position.x + 2,transform.position.y),transform.rotation);
+					kamejai.GetComponent<Rigidbody2D>().AddForce(new Vector2(500,this.GetComponent<Rigidbody2D>().velocity.y));
+					poderkameja=0;	
+					podergk=true;
+				}
+				else{
+				kamejai=(GameObject)Instantiate (kpoder,new Vector2(transform.position.x + 2,transform.position.y),transform.rotation);
+				kamejai.GetComponent<Rigidbody2D>().AddForce(new Vector2(300,this.GetComponent<Rigidbody2D>().velocity.y));
+				poderkameja=0;	
+				podergk=true;
+				}
+			}
+			if (poder1 && fasesy==1 && kigoku>1000 && enkit==false && podergk==false) {
+				kitgoku.cadena=kigoku-1000;
+				animacion.SetBool ("atras", false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",true);
+				if (monogoku) {
+					kamejai=(GameObject)Instantiate (kamejamono,new Vector2(transform.position.x + 2,transform.position.y),transform.rotation);
+					kamejai.GetComponent<Rigidbody2D>().AddForce(new Vector2(500,this.GetComponent<Rigidbody2D>().velocity.y));
+					poderkameja=0;	
+					podergk=true;
+				}
+				else{
+				kameja2=(GameObject)Instantiate (kpoder1,new Vector2(transform.position.x + 2,transform.position.y),transform.rotation);
+				kameja2.GetComponent<Rigidbody2D>().AddForce(new Vector2(300,this.GetComponent<Rigidbody2D>().velocity.y));
+				poderkameja=0;	
+				podergk=true;
+				}
+			}
+			if (poder1 && fasesy==3 && kigoku>1000 && enkit==false && podergk==false) {
+				animacion.SetBool ("atras", false);
+				kitgoku.cadena=kigoku-1000;
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",true);
+				kameja3=(GameObject)Instantiate (kpoder3,new Vector2(transform.position.x + 2,transform.position.y),transform.rotation);
+				kameja3.GetComponent<Rigidbody2D>().AddForce(new Vector2(300,this.GetComponent<Rigidbody2D>().velocity.y));
+				poderkameja=0;	
+				podergk=true;
+			}
+			if (poder1 && fasesy==4 && kigoku>1000 && enkit==false && podergk==false) {
+				animacion.SetBool ("atras", false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",true);
+				s4=(GameObject)Instantiate (kpoder4,new Vector2(transform.position.x + 2,transform.position.y),transform.rotation);
+				s4.GetComponent<Rigidbody2D>().AddForce(new Vector2(300,this.GetComponent<Rigidbody2D>().velocity.y));
+				poderkameja=0;	
+				podergk=true;
+			}
+			if (poder1 && fasesy==5 && kigoku>1000 && enkit==false && podergk==false) {
+				animacion.SetBool ("atras", false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",true);
+				kameja55=(GameObject)Instantiate (kpoder5,new Vector2(transform.position.x + 2,transform.position.y),transform.rotation);
+				kameja55.GetComponent<Rigidbody2D>().AddForce(new Vector2(300,this.GetComponent<Rigidbody2D>().velocity.y));
+				poderkameja=0;	
+				podergk=true;
+			}
+			if (kit && tocado==false) {
+				this.kit=this.kit+1;
+				animacion.SetBool ("atras", false);
+				animacion.SetBool("parado",true);	
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("kit",true);
+				poderkameja=poderkameja+1;
+				IAENEMY.gokukit=true;
+				enkit=true;
+				kigoku=kitgoku.cadena;
+				kitgoku.cadena=kigoku+100;
+				kitotal=kitgoku.cadena;
+				if (kitotal>50000){
+					ssj.sj =1;
+				}
+				if (kitotal>300000){
+					ssj.sj=3;
+				}
+				if (kitotal>500000){
+					ssj.sj=4;
+				}
+			}
+			if (patada && tocado==false) {
+				animacion.SetBool ("atras", false);
+				animacion.SetBool("parado",true);	
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("kit",false);
+				animacion.SetBool("patada",true);
+				if(dc<2){
+					IAENEMY.gpatada=true;
+				}
+				if (monogoku) {
+					cellposition.GetComponent<Rigidbody2D>().AddForce(new Vector2(500,this.GetComponent<Rigidbody2D>().velocity.y));
+				}
+			}
+			if (sy&&kitotal>50000) {
+				fasesy=1;
+				animacion.SetBool ("atras", false);
+				animacion.SetBool("parado",false);	
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("kit",false);
+				animacion.SetBool("patada",false);
+				animacion.SetBool ("sy1", true);
+			}
+			if (sy&&fasesy==1&&kitotal>100000) {
+				fasesy=3;
+				animacion.SetBool ("atras", false);
+				animacion.SetBool("parado",false);	
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("kit",false);
+				animacion.SetBool("patada",false);
+				animacion.SetBool ("sy3", true);
+			}
+			if (sy&&fasesy==3&&kitotal>150000) {
+				fasesy=4;
+				animacion.SetBool ("atras", false);
+				animacion.SetBool("parado",false);	
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("kit",false);
+				animacion.SetBool("patada",false);
+				animacion.SetBool ("sy4", true);
+			}
+			if (sy&&fasesy==4&&compradossj5) {
+				fasesy=5;
+				animacion.SetBool ("atras", false);
+				animacion.SetBool("parado",false);	
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("kit",false);
+				animacion.SetBool("patada",false);
+				animacion.SetBool ("sy5", true);
+			}
+		}
+			
+	}
+	void OnTriggerEnter2D(Collider2D other)
+	{
+		if (other.name=="podercellk(Clone)") {
+			if(!cubrir){
+				vidagoku=vidagoku-2;
+				animacion.SetBool("golpeado",true);
+			}
+			Destroy(other.gameObject);
+			animacion.SetBool("gmove",false);
+			IAENEMY.nuevopoder=true;
+			GetComponent<Rigidbody2D>().AddForce(new Vector2(-100,this.GetComponent<Rigidbody2D>().velocity.y));
+			if (explosiondestruida){
+			explosion=(GameObject)Instantiate (explotar,new Vector2(transform.position.x,transform.position.y),transform.rotation);
+			}
+			explosiondestruida=false;
+			tocado=true;
+			
+		}
+		if (other.name=="poderfreezer(Clone)") {
+			if(!cubrir){
+				vidagoku=vidagoku-2;
+				animacion.SetBool("golpeado",true);
+			}
+			Destroy(other.gameObject);
+			animacion.SetBool("gmove",false);
+			IAENEMY.nuevopoder=true;
+			GetComponent<Rigidbody2D>().AddForce(new Vector2(-100,this.GetComponent<Rigidbody2D>().velocity.y));
+			if (explosiondestruida){
+				explosion=(GameObject)Instantiate (explotar,new Vector2(transform.position.x,transform.position.y),transform.rotation);
+			}
+			explosiondestruida=false;
+			tocado=true;
+			
+		}
+		if (other.name=="poderfreezer1(Clone)") {
+			if(!cubrir){
+				vidagoku=vidagoku-2;
+				animacion.SetBool("golpeado",true);
+			}
+			Destroy(other.gameObject);
+			animacion.SetBool("gmove",false);
+			IAENEMY.nuevopoder=true;
+			GetComponent<Rigidbody2D>().AddForce(new Vector2(-100,this.GetComponent<Rigidbody2D>().velocity.y));
+			if (explosiondestruida){
+				explosion=(GameObject)Instantiate (explotar,new Vector2(transform.position.x,transform.position.y),transform.rotation);
+			}
+			explosiondestruida=false;
+			tocado=true;
+			
+		}
+		if (other.name=="bola1(Clone)") {
+			nesferas++;
+			tesferas.cadena=nesferas;
+			Destroy(other.gameObject);
+			animacion.SetBool("oz",true);
+			monogoku=true;
+		}
+	}
+
+	//Botones un cuadrado estatico que cuando se toque la animacion asignada a la tecla se ejecute
+}

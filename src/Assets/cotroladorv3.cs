@@ -1,0 +1,628 @@
+using UnityEngine;
+
+public class cotroladorv3 : MonoBehaviour {
+
+	public static int nivel = 1;
+
+	private BoxCollider2D ballaregion;
+	private BoxCollider2D presiono;
+	private BoxCollider2D presionob;
+	private BoxCollider2D presionocubrir;
+	private BoxCollider2D presionoup;
+	private BoxCollider2D presionopuño;
+	private BoxCollider2D presionopoder1;
+	private BoxCollider2D presionokit;
+	private BoxCollider2D presionopatada;
+	private BoxCollider2D presionosy;
+	public GameObject botoncubrir;
+	public GameObject botonarriba;
+	public GameObject botonabajo;
+	public GameObject botonup;
+	public GameObject botonpuño;
+	public GameObject botonpoder1;
+	private GameObject kamejai;
+	private GameObject kameja2;
+	private GameObject kameja3;
+	private GameObject s4;
+	private GameObject explosion;
+	private GameObject esferad;
+	private GameObject kameja10;
+	private GameObject kameja55;
+	public GameObject kamejamono;
+	public GameObject kpoder5;
+	public GameObject esfera;
+	public GameObject explotar;
+	public GameObject kpoder;
+	public GameObject kpoder1;
+	public GameObject kpoder3;
+	public GameObject kpoder4;
+	
+	public GameObject botonkit;
+	public GameObject botonpatada;
+	public GameObject botonsy;
+	
+	private Animator animacion;
+	private float Tiempo;
+	
+	public GameObject quejido;
+	
+	private bool explosiondestruida=true;
+	
+
+	public GameObject vida1;
+	public GameObject vida2;
+	public GameObject vida3;
+	public GameObject vida4;
+	public GameObject vida5;
+	public GameObject vida6;
+	public GameObject vida7;
+	public GameObject vida8;
+	public GameObject vida9;
+	public GameObject vida10;
+	
+	private int vidagoku=500;
+		
+	private GameObject iquejido;
+	
+	public static int nesferas;
+	private int fasesy;
+	private int kit;
+	private int poderkameja;
+	private float tiempoq;
+	private  bool quejidodestruido=true;
+	private bool enkit;
+	private bool tocado=false;
+	
+	public static float x;
+	public static float xc;
+	public static float dc;
+	public static float y;
+	public static float yc;
+	
+	private GameObject cellposition;
+	private int kigoku;
+	private int kitotal;
+	private bool podergk=false;
+	
+	public static bool cpuño;
+	public static bool cpatada;
+	
+	private bool cubrir=false;
+	private bool compradossj5;
+	private float Tiempod;
+	
+	// Use this for initialization
+	void Start () {
+		
+		presionosy = (BoxCollider2D)botonsy.GetComponent ("BoxCollider2D");
+		presionopatada = (BoxCollider2D)botonpatada.GetComponent ("BoxCollider2D");
+		presionocubrir = (BoxCollider2D)botoncubrir.GetComponent ("BoxCollider2D");
+		presionokit = (BoxCollider2D)botonkit.GetComponent ("BoxCollider2D");
+		presionopoder1 = (BoxCollider2D)botonpoder1.GetComponent ("BoxCollider2D");
+		presionopuño = (BoxCollider2D)botonpuño.GetComponent ("BoxCollider2D");
+		presiono = (BoxCollider2D)botonarriba.GetComponent ("BoxCollider2D");
+		presionob = (BoxCollider2D)botonabajo.GetComponent ("BoxCollider2D");
+		cellposition=GameObject.Find ("maji");
+		animacion = (Animator)this.GetComponent ("Animator");
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		tiempoq = tiempoq + 1f * Time.deltaTime;
+		if(tiempoq>=.5f && quejidodestruido==false)
+		{
+			Destroy(iquejido);
+			quejidodestruido=true;
+			tiempoq=0f;
+		}
+		
+		Tiempo = Tiempo + 1f * Time.deltaTime;
+		if(Tiempo>=1f && Tiempo<2f)
+		{
+			animacion.SetBool("cubrir",false);
+			animacion.SetBool("gmove",false);
+			animacion.SetBool("atras",false);
+			animacion.SetBool("puño",false);
+			animacion.SetBool("parado",true);
+			animacion.SetBool("kameja",false);
+			animacion.SetBool("kit",false);
+			animacion.SetBool("patada",false);
+			animacion.SetBool("golpeado",false);
+			cpuño=false;
+			cubrir=false;
+			tocado=false;
+			podergk=false;
+			if(explosiondestruida==false)
+			{
+				Destroy(explosion);
+				explosiondestruida=true;
+			}
+			Tiempo=0f;
+			IAENEMIMG.gokukit=false;
+			enkit=false;
+		}
+		
+		kigoku=kitgoku.cadena;
+		x = this.transform.position.x;
+		y = this.transform.position.y;
+		xc = cellposition.transform.position.x;
+		yc = cellposition.transform.position.y;
+		dc = xc-x;
+
+		tocandopantalla();
+		tiempoes=tiempoes + 1f * Time.deltaTime;
+		if(tiempoes>=8f)
+		{
+			animacion.SetBool("oz",false);
+			monogoku=false;
+		}
+		
+		if(tiempoes>=32f)
+		{
+			esferad=(GameObject)Instantiate(esfera,new Vector2(this.transform.position.x+1,this.transform.position.y+5),this.transform.rotation);
+			tiempoes=0f;
+		}
+		
+		
+		if(cpatada==true && cubrir==false)
+		{
+			tocado=true;
+			animacion.SetBool("golpeado",true);
+			if(quejidodestruido==true)
+			{
+				vidagoku=vidagoku-1;
+				
+				iquejido=(GameObject)Instantiate(quejido,new Vector2(this.transform.position.x,this.transform.position.y),this.transform.rotation);
+				quejidodestruido=false;			
+			}
+			
+		}
+	
+		if(cpuño==true && cubrir==false)
+		{
+			tocado=true;
+			animacion.SetBool("golpeado",true);
+			if(quejidodestruido==true)
+			{
+				vidagoku=vidagoku-1;
+				
+				iquejido=(GameObject)Instantiate(quejido,new Vector2(this.transform.position.x,this.transform.position.y+.7f),this.transform.rotation);
+				quejidodestruido=false;			
+			}
+			
+		}
+	
+	}
+	
+	 public void tocandopantalla(){
+		 
+		if(vidagoku<450)
+		{
+			DestroyImmediate(vida10,true);
+		}
+		if(vidagoku<400)
+		{
+			DestroyImmediate(vida10,true);
+		}
+		if(vidagoku<350)
+		{
+			DestroyImmediate(vida9,true);
+		}
+		if(vidagoku<300)
+		{
+			DestroyImmediate(vida8,true);
+		}
+		if(vidagoku<250)
+		{
+			DestroyImmediate(vida7,true);
+		}
+		if(vidagoku<200)
+		{
+			DestroyImmediate(vida6,true);
+		}
+		if(vidagoku<150)
+		{
+			DestroyImmediate(vida5,true);
+		}
+		if(vidagoku<100)
+		{
+			DestroyImmediate(vida4,true);
+		}
+		if(vidagoku<50)
+		{
+			DestroyImmediate(vida3,true);
+		}
+		if(vidagoku<0)
+		{
+			DestroyImmediate(vida2,true);
+			animacion.SetBool("cubrir",false);
+			animacion.SetBool("gmove",false);
+			animacion.SetBool("atras",false);
+			animacion.SetBool("puño",false);
+			animacion.SetBool("parado",true);
+			animacion.SetBool("kameja",false);
+			animacion.SetBool("kit",false);
+			animacion.SetBool("patada",false);
+			animacion.SetBool("golpeado",false);
+			animacion.SetBool("derrotado",true);
+			Tiempod=Tiempod + 1f * Time.deltaTime;
+			if(Tiempod>=4f)
+			{
+				Application.LoadLevel(2);
+			}
+			
+		}
+				
+		int count = 0;
+		 foreach (Touch touch in Input.touches) {
+	     if (!(touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled))
+	        count += 1;
+	    }
+		
+		if (count > 0 || Input.GetMouseButtonDown(0)) 
+		{
+			Vector3 wp = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+			Vector2 currentpoint = new Vector2(wp.x, wp.y);
+			
+			bool droga = presiono.OverlapPoint(currentpoint);
+			
+			bool reversa = presionob.OverlapPoint(currentpoint);
+			bool puño = presionopuño.OverlapPoint(currentpoint);
+			bool patada = presionopatada.OverlapPoint(currentpoint);
+			bool poderkame = presionopoder1.OverlapPoint(currentpoint);
+			bool cubr = presionocubrir.OverlapPoint(currentpoint);
+			bool ko = presionokit.OverlapPoint(currentpoint);
+			bool sy = presionosy.OverlapPoint(currentpoint);
+		
+			if(droga==true && tocado==false)
+			{
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("gmove",true);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",false);
+				rigidbody2D.AddForce(new Vector2(50f,rigidbody2D.velocity.y));
+			}
+			
+			
+			
+			if(reversa==true && tocado==false)
+			{
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("atras",true);
+				animacion.SetBool("parado",false);
+				rigidbody2D.AddForce(new Vector2(-15f,rigidbody2D.velocity.y));
+			}
+			if(cubr==true )
+			{
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",true);
+				animacion.SetBool("cubrir",true);
+				cubrir=true;
+			}
+			
+			if(puño==true && tocado==true )
+			{
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",true);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("golpeado",true);
+			}
+			if(puño==true && tocado==false)
+			{
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",true);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",true);
+				animacion.SetBool("kameja",false);
+				if(dc<2)
+				{
+					IAENEMIMG.gpuño=true;
+				}
+				if(monogoku==true)
+				{
+					cellposition.rigidbody2D.AddForce(new Vector2(500f,rigidbody2D.velocity.y));
+				}
+				
+				
+				
+			}
+			
+			
+			if(poderkame==true && fasesy==0 && kigoku>1000 && enkit==false && podergk==false)
+			{
+				kitgoku.cadena=kigoku-1000;
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",true);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",true);
+				if(monogoku==true)
+				{
+				kamejai=(GameObject)Instantiate(kamejamono,new Vector2(this.transform.position.x+2,this.transform.position.y),this.transform.rotation);
+				kamejai.rigidbody2D.AddForce(new Vector2(500f,rigidbody2D.velocity.y));
+				poderkameja=0;
+				podergk=true;
+				}
+				else
+				{
+				kamejai=(GameObject)Instantiate(kpoder,new Vector2(this.transform.position.x+2,this.transform.position.y),this.transform.rotation);
+				kamejai.rigidbody2D.AddForce(new Vector2(300f,rigidbody2D.velocity.y));
+				poderkameja=0;
+				podergk=true;
+				}
+			}
+			
+			if(poderkame==true && fasesy==1 && kigoku>1000 && enkit==false && podergk==false)
+			{
+				kitgoku.cadena=kigoku-1000;
+				animacion.SetBool("atras",false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",true);
+				if(monogoku==true)
+				{
+				kamejai=(GameObject)Instantiate(kamejamono,new Vector2(this.transform.position.x+2,this.transform.position.y),this.transform.rotation);
+				kamejai.rigidbody2D.AddForce(new Vector2(500f,rigidbody2D.velocity.y));
+				poderkameja=0;
+				podergk=true;
+				}
+				else
+				{
+				kameja2=(GameObject)Instantiate(kpoder1,new Vector2(this.transform.position.x+2,this.transform.position.y),this.transform.rotation);
+				kameja2.rigidbody2D.AddForce(new Vector2(300f,rigidbody2D.velocity.y));
+				poderkameja=0;
+				podergk=true;
+				}
+			}
+			
+			if(poderkame==true && fasesy==3 && kigoku>1000 && enkit==false && podergk==false)
+			{
+				animacion.SetBool("atras",false);
+				kitgoku.cadena=kigoku-1000;
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",true);
+				kameja3=(GameObject)Instantiate(kpoder3,new Vector2(this.transform.position.x+2,this.transform.position.y),this.transform.rotation);
+				kameja3.rigidbody2D.AddForce(new Vector2(300f,rigidbody2D.velocity.y));
+				poderkameja=0;
+				podergk=true;
+			}
+			
+			if(poderkame==true && fasesy==4 && kigoku>1000 && enkit==false && podergk==false)
+			{
+				animacion.SetBool("atras",false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",true);
+				s4=(GameObject)Instantiate(kpoder4,new Vector2(this.transform.position.x+2,this.transform.position.y),this.transform.rotation);
+				s4.rigidbody2D.AddForce(new Vector2(300f,rigidbody2D.velocity.y));
+				poderkameja=0;
+				podergk=true;
+			}
+			
+			if(poderkame==true && fasesy==5 && kigoku>1000 && enkit==false && podergk==false)
+			{
+				animacion.SetBool("atras",false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",true);
+				kameja55=(GameObject)Instantiate(kpoder5,new Vector2(this.transform.position.x+2,this.transform.position.y),this.transform.rotation);
+				kameja55.rigidbody2D.AddForce(new Vector2(300f,rigidbody2D.velocity.y));
+				poderkameja=0;
+				podergk=true;
+			}
+			
+			
+			if(ko==true && tocado==false)
+			{
+				kit=kit+1;
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",true);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("kit",true);
+				poderkameja=poderkameja+1;
+				IAENEMIMG.gokukit=true;
+				enkit=true;
+				kigoku=kitgoku.cadena;
+				kitgoku.cadena=kigoku+100;
+				kitotal=kitgoku.cadena;
+				if(kitotal>50000)
+				{
+				ssj.sj=1;
+				}
+				if(kitotal>300000)
+				{
+					ssj.sj=3;
+				}
+				if(kitotal>500000)
+				{
+					ssj.sj=4;
+				}
+			}
+			
+			
+			if(patada==true && tocado==false)
+			{
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",true);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("kit",false);
+				animacion.SetBool("patada",true);
+				
+				if(dc<2)
+				{
+					IAENEMIMG.gpatada=true;
+				}
+				if(monogoku==true)
+				{
+				cellposition.rigidbody2D.AddForce(new Vector2(500f,rigidbody2D.velocity.y));
+				}				
+			}
+			
+			
+			
+			if(sy==true && kitotal>50000)
+			{
+				fasesy=1;
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("kit",false);
+				animacion.SetBool("patada",false);
+				animacion.SetBool("sy1",true);
+			}
+			
+			
+			if(sy==true && fasesy==1 && kitotal>100000)
+			{
+				fasesy=3;
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("kit",false);
+				animacion.SetBool("patada",false);
+				animacion.SetBool("sy3",true);
+			}
+			
+			
+			if(sy==true && fasesy==3 && kitotal>150000)
+			{
+				fasesy=4;
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("kit",false);
+				animacion.SetBool("patada",false);
+				animacion.SetBool("sy4",true);
+			}
+			
+			if(sy==true && fasesy==4 && compradossj5==true)
+			{
+				fasesy=5;
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("kit",false);
+				animacion.SetBool("patada",false);
+				animacion.SetBool("sy5",true);
+			}
+			
+			
+			
+		}
+		 
+		 
+	}
+	
+	private float tiempoes;
+	private bool monogoku=false;
+	private float valoresf;
+	void OnTriggerEnter2D(Collider2D other){
+		
+		if(other.name=="podercellk(Clone)" )
+		{
+			if(cubrir==false)
+			{
+				vidagoku=vidagoku-2;
+				animacion.SetBool("golpeado",true);
+			}
+			Destroy(other.gameObject);
+				animacion.SetBool("gmove",false);
+				IAENEMIMG.nuevopoder=true;
+				rigidbody2D.AddForce(new Vector2(-100f,rigidbody2D.velocity.y));
+				
+			if(explosiondestruida==true)
+			{
+					explosion=(GameObject)Instantiate(explotar,new Vector2(this.transform.position.x,this.transform.position.y),this.transform.rotation);
+			}
+				
+			explosiondestruida=false;
+			tocado=true;
+		}
+			
+		if(other.name=="poderfreezer(Clone)" )
+		{
+			if(cubrir==false)
+			{
+				vidagoku=vidagoku-2;
+				animacion.SetBool("golpeado",true);
+			}
+			Destroy(other.gameObject);
+				animacion.SetBool("gmove",false);
+				IAENEMIMG.nuevopoder=true;
+				rigidbody2D.AddForce(new Vector2(-100f,rigidbody2D.velocity.y));
+				
+			if(explosiondestruida==true)
+			{
+					explosion=(GameObject)Instantiate(explotar,new Vector2(this.transform.position.x,this.transform.position.y),this.transform.rotation);
+			}
+				
+			explosiondestruida=false;
+			tocado=true;
+		}
+		
+		if(other.name=="poderm1(Clone)" )
+		{
+			if(cubrir==false)
+			{
+				vidagoku=vidagoku-2;
+				animacion.SetBool("golpeado",true);
+			}
+			Destroy(other.gameObject);
+				animacion.SetBool("gmove",false);
+				IAENEMIMG.nuevopoder=true;
+				rigidbody2D.AddForce(new Vector2(-100f,rigidbody2D.velocity.y));
+				
+			if(explosiondestruida==true)
+			{
+					explosion=(GameObject)Instantiate(explotar,new Vector2(this.transform.position.x,this.transform.position.y),this.transform.rotation);
+			}
+				
+			explosiondestruida=false;
+			tocado=true;
+		}
+		
+		if(other.name=="bola1(Clone)")
+		{
+		nesferas=nesferas+1;
+		tesferas.cadena=nesferas;
+		Destroy(other.gameObject);
+		animacion.SetBool("oz",true);
+		monogoku=true;
+		}
+			
+	}
+}

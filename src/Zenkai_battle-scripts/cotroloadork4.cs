@@ -1,0 +1,582 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class cotroloadork4 : MonoBehaviour {
+	public static int nivel = 1;
+	private int vidagoku=500;
+	GameObject kamejai;
+	GameObject kameja2;
+	GameObject kameja3;
+	GameObject s4;
+	public GameObject kamejamono;
+    public GameObject esfera;
+    public GameObject explotar;
+    private bool explosiondestruida=true;
+    GameObject explosion;
+    GameObject esferad;
+    public GameObject botoncubrir;
+    public GameObject botonarriba;
+    public GameObject botonabajo;
+    public GameObject botonup;
+    public GameObject botonpuño;
+    public GameObject botonpoder1;
+    public GameObject kpoder;
+    public GameObject kpoder1;
+    public GameObject kpoder3;
+    public GameObject kpoder4; 
+    public GameObject kpoder5;
+    public GameObject botonkit;
+    public GameObject botonpatada;
+    public GameObject botonsy;
+    BoxCollider2D ballaregion;
+    BoxCollider2D presiono;
+    BoxCollider2D presionob;
+    BoxCollider2D presionocubrir;
+    BoxCollider2D presionoup;
+    BoxCollider2D presionopuño;
+    BoxCollider2D presionopoder1;
+    BoxCollider2D presionokit;
+    BoxCollider2D presionopatada;
+    BoxCollider2D presionosy;
+    Animator animacion;
+	private float Tiempo;
+    public static int nesferas;
+    public GameObject quejido;
+    public GameObject vida1;
+    public GameObject vida2;
+    public GameObject vida3;
+    public GameObject vida4;
+    public GameObject vida5;
+    public GameObject vida6;
+    public GameObject vida7;
+    public GameObject vida8;
+    public GameObject vida9;
+    public GameObject vida10;
+
+    GameObject kameja10;
+    GameObject kameja55;
+    GameObject iquejido;
+    private int fasesy;
+    private int kit;
+    private int poderkameja;
+    private float tiempoq=0;
+    bool enkit=false;
+    bool tocado=false;
+    bool compradossj5=false;
+    bool quejidodestruido=true;
+    public static float x;
+    public static float xc;
+    public static float dc;
+    public static float y; 
+    public static float yc;
+    bool podergk = false;
+    void Start () {
+        presionosy=botonsy.GetComponent<BoxCollider2D>();
+        presionopatada=botonpatada.GetComponent<BoxCollider2D>();
+        presionocubrir=botoncubrir.GetComponent<BoxCollider2D>();
+        presionokit=botonkit.GetComponent<BoxCollider2D>();
+        presionopoder1=botonpoder1.GetComponent<BoxCollider2D>();
+        presionopuño=botonpuño.GetComponent<BoxCollider2D>();
+        presiono=botonarriba.GetComponent<BoxCollider2D>();
+        presionob=botonabajo.GetComponent<BoxCollider2D>();
+        cellposition = GameObject.Find("maji");
+        animacion=GetComponent<Animator>();
+	}
+    GameObject cellposition;
+    int kigoku;
+    int kitotal;
+    public static bool cpuño;
+    public static bool cpatada;
+	// Update is called once per frame
+	void Update () {
+        tiempoq = tiempoq + 1f * Time.deltaTime;
+        if(tiempoq>=0.5f & quejidodestruido==false)
+        {
+            Destroy(iquejido);
+            quejidodestruido=true;
+            tiempoq=0;
+        }
+		Tiempo = Tiempo + 1f * Time.deltaTime;
+		if (Tiempo >= 1f & Tiempo < 2f) {
+					animacion.SetBool ("cubrir", false);
+                    animacion.SetBool("gmove", false);
+                    animacion.SetBool("atras", false);
+                    animacion.SetBool("puño", false);
+                    animacion.SetBool("parado", true);
+                    animacion.SetBool("kameja", false);
+                    animacion.SetBool("kit", false);
+                    animacion.SetBool("patada", false);
+            animacion.SetBool("golpeado", false);
+            cpuño = false;
+            cubrir = false;
+            tocado = false;
+            podergk = false;
+            if (explosiondestruida == false)
+            {
+                Destroy(explosion);
+                explosiondestruida = true;
+            }
+            Tiempo = 0f;
+            IAENEMIMG.gokukit=false;
+            enkit=false;
+		}
+        kigoku=kitgoku.cadena;
+        x=this.transform.position.x;
+        y=this.transform.position.y;
+        xc=cellposition.transform.position.x;
+        yc=cellposition.transform.position.y;
+        dc=xc-x;
+             tocandopantalla();
+             tiempoes=tiempoes+1f * Time.deltaTime;
+             if(tiempoes>=8)
+             {
+                animacion.SetBool("oz", false);
+                monogoku=false;
+             }
+         if(tiempoes>=32)
+         {
+            esferad = (GameObject)Instantiate(esfera, new Vector2(this.transform.position.x+1, this.transform.position.y+5), transform.rotation);
+            tiempoes=0;
+         }
+        if(cpatada & cubrir==false)
+        {
+            tocado=true;
+            animacion.SetBool("golpeado", true);
+            if(quejidodestruido)
+                {
+                    vidagoku=vidagoku-1;
+                iquejido = (GameObject)Instantiate(quejido, new Vector2(this.transform.position.x, this.transform.position.y), transform.rotation);
+                quejidodestruido=false;
+                }
+        }
+        if(cpuño & cubrir==false)
+        {
+            tocado=true;
+            animacion.SetBool("golpeado", true);
+            if(quejidodestruido)
+                {
+                    vidagoku=vidagoku-1;
+                iquejido = (GameObject)Instantiate(quejido, new Vector2(this.transform.position.x, this.transform.position.y+0.7f), transform.rotation);
+                quejidodestruido=false;
+                }
+        }  
+	}
+    public void tocandopantalla(){
+        if(vidagoku<450)
+        {
+            DestroyImmediate(vida10, true);
+        }
+        if(vidagoku<400)
+        {
+            DestroyImmediate(vida10, true);
+        }
+        if(vidagoku<350)
+        {
+            DestroyImmediate(vida9, true);
+        }
+        if(vidagoku<300)
+        {
+            DestroyImmediate(vida8, true);
+        }
+        if(vidagoku<250)
+        {
+            DestroyImmediate(vida7, true);
+        }
+        if(vidagoku<200)
+        {
+            DestroyImmediate(vida6, true);
+        }
+        if(vidagoku<150)
+        {
+            DestroyImmediate(vida5, true);
+        }
+        if(vidagoku<100)
+        {
+            DestroyImmediate(vida4, true);
+        }
+        if(vidagoku<50)
+        {
+            DestroyImmediate(vida3, true);
+        }
+        if(vidagoku<0)
+        {
+            DestroyImmediate(vida2, true);
+            animacion.SetBool("cubrir", false);
+                    animacion.SetBool("gmove", false);
+                    animacion.SetBool("atras", false);
+                    animacion.SetBool("puño", false);
+                    animacion.SetBool("parado", true);
+                    animacion.SetBool("kameja", false);
+                    animacion.SetBool("kit", false);
+                    animacion.SetBool("patada", false);
+                    animacion.SetBool("golpeado", false);
+                    animacion.SetBool("derrotado", true);
+            Tiempod= Tiempod + 1f * Time.deltaTime;
+            if(Tiempod>=4)
+            {
+                Application.LoadLevel(2);
+            }
+        }
+    
+        int fingercount = 0;
+		foreach (Touch touch in Input.touches)
+        {
+			if (touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled)
+				fingercount++;
+				}
+			if (fingercount> 0 || Input.GetMouseButtonDown(0))
+            {
+				Vector3 wp = Camera.main.ScreenToWorldPoint (Input.mousePosition);
+				Vector2 touchPos = new Vector2 (wp.x, wp.y);
+				bool presionopib = presiono.OverlapPoint(touchPos);
+				bool  	presionopib1 = presionob.OverlapPoint(touchPos);
+                bool    presionopib2 = presionocubrir.OverlapPoint(touchPos);
+                bool presionopib3 = presionopuño.OverlapPoint(touchPos);
+                bool presionopib4 = presionopoder1.OverlapPoint(touchPos);
+                bool presionopib5 = presionokit.OverlapPoint(touchPos);
+                bool presionopib6 = presionopatada.OverlapPoint(touchPos);
+                bool presionopib7 = presionosy.OverlapPoint(touchPos);
+				if (presionopib & tocado==false)
+                {
+                    animacion.SetBool("kameja", false);
+					animacion.SetBool ("gmove", true);
+					animacion.SetBool ("gsalta", false);
+					animacion.SetBool ("atras", false);
+					animacion.SetBool ("parado", false);
+                    
+                    GetComponent<Rigidbody2D>().AddForce(new Vector2(50, GetComponent<Rigidbody2D>().velocity.y));
+				}
+				if (presionopib1 & tocado==false)
+                {
+                    animacion.SetBool("kameja", false);
+					animacion.SetBool ("gmove", false);
+					animacion.SetBool ("gsalta", false);
+					animacion.SetBool ("atras", true);
+					animacion.SetBool ("parado", false);
+                   
+					
+                    GetComponent<Rigidbody2D>().AddForce(new Vector2(-15, GetComponent<Rigidbody2D>().velocity.y));
+				}
+                if (presionopib2)
+                {
+                    animacion.SetBool("kameja", false);
+                    animacion.SetBool("gmove", false);
+                    animacion.SetBool("gsalta", false);
+                    animacion.SetBool("atras", false);
+                    animacion.SetBool("parado", true);
+                    animacion.SetBool("cubrir", true);
+                    cubrir = true;
+                }
+                if (presionopib3 & tocado)
+                {
+                    animacion.SetBool("atras", false);
+                    animacion.SetBool("parado", true);
+                    animacion.SetBool("gmove", false);
+                    animacion.SetBool("gsalta", false);
+
+                    animacion.SetBool("puño", false);
+                    animacion.SetBool("kameja", false);
+                    animacion.SetBool("golpeado", true);
+                }
+                if (presionopib3 & tocado==false )
+                {
+                    animacion.SetBool("atras", false);
+                    animacion.SetBool("parado", true);
+                    animacion.SetBool("gmove", false);
+                    animacion.SetBool("gsalta", false);
+
+                    animacion.SetBool("puño", true);
+                    animacion.SetBool("kameja", false);
+                    if(dc<2f)
+                    {
+                        IAENEMIMG.gpuño=true;
+                    }
+                    if(monogoku)
+                    {
+                        cellposition.GetComponent<Rigidbody2D>().AddForce(new Vector2(500, GetComponent<Rigidbody2D>().velocity.y));
+                    }
+                }
+                if (presionopib4 &fasesy==0 & kigoku>1000 & enkit==false & podergk==false)
+                {
+                    kitgoku.cadena=kigoku-1000;
+                    animacion.SetBool("atras", false);
+                    animacion.SetBool("parado", true);
+                    animacion.SetBool("gmove", false);
+                    animacion.SetBool("gsalta", false);
+                    animacion.SetBool("puño", false);
+                    animacion.SetBool("kameja", true);
+                    if(monogoku)
+                    {
+                        kamejai = (GameObject)Instantiate(kamejamono, new Vector2(this.transform.position.x+2, this.transform.position.y), transform.rotation);
+                        kamejai.GetComponent<Rigidbody2D>().AddForce(new Vector2(500, GetComponent<Rigidbody2D>().velocity.y));
+                        poderkameja=0;
+                        podergk=true;
+                    }
+                    else
+                    {//configuracion de poder
+                        kamejai = (GameObject)Instantiate(kpoder, new Vector2(this.transform.position.x+2, this.transform.position.y), transform.rotation);
+                    kamejai.GetComponent<Rigidbody2D>().AddForce(new Vector2(300, GetComponent<Rigidbody2D>().velocity.y));
+                    poderkameja=0;
+                    podergk=true;
+                    }
+                    
+                }
+                if (presionopib4 &fasesy==1 & kigoku>1000 & enkit==false & podergk==false)
+                {
+                    kitgoku.cadena=kigoku-1000;
+                    animacion.SetBool("atras", false);
+                    animacion.SetBool("gmove", false);
+                    animacion.SetBool("gsalta", false);
+                    animacion.SetBool("puño", false);
+                    animacion.SetBool("kameja", true);
+                    if(monogoku)
+                    {
+                        kamejai = (GameObject)Instantiate(kamejamono, new Vector2(this.transform.position.x+2, this.transform.position.y), transform.rotation);
+                        kamejai.GetComponent<Rigidbody2D>().AddForce(new Vector2(500, GetComponent<Rigidbody2D>().velocity.y));
+                        poderkameja=0;
+                        podergk=true;
+                    }
+                    else
+                    {//configuracion poder 2
+                        kameja2 = (GameObject)Instantiate(kpoder1, new Vector2(this.transform.position.x+2, this.transform.position.y), transform.rotation);
+                    kameja2.GetComponent<Rigidbody2D>().AddForce(new Vector2(300, GetComponent<Rigidbody2D>().velocity.y));
+                    poderkameja=0;
+                    podergk=true;
+                    }
+                    
+                }
+                if (presionopib4 &fasesy==3 & kigoku>1000 & enkit==false & podergk==false)
+                {
+                    animacion.SetBool("atras", false);
+                    kitgoku.cadena=kigoku-1000;
+                    animacion.SetBool("gmove", false);
+                    animacion.SetBool("gsalta", false);
+                    animacion.SetBool("puño", false);
+                    animacion.SetBool("kameja", true);
+                    kameja3 = (GameObject)Instantiate(kpoder3, new Vector2(this.transform.position.x+2, this.transform.position.y), transform.rotation);
+                    kameja3.GetComponent<Rigidbody2D>().AddForce(new Vector2(300, GetComponent<Rigidbody2D>().velocity.y));
+                    poderkameja=0;
+                    podergk=true;
+                }
+                if (presionopib4 &fasesy==4 & kigoku>1000 & enkit==false & podergk==false)
+                {
+                    animacion.SetBool("atras", false);
+                    animacion.SetBool("gmove", false);
+                    animacion.SetBool("gsalta", false);
+                    animacion.SetBool("puño", false);
+                    animacion.SetBool("kameja", true);
+                    s4 = (GameObject)Instantiate(kpoder4, new Vector2(this.transform.position.x+2, this.transform.position.y), transform.rotation);
+                    s4.GetComponent<Rigidbody2D>().AddForce(new Vector2(300, GetComponent<Rigidbody2D>().velocity.y));
+                    poderkameja=0;
+                    podergk=true;
+                }
+                if (presionopib4 &fasesy==5 & kigoku>1000 & enkit==false & podergk==false)
+                {
+                    animacion.SetBool("atras", false);
+                    animacion.SetBool("gmove", false);
+                    animacion.SetBool("gsalta", false);
+                    animacion.SetBool("puño", false);
+                    animacion.SetBool("kameja", true);
+                    kameja55 = (GameObject)Instantiate(kpoder5, new Vector2(this.transform.position.x+2, this.transform.position.y), transform.rotation);
+                    kameja55.GetComponent<Rigidbody2D>().AddForce(new Vector2(300, GetComponent<Rigidbody2D>().velocity.y));
+                    poderkameja=0;
+                    podergk=true;
+                }
+                if (presionopib5 & tocado==false)
+                {
+                    kit=kit+1;
+                    animacion.SetBool("atras", false);
+                    animacion.SetBool("parado", true);
+                    animacion.SetBool("gmove", false);
+                    animacion.SetBool("gsalta", false);
+                    animacion.SetBool("puño", false);
+                    animacion.SetBool("kameja", false);
+                    animacion.SetBool("kit", true);
+                    poderkameja=poderkameja+1;
+                    IAENEMIMG.gokukit=true;
+                    enkit=true;
+                    kigoku=kitgoku.cadena;
+                    kitgoku.cadena = kigoku+100;
+                    kitotal=kitgoku.cadena;
+                    if(kitotal>50000)
+                    {
+                        ssj.sj=1;
+                    }
+                    if(kitotal>300000)
+                    {
+                        ssj.sj=3;
+                    }
+                    if(kitotal>500000)
+                    {
+                        ssj.sj=4;
+                    }
+                }
+                if (presionopib6 & tocado==false)
+                {
+                    animacion.SetBool("atras", false);
+                    animacion.SetBool("parado", true);
+                    animacion.SetBool("gmove", false);
+                    animacion.SetBool("gsalta", false);
+                    animacion.SetBool("puño", false);
+                    animacion.SetBool("kameja", false);
+                    animacion.SetBool("kit", false);
+                    animacion.SetBool("patada", true);
+                    if(dc<2f)
+                    {
+                        IAENEMIMG.gpatada=true;
+                    }
+                    if(monogoku)
+                    {
+                        cellposition.GetComponent<Rigidbody2D>().AddForce(new Vector2(500, GetComponent<Rigidbody2D>().velocity.y));
+                    }
+                }
+                if (presionopib7 && kitotal>50000)
+                {
+                    fasesy=1;
+                    animacion.SetBool("atras", false);
+                    animacion.SetBool("parado", false);
+                    animacion.SetBool("gmove", false);
+                    animacion.SetBool("gsalta", false);
+                    animacion.SetBool("puño", false);
+                    animacion.SetBool("kameja", false);
+                    animacion.SetBool("kit", false);
+                    animacion.SetBool("patada", false);
+                    animacion.SetBool("sy1", true);
+                }
+                if (presionopib7 && fasesy==1 && kitotal>100000)
+                {
+                    fasesy=3;
+                    animacion.SetBool("atras", false);
+                    animacion.SetBool("parado", false);
+                    animacion.SetBool("gmove", false);
+                    animacion.SetBool("gsalta", false);
+                    animacion.SetBool("puño", false);
+                    animacion.SetBool("kameja", false);
+                    animacion.SetBool("kit", false);
+                    animacion.SetBool("patada", false);
+                    animacion.SetBool("sy3", true);
+                }
+                if (presionopib7 && fasesy==3 && kitotal>150000)
+                {
+                    fasesy=4;
+                    animacion.SetBool("atras", false);
+                    animacion.SetBool("parado", false);
+                    animacion.SetBool("gmove", false);
+                    animacion.SetBool("gsalta", false);
+                    animacion.SetBool("puño", false);
+                    animacion.SetBool("kameja", false);
+                    animacion.SetBool("kit", false);
+                    animacion.SetBool("patada", false);
+                    animacion.SetBool("sy4", true);
+                }
+                if (presionopib7 && fasesy==4 && compradossj5==true)
+                {
+                    fasesy=5;
+                    animacion.SetBool("atras", false);
+                    animacion.SetBool("parado", false);
+                    animacion.SetBool("gmove", false);
+                    animacion.SetBool("gsalta", false);
+                    animacion.SetBool("puño", false);
+                    animacion.SetBool("kameja", false);
+                    animacion.SetBool("kit", false);
+                    animacion.SetBool("patada", false);
+                    animacion.SetBool("sy5", true);
+                }
+        }
+    }
+    bool cubrir;
+    private float Tiempod;
+    private float tiempoes;
+    bool monogoku=false;
+    private float valoresf;
+    void OnTriggerEnter2D (Collider2D other) {
+        if (other.name == "poderm1(Clone)")
+        {
+            if (cubrir==false)
+            {
+                vidagoku=vidagoku-2;
+                animacion.SetBool("golpeado", true);
+            }
+            Destroy(other.gameObject);
+            animacion.SetBool ("gmove", false);
+            IAENEMIMG.nuevopoder=true;
+            GetComponent<Rigidbody2D>().AddForce(new Vector2(-100, GetComponent<Rigidbody2D>().velocity.y));
+            if (explosiondestruida==true)
+            {
+                explosion = (GameObject)Instantiate(explotar, new Vector2(this.transform.position.x, this.transform.position.y), transform.rotation);
+
+            }
+                    explosiondestruida=false;
+                   
+                   tocado=true;
+        }
+        if (other.name == "podercellk(Clone)")
+        {
+            if (cubrir==false)
+            {
+                vidagoku=vidagoku-2;
+                animacion.SetBool("golpeado", true);
+            }
+            Destroy(other.gameObject);
+            animacion.SetBool ("gmove", false);
+            IAENEMIMG.nuevopoder=true;
+            GetComponent<Rigidbody2D>().AddForce(new Vector2(-100, GetComponent<Rigidbody2D>().velocity.y));
+            if (explosiondestruida==true)
+            {
+                explosion = (GameObject)Instantiate(explotar, new Vector2(this.transform.position.x, this.transform.position.y), transform.rotation);
+
+            }
+                    explosiondestruida=false;
+                    
+                   tocado=true;
+        }
+        if (other.name == "poderfreezer(Clone)")
+        {
+            if (cubrir==false)
+            {
+                vidagoku=vidagoku-2;
+                animacion.SetBool("golpeado", true);
+            }
+            Destroy(other.gameObject);
+            animacion.SetBool ("gmove", false);
+            IAENEMIMG.nuevopoder=true;
+            GetComponent<Rigidbody2D>().AddForce(new Vector2(-100, GetComponent<Rigidbody2D>().velocity.y));
+            if (explosiondestruida==true)
+            {
+                explosion = (GameObject)Instantiate(explotar, new Vector2(this.transform.position.x, this.transform.position.y), transform.rotation);
+
+            }
+                    explosiondestruida=false;
+                    
+                   tocado=true;
+        }
+        if (other.name == "poderfreezer1(Clone)")
+        {
+            if (cubrir==false)
+            {
+                vidagoku=vidagoku-2;
+                animacion.SetBool("golpeado", true);
+            }
+            Destroy(other.gameObject);
+            animacion.SetBool ("gmove", false);
+            IAENEMIMG.nuevopoder=true;
+            GetComponent<Rigidbody2D>().AddForce(new Vector2(-100, GetComponent<Rigidbody2D>().velocity.y));
+            if (explosiondestruida==true)
+            {
+                explosion = (GameObject)Instantiate(explotar, new Vector2(this.transform.position.x, this.transform.position.y), transform.rotation);
+
+            }
+                    explosiondestruida=false;
+                    
+                   tocado=true;
+        }
+        if (other.name == "bola1(Clone)")
+        {
+            nesferas=nesferas+1;
+            tesferas.cadena=nesferas;
+            Destroy(other.gameObject);
+            animacion.SetBool("oz", true);
+            monogoku=true;
+        }
+    }
+}

@@ -1,0 +1,472 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class cotrolador : MonoBehaviour {
+	public static int nivel = 1;
+	bool explosiondestruida = true;
+	int vidagoku = 500;
+	bool quejidodestruido = true;
+	GameObject kamejai,kameja2,kameja3,s4,explosion,esferad,kameja10,kameja55;
+	public GameObject kpoder5;
+	public GameObject kamejamono;
+	public GameObject esfera;
+	public GameObject explotar;
+	public GameObject botoncubrir;
+	public GameObject botonarriba;
+	public GameObject botonabajo;
+	public GameObject botonup;
+	public GameObject botonpuño;
+	public GameObject botonpoder1;
+	public GameObject kpoder;
+	public GameObject kpoder1;
+	public GameObject kpoder3;
+	public GameObject kpoder4;
+	public GameObject botonkit;
+	public GameObject botonpatada;
+	public GameObject botonsy;
+	BoxCollider2D ballaregion;
+	BoxCollider2D presiono,presionob,presionocubrir,presionoup,presionopuño,presionopoder1,presionokit,presionopatada,presionosy;
+	Animator animacion;
+	float Tiempo;
+	public GameObject quejido;
+	public GameObject vida1,vida2,vida3,vida4,vida5,vida6,vida7,vida8,vida9,vida10;
+	public static int nesferas;
+	int fasesy,kit,poderkameja;
+	float tiempoq;
+	bool enkit;
+	bool tocado;
+	public static float x,xc,dc,y,yc;
+	GameObject cellposition;
+	int kigoku;
+	bool compradossj5;
+	int kitotal;
+	bool podergk;
+	public static bool cpuño,cpatada;
+	GameObject iquejido;
+	bool cubrir;
+	float Tiempod;
+	float tiempoes;
+	bool monogoku;
+	float valoresf;
+	void Start () {
+		AndroidPurchases.Load();
+		// We want to check if the consumable item is purchased to decide whether or not to show a purchase button.
+		// The HasPurchased method tells you whether or not an item has been purchased before.
+		if(AndroidPurchases.HasPurchased("gokussj5")) {
+			compradossj5=true;
+			kitotal=500000;
+			kitgoku.cadena=kitotal;
+		}
+		presionosy=botonsy.GetComponent<BoxCollider2D>();
+		presionopatada=botonpatada.GetComponent<BoxCollider2D>();
+		presionocubrir=botoncubrir.GetComponent<BoxCollider2D>();
+		presionokit=botonkit.GetComponent<BoxCollider2D>();
+		presionopoder1=botonpoder1.GetComponent<BoxCollider2D>();
+		presionopuño=botonpuño.GetComponent<BoxCollider2D>();
+		presiono=botonarriba.GetComponent<BoxCollider2D>();
+		presionob=botonabajo.GetComponent<BoxCollider2D>();
+		cellposition=GameObject.Find("cell");
+		animacion=GetComponent<Animator>();
+
+	}
+	void Update(){
+		tiempoq=tiempoq+1*Time.deltaTime;
+		if(tiempoq>=0.5f&&quejidodestruido==false){
+			Destroy(iquejido);
+			quejidodestruido=true;
+			tiempoq=0;
+		}
+		Tiempo=Tiempo+1*Time.deltaTime;
+		if (Tiempo >= 1 && Tiempo<2) {
+			animacion.SetBool("cubrir",false);
+			animacion.SetBool("gmove",false);
+			animacion.SetBool("atras",false);
+			animacion.SetBool("puño",false);
+			animacion.SetBool("parado",true);
+			animacion.SetBool("kameja",false);
+			animacion.SetBool("kit",false);
+			animacion.SetBool("patada",false);
+			animacion.SetBool("golpeado",false);
+			cpuño=false;
+			cubrir=false;
+			tocado=false;		
+			podergk=false;
+			if(explosiondestruida==false){
+				Destroy(explosion);
+				explosiondestruida=true;
+			}
+			Tiempo=0;
+			IAENEMY.gokukit=false;
+			enkit=false;
+		}
+	
+		kigoku=kitgoku.cadena;
+		// Getting the position of Character .
+		x = transform.position.x;
+		y = transform.position.y;
+		xc = cellposition.transform.position.x;
+		yc = cellposition.transform.position.y;	
+		dc = xc-x;
+		tocandopantalla();
+		tiempoes=tiempoes+1*Time.deltaTime;
+		if(tiempoes>=8){
+			animacion.SetBool("oz",false);
+			monogoku=false;
+
+		}
+		if(tiempoes>=32){
+			esferad=(GameObject)Instantiate (esfera,new Vector2( transform.position.x +1, transform.position.y+5),transform.rotation);
+			tiempoes=0;
+		}
+		if(cpatada){
+			if(cubrir==false){
+				tocado=true;
+				animacion.SetBool("golpeado",true);
+				if(quejidodestruido==true){
+				vidagoku=vidagoku-1;
+					iquejido=(GameObject)Instantiate (quejido,new Vector2( transform.position.x, transform.position.y),transform.rotation);
+					quejidodestruido=false;}
+			}
+		}
+		if(cpuño){
+			if(cubrir==false){
+				tocado=true;
+				animacion.SetBool("golpeado",true);
+				if(quejidodestruido==true){
+				vidagoku=vidagoku-1;
+					iquejido=(GameObject)Instantiate (quejido,new Vector2( transform.position.x, transform.position.y+0.7f),transform.rotation);
+					quejidodestruido=false;}
+			}
+
+
+
+		}
+	}
+	public void tocandopantalla () {
+		if(vidagoku<450){
+			DestroyImmediate(vida10, true);
+		}
+		if(vidagoku<400){
+			DestroyImmediate(vida10, true);
+		}
+		if(vidagoku<350){
+			DestroyImmediate(vida9, true);
+		}if(vidagoku<300){
+			DestroyImmediate(vida8, true);
+		}
+		if(vidagoku<250){
+			DestroyImmediate(vida7, true);
+		}
+		if(vidagoku<200){
+			DestroyImmediate(vida6, true);
+		}
+		if(vidagoku<150){
+			DestroyImmediate(vida5, true);
+		}
+		if(vidagoku<100){
+			DestroyImmediate(vida4, true);
+		}if(vidagoku<50){
+			DestroyImmediate(vida3, true);
+		}
+		if (vidagoku<0) {
+			DestroyImmediate (vida2, true);
+			animacion.SetBool("cubrir",false);
+			animacion.SetBool("gmove",false);
+			animacion.SetBool("atras",false);
+			animacion.SetBool("puño",false);
+			animacion.SetBool("parado",true);
+			animacion.SetBool("kameja",false);
+			animacion.SetBool("kit",false);
+			animacion.SetBool("patada",false);
+			animacion.SetBool("golpeado",false);
+			animacion.SetBool("derrotado",true);
+			Tiempod=Tiempod+1*Time.deltaTime;
+			if(Tiempod>=4){
+				Application.LoadLevel(2);
+			}
+
+		}
+		int touchCount = 0;
+		foreach (Touch touch in Input.touches){
+			if(touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled)
+				touchCount++;
+		}
+		if (touchCount > 0 ||Input.GetMouseButtonDown(0))
+		{
+			Vector3 wp = Camera.main.ScreenToWorldPoint(Input.mousePosition);//this is vector3
+			Vector2 touchpos = new Vector2(wp.x, wp.y);
+			bool presiono2 =presiono.OverlapPoint(touchpos);
+			bool presionob2 =presionob.OverlapPoint(touchpos);
+			bool presionocubrir2 =presionocubrir.OverlapPoint(touchpos);
+			bool presionopuño2 =presionopuño.OverlapPoint(touchpos);
+			bool presionopoder2 =presionopoder1.OverlapPoint(touchpos);
+			bool presionokit2 =presionokit.OverlapPoint(touchpos);
+			bool presionopatada2 =presionopatada.OverlapPoint(touchpos);
+			bool presionosy2 =presionosy.OverlapPoint(touchpos);
+			if (presiono2&&tocado==false) {
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("gmove",true);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",false);
+				GetComponent<Rigidbody2D>().AddForce(new Vector2(50f,GetComponent<Rigidbody2D>().velocity.y));
+			}
+			if(presionob2&&tocado==false) {
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("atras",true);
+				animacion.SetBool("parado",false);
+				GetComponent<Rigidbody2D>().AddForce(new Vector2(-15f,GetComponent<Rigidbody2D>().velocity.y));
+			}
+			if (presionocubrir2) {
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",true);
+				animacion.SetBool("cubrir",true);
+				cubrir=true;
+			}
+			if (presionopuño2&&tocado){
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",true);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("golpeado",true);
+			}
+			if (presionopuño2&&tocado==false){
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",true);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",true);
+				animacion.SetBool("kameja",false);
+				if(dc<2){
+					IAENEMY.gpuño=true;}
+				if(monogoku){
+				cellposition.GetComponent<Rigidbody2D>().AddForce(new Vector2(500,GetComponent<Rigidbody2D>().velocity.y));
+				}
+			}
+			if (presionopoder2&&fasesy==0&&kigoku>1000&&enkit==false&&podergk==false) {
+				kitgoku.cadena=kigoku-1000;
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",true);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",true);
+				if(monogoku){
+					kamejai=(GameObject)Instantiate (kamejamono,new Vector2( transform.position.x+2, transform.position.y),transform.rotation);
+					kamejai.GetComponent<Rigidbody2D>().AddForce(new Vector2(500f,GetComponent<Rigidbody2D>().velocity.y));
+					poderkameja=0;
+					podergk=true;
+				}else{
+					kamejai=(GameObject)Instantiate (kpoder,new Vector2( transform.position.x+2, transform.position.y),transform.rotation);
+					kamejai.GetComponent<Rigidbody2D>().AddForce(new Vector2(300f,GetComponent<Rigidbody2D>().velocity.y));
+					poderkameja=0;
+					podergk=true;
+				}
+
+			}
+			if (presionopoder2&&fasesy==1&&kigoku>1000&&enkit==false&&podergk==false) {
+				kitgoku.cadena=kigoku-1000;
+				animacion.SetBool("atras",false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",true);
+				if(monogoku){
+					kamejai=(GameObject)Instantiate (kamejamono,new Vector2( transform.position.x+2, transform.position.y),transform.rotation);
+					kamejai.GetComponent<Rigidbody2D>().AddForce(new Vector2(500f,GetComponent<Rigidbody2D>().velocity.y));
+					poderkameja=0;
+					podergk=true;
+				}else{
+					kameja2=(GameObject)Instantiate (kpoder1,new Vector2( transform.position.x+2, transform.position.y),transform.rotation);
+					kameja2.GetComponent<Rigidbody2D>().AddForce(new Vector2(300f,GetComponent<Rigidbody2D>().velocity.y));
+					poderkameja=0;
+					podergk=true;
+				}
+
+			}	
+			if (presionopoder2&&fasesy==3&&kigoku>1000&&enkit==false&&podergk==false) {
+				animacion.SetBool("atras",false);
+				kitgoku.cadena=kigoku-1000;
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",true);
+				kameja3=(GameObject)Instantiate (kpoder3,new Vector2( transform.position.x+2, transform.position.y),transform.rotation);
+				kameja3.GetComponent<Rigidbody2D>().AddForce(new Vector2(300f,GetComponent<Rigidbody2D>().velocity.y));
+				poderkameja=0;
+				podergk=true;
+			}
+			if (presionopoder2&&fasesy==4&&kigoku>1000&&enkit==false&&podergk==false) {
+				animacion.SetBool("atras",false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",true);
+				s4=(GameObject)Instantiate (kpoder4,new Vector2( transform.position.x+2, transform.position.y),transform.rotation);
+				s4.GetComponent<Rigidbody2D>().AddForce(new Vector2(300f,GetComponent<Rigidbody2D>().velocity.y));
+				poderkameja=0;
+				podergk=true;
+			}
+			if (presionopoder2&&fasesy==5&&kigoku>1000&&enkit==false&&podergk==false) {
+				animacion.SetBool("atras",false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",true);
+				kameja55=(GameObject)Instantiate (kpoder5,new Vector2( transform.position.x+2, transform.position.y),transform.rotation);
+				kameja55.GetComponent<Rigidbody2D>().AddForce(new Vector2(300f,GetComponent<Rigidbody2D>().velocity.y));
+				poderkameja=0;
+				podergk=true;
+			}
+			if (presionokit2&&tocado==false) {
+				kit=kit+1;
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",true);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("kit",true);
+				poderkameja=poderkameja+1;	
+				IAENEMY.gokukit=true;
+				enkit=true;
+				kigoku=kitgoku.cadena;
+				kitgoku.cadena=kigoku+100;
+				kitotal=kitgoku.cadena;
+				if(kitotal>50000){
+					ssj.sj=1;
+				}
+				if(kitotal>300000){
+					ssj.sj=3;
+				}
+				if(kitotal>500000){
+					ssj.sj=4;
+				}
+
+			}
+			if (presionopatada2&&tocado==false) {
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",true);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("kit",false);
+				animacion.SetBool("patada",true);
+				if(dc<2){
+					IAENEMY.gpatada=true;}
+				if(monogoku){
+					cellposition.GetComponent<Rigidbody2D>().AddForce(new Vector2(500,GetComponent<Rigidbody2D>().velocity.y));
+				}
+			}
+			if (presionosy2&&kitotal>50000) {
+				fasesy=1;
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("kit",false);
+				animacion.SetBool("patada",false);
+				animacion.SetBool("sy1",true);
+			}
+			if (presionosy2&&fasesy==1&&kitotal>100000) {
+				fasesy=3;
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("kit",false);
+				animacion.SetBool("patada",false);
+				animacion.SetBool("sy3",true);
+			}
+			if (presionosy2&&fasesy==3&&kitotal>150000) {
+				fasesy=4;
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("kit",false);
+				animacion.SetBool("patada",false);
+				animacion.SetBool("sy4",true);
+			}
+			if (presionosy2&&fasesy==4&&compradossj5) {
+				fasesy=5;
+				animacion.SetBool("atras",false);
+				animacion.SetBool("parado",false);
+				animacion.SetBool("gmove",false);
+				animacion.SetBool("gsalta",false);
+				animacion.SetBool("puño",false);
+				animacion.SetBool("kameja",false);
+				animacion.SetBool("kit",false);
+				animacion.SetBool("patada",false);
+				animacion.SetBool("sy5",true);
+			}
+		}
+	}
+
+	void OnTriggerEnter2D(Collider2D other){
+
+		if(other.name=="podercellk(Clone)"){
+			if(cubrir==false){
+				vidagoku -= 2;
+				animacion.SetBool("golpeado",true);
+			}
+			Destroy(other.gameObject);
+			animacion.SetBool("gmove",false);
+			IAENEMY.nuevopoder=true;
+			GetComponent<Rigidbody2D>().AddForce(new Vector2(-100f,GetComponent<Rigidbody2D>().velocity.y));
+			if(explosiondestruida==true){
+				explosion=(GameObject)Instantiate (explotar,new Vector2( transform.position.x, transform.position.y),transform.rotation);}
+			explosiondestruida=false;
+			tocado=true;
+		}	
+		if(other.name=="poderfreezer(Clone)"){
+			if(cubrir==false){
+				vidagoku -= 2;
+				animacion.SetBool("golpeado",true);
+			}
+			Destroy(other.gameObject);
+			animacion.SetBool("gmove",false);
+			IAENEMY.nuevopoder=true;
+			GetComponent<Rigidbody2D>().AddForce(new Vector2(-100f,GetComponent<Rigidbody2D>().velocity.y));
+			if(explosiondestruida==true){
+				explosion=(GameObject)Instantiate (explotar,new Vector2( transform.position.x, transform.position.y),transform.rotation);}
+			explosiondestruida=false;
+			tocado=true;
+		}
+		if(other.name=="poderfreezer1(Clone)"){
+			if(cubrir==false){
+				vidagoku -= 2;
+				animacion.SetBool("golpeado",true);
+			}
+			Destroy(other.gameObject);
+			animacion.SetBool("gmove",false);
+			IAENEMY.nuevopoder=true;
+			GetComponent<Rigidbody2D>().AddForce(new Vector2(-100f,GetComponent<Rigidbody2D>().velocity.y));
+			if(explosiondestruida==true){
+				explosion=(GameObject)Instantiate (explotar,new Vector2( transform.position.x, transform.position.y),transform.rotation);}
+			explosiondestruida=false;
+			tocado=true;
+		}
+		if(other.name=="bola1(Clone)"){
+			nesferas++;
+			tesferas.cadena=nesferas;
+			Destroy(other.gameObject);
+			animacion.SetBool("oz",true);
+			monogoku=true;
+		}
+	}
+}

@@ -1,0 +1,591 @@
+using UnityEngine;
+
+public class cotroladorr2 : MonoBehaviour
+{
+    GameObject kamejai,kameja2,kameja3,s4,explosion,esferad,kameja10,kameja55;
+    public GameObject kamejamono, esfera, explotar, botoncubrir, botonarriba, botonabajo, botonup, botonpuño, botonpoder1, kpoder, kpoder1, kpoder3, kpoder4, kpoder5, botonkit, botonpatada, botonsy;
+    BoxCollider2D ballaregion, presiono, presionob, presionocubrir, presionoup, presionopuño, presionopoder1, presionokit, presionopatada, presionosy;
+    Animator animacion;
+    public static int nivel=1;
+    float Tiempo;
+    public GameObject quejido;
+    public GameObject vida1;
+    
+    public GameObject vida2;
+    public GameObject vida3;
+    public GameObject vida4;
+    public GameObject vida5;
+    public GameObject vida6;
+    public GameObject vida7;
+    public GameObject vida8;
+    public GameObject vida9;
+    public GameObject vida10; 
+    int vidagoku = 500;
+    public static int nesferas;
+    bool explosiondestruida = true;
+    int fasesy; int kit; int poderkameja;
+    float tiempoq;
+    bool quejidodestruido = true;
+    bool enkit;
+    bool tocado;
+    bool compradossj5;
+    public static float x;
+    public static float xc;
+    public static float dc;
+    public static float y;
+    public static float yc; GameObject cellposition; int kigoku; int kitotal; bool podergk;
+     public static bool cpuño;
+    public static bool cpatada; GameObject iquejido; bool cubrir; float Tiempod;
+    float tiempoes; bool monogoku; float valoresf;
+    // Use this for initialization
+    void Start()
+    {
+        presionosy = botonsy.GetComponent<BoxCollider2D>();
+        presionopatada = botonpatada.GetComponent<BoxCollider2D>();
+        presionocubrir = botoncubrir.GetComponent<BoxCollider2D>();
+        presionokit = botonkit.GetComponent<BoxCollider2D>();
+        presionopoder1 = botonpoder1.GetComponent<BoxCollider2D>();
+        presionopuño = botonpuño.GetComponent<BoxCollider2D>();
+        presiono = botonarriba.GetComponent<BoxCollider2D>();
+        presionob = botonabajo.GetComponent<BoxCollider2D>();
+        cellposition = GameObject.Find("n18");
+        animacion = GetComponent<Animator>();
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        tiempoq = tiempoq + 1 * Time.deltaTime;
+        if (tiempoq >= 0.5f & quejidodestruido == false)
+        {
+            Destroy(iquejido);
+            quejidodestruido = true;
+            tiempoq = 0;
+        }
+        Tiempo = Tiempo + 1 * Time.deltaTime;
+        if (Tiempo >= 1.0f & Tiempo < 2.0f)
+        {
+            animacion.SetBool("cubrir", false);
+            animacion.SetBool("gmove", false);
+            animacion.SetBool("atras", false);
+            animacion.SetBool("puño", false);
+            animacion.SetBool("parado", true);
+            animacion.SetBool("kameja", false);
+            animacion.SetBool("kit", false);
+            animacion.SetBool("patada", false);
+            animacion.SetBool("golpeado", false);
+            cpuño = false;
+            cubrir = false;
+            tocado = false;
+            podergk = false;
+            if (explosiondestruida == false)
+            {
+                Destroy(explosion);
+                explosiondestruida = true;
+            }
+            Tiempo = 0;
+            IAENEMY18.gokukit = false;
+            enkit = false;
+
+        }
+        kigoku = kitgoku.cadena;
+        
+        x = transform.position.x;
+        y = transform.position.y;
+        xc = cellposition.transform.position.x;
+        yc = cellposition.transform.position.y;
+        dc = xc - x;
+        tocandopantalla();
+        tiempoes = tiempoes + 1*Time.deltaTime;
+        if(tiempoes >= 8) {
+            animacion.SetBool("oz", false);
+            monogoku = false;
+        }
+        if(tiempoes >= 32)
+        {
+            esferad = (GameObject)Instantiate(esfera, new Vector2(transform.position.x+ 1, transform.position.y + 5), transform.rotation);
+            tiempoes = 0;
+        }
+        if (cpatada & cubrir == false)
+        {
+            tocado = true;
+            animacion.SetBool("golpeado", true);
+            if (quejidodestruido == true)
+            {
+                vidagoku = vidagoku - 1;
+                iquejido = (GameObject)Instantiate(quejido, new Vector2(transform.position.x, transform.position.y), transform.rotation);
+                quejidodestruido = false;
+            }
+        }
+        if (cpuño & cubrir == false)
+        {
+            tocado = true;
+            animacion.SetBool("golpeado", true);
+            if (quejidodestruido == true)
+            {
+                vidagoku = vidagoku - 1;
+                iquejido = (GameObject)Instantiate(quejido, new Vector2(transform.position.x, transform.position.y + 0.7f), transform.rotation);
+                quejidodestruido = false;
+            }
+        }
+    } 
+
+    public void tocandopantalla()
+    {
+
+        if (vidagoku < 450)
+        {
+            DestroyImmediate(vida10, true);
+        }
+        if (vidagoku < 400)
+        {
+            DestroyImmediate(vida10, true);
+        }
+
+        if (vidagoku < 350)
+        {
+            DestroyImmediate(vida9, true);
+        }
+
+        if (vidagoku < 300)
+        {
+            DestroyImmediate(vida8, true);
+        }
+
+        if (vidagoku < 250)
+        {
+            DestroyImmediate(vida7, true);
+        }
+
+        if (vidagoku < 200)
+        {
+            DestroyImmediate(vida6, true);
+        }
+
+        if (vidagoku < 150)
+        {
+            DestroyImmediate(vida5, true);
+        }
+
+        if (vidagoku < 100)
+        {
+            DestroyImmediate(vida4, true);
+        }
+
+        if (vidagoku < 50)
+        {
+            DestroyImmediate(vida3, true);
+        }
+
+        if (vidagoku < 0)
+        {
+            DestroyImmediate(vida2, true);
+            animacion.SetBool("cubrir", false);
+            animacion.SetBool("gmove", false);
+            animacion.SetBool("atras", false);
+            animacion.SetBool("puño", false);
+            animacion.SetBool("parado", true);
+            animacion.SetBool("kameja", false);
+            animacion.SetBool("kit", false);
+            animacion.SetBool("patada", false);
+            animacion.SetBool("golpeado", false);
+            animacion.SetBool("derrotado", true);
+            Tiempod = Tiempod + 1 * Time.deltaTime;
+            if (Tiempod >= 4)
+            {
+                Application.LoadLevel(2);
+            }
+
+        }
+        int contTouch = 0;
+        
+        foreach (Touch TactilL in Input.touches)
+        {
+            if (TactilL.phase != TouchPhase.Ended && TactilL.phase != TouchPhase.Canceled)
+            { contTouch++; }
+        }
+
+        if (contTouch > 0 | Input.GetMouseButtonDown(0))
+        {
+            Vector3 touchesPos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            Vector2 finaly = new Vector2(touchesPos.x, touchesPos.y);
+            bool TocaA1 = presiono.OverlapPoint(finaly);
+            bool TocaA2 = presionob.OverlapPoint(finaly);
+            bool TocaA3 = presionocubrir.OverlapPoint(finaly);
+            bool TocaA4 = presionopuño.OverlapPoint(finaly);
+            bool TocaA5 = presionopoder1.OverlapPoint(finaly);
+            bool TocaA6 = presionokit.OverlapPoint(finaly);
+            bool TocaA7 = presionopatada.OverlapPoint(finaly);
+            bool TocaA8 = presionosy.OverlapPoint(finaly);
+            if (TocaA1 & tocado == false)
+            {
+
+                animacion.SetBool("kameja", false);
+                animacion.SetBool("gmove", true);
+                animacion.SetBool("gsalta", false);
+                animacion.SetBool("atras", false);
+                animacion.SetBool("parado", false);
+                GetComponent<Rigidbody2D>().AddForce(new Vector2(50f, GetComponent<Rigidbody2D>().velocity.y));
+            }
+            if (TocaA2 & tocado == false)
+            {
+                animacion.SetBool("kameja", false);
+                animacion.SetBool("gmove", false);
+                animacion.SetBool("gsalta", false);
+                animacion.SetBool("atras", true);
+                animacion.SetBool("parado", false);
+                GetComponent<Rigidbody2D>().AddForce(new Vector2(-15f, GetComponent<Rigidbody2D>().velocity.y));
+            }
+            if (TocaA3)
+            {
+                animacion.SetBool("kameja", false);
+                animacion.SetBool("gmove", false);
+                animacion.SetBool("gsalta", false);
+                animacion.SetBool("atras", false);
+                animacion.SetBool("parado", true);
+                animacion.SetBool("cubrir", true);
+                cubrir = true;
+            }
+            if (TocaA4 & tocado == true)
+            {
+                animacion.SetBool("atras", false);
+                animacion.SetBool("parado", true);
+                animacion.SetBool("gmove", false);
+                animacion.SetBool("gsalta", false);
+                animacion.SetBool("puño", false);
+                animacion.SetBool("kameja", false);
+                animacion.SetBool("golpeado", true);
+
+            }
+            if (TocaA4 & tocado == false)
+            {
+                animacion.SetBool("atras", false);
+                animacion.SetBool("parado", true);
+                animacion.SetBool("gmove", false);
+                animacion.SetBool("gsalta", false);
+                animacion.SetBool("puño", true);
+                animacion.SetBool("kameja", false);
+
+                if (dc<2 )
+                {
+                    IAENEMY18.gpuño = true;
+                }
+                if (monogoku == true)
+                {
+                    cellposition.GetComponent<Rigidbody2D>().AddForce(new Vector2(500f, GetComponent<Rigidbody2D>().velocity.y));
+                }
+
+            }
+            if (TocaA5 & fasesy == 0 & kigoku>1000 & enkit == false & podergk == false)
+            {
+                kitgoku.cadena = kigoku - 1000;
+                animacion.SetBool("atras", false);
+                animacion.SetBool("parado", true);
+                animacion.SetBool("gmove", false);
+                animacion.SetBool("gsalta", false);
+                animacion.SetBool("puño", false);
+                animacion.SetBool("kameja", true);
+                if (monogoku == true)
+                {
+                    kamejai = (GameObject)Instantiate(kamejamono, new Vector2(transform.position.x + 2, transform.position.y), transform.rotation);
+                    kamejai.GetComponent<Rigidbody2D>().AddForce(new Vector2(500f, GetComponent<Rigidbody2D>().velocity.y));
+                    
+                    poderkameja = 0;
+                    podergk = true;
+                }
+                else
+                {
+                    kamejai = (GameObject)Instantiate(kpoder, new Vector2(transform.position.x + 2, transform.position.y), transform.rotation);
+                    kamejai.GetComponent<Rigidbody2D>().AddForce(new Vector2(300f, GetComponent<Rigidbody2D>().velocity.y));
+                    poderkameja = 0;
+                    podergk = true;
+                }
+
+
+            }
+            if (TocaA5 & fasesy == 1 & kigoku > 1000 & enkit == false & podergk == false)
+            {
+                kitgoku.cadena = kigoku - 1000;
+                animacion.SetBool("atras", false);
+
+                animacion.SetBool("gmove", false);
+                animacion.SetBool("gsalta", false);
+                animacion.SetBool("puño", false);
+                animacion.SetBool("kameja", true);
+
+
+                if (monogoku == true)
+                {
+                    kamejai = (GameObject)Instantiate(kamejamono, new Vector2(transform.position.x + 2, transform.position.y), transform.rotation);
+                    kamejai.GetComponent<Rigidbody2D>().AddForce(new Vector2(500f, GetComponent<Rigidbody2D>().velocity.y));
+                    poderkameja = 0;
+                    podergk = true;
+                }
+                else
+                {
+                    kameja2 = (GameObject)Instantiate(kpoder1, new Vector2(transform.position.x + 2, transform.position.y), transform.rotation);
+                    kameja2.GetComponent<Rigidbody2D>().AddForce(new Vector2(300f, GetComponent<Rigidbody2D>().velocity.y));
+                    poderkameja = 0;
+                    podergk = true;
+                }
+
+
+            }
+            if (TocaA5 & fasesy == 3 & kigoku > 1000 & enkit == false & podergk == false)
+            {
+                animacion.SetBool("atras", false);
+                
+                kitgoku.cadena = kigoku - 1000;
+
+                animacion.SetBool("gmove", false);
+                animacion.SetBool("gsalta", false);
+                animacion.SetBool("puño", false);
+                animacion.SetBool("kameja", true);
+                
+                
+                kameja3 = (GameObject)Instantiate(kpoder3, new Vector2(transform.position.x + 2, transform.position.y), transform.rotation);
+                kameja3.GetComponent<Rigidbody2D>().AddForce(new Vector2(300f, GetComponent<Rigidbody2D>().velocity.y));
+                poderkameja = 0;
+                podergk = true;
+            }
+            if (TocaA5 & fasesy == 4 & kigoku > 1000 & enkit == false & podergk == false)
+            {
+                
+                animacion.SetBool("atras", false);
+
+                animacion.SetBool("gmove", false);
+                animacion.SetBool("gsalta", false);
+                animacion.SetBool("puño", false);
+                animacion.SetBool("kameja", true);
+
+                s4 = (GameObject)Instantiate(kpoder4, new Vector2(transform.position.x + 2, transform.position.y), transform.rotation);
+                s4.GetComponent<Rigidbody2D>().AddForce(new Vector2(300f, GetComponent<Rigidbody2D>().velocity.y));
+                poderkameja = 0;
+                podergk = true;
+            }
+
+            if (TocaA5 & fasesy == 5 & kigoku > 1000 & enkit == false & podergk == false)
+            {
+                animacion.SetBool("atras", false);
+
+                animacion.SetBool("gmove", false);
+                animacion.SetBool("gsalta", false);
+                animacion.SetBool("puño", false);
+                animacion.SetBool("kameja", true);
+                
+                kameja55 = (GameObject)Instantiate(kpoder5, new Vector2(transform.position.x + 2, transform.position.y), transform.rotation);
+                kameja55.GetComponent<Rigidbody2D>().AddForce(new Vector2(300f, GetComponent<Rigidbody2D>().velocity.y));
+                poderkameja = 0;
+                podergk = true;
+            }
+
+            if (TocaA6 & tocado == false)
+            {
+                kit = kit + 1;
+
+                animacion.SetBool("atras", false);
+                animacion.SetBool("parado", true);
+                animacion.SetBool("gmove", false);
+                animacion.SetBool("gsalta", false);
+                animacion.SetBool("puño", false);
+                animacion.SetBool("kameja", false);
+                animacion.SetBool("kit", true);
+                poderkameja = poderkameja + 1;
+                IAENEMY18.gokukit = true;
+                enkit = true;
+                kigoku = kitgoku.cadena;
+                kitgoku.cadena = kigoku + 100;
+                kitotal = kitgoku.cadena;
+                if(kitotal > 50000)
+                {
+                    ssj.sj = 1;
+
+                }
+
+                if (kitotal > 300000)
+                {
+                    ssj.sj = 3;
+
+                }
+
+                if (kitotal > 500000)
+                {
+                    ssj.sj = 4;
+
+                }
+
+
+
+
+            }
+            if (TocaA7 & tocado == false)
+            {
+                
+                animacion.SetBool("atras", false);
+                animacion.SetBool("parado", true);
+                animacion.SetBool("gmove", false);
+                animacion.SetBool("gsalta", false);
+                animacion.SetBool("puño", false);
+                animacion.SetBool("kameja", false);
+                animacion.SetBool("kit", false);
+                animacion.SetBool("patada", true);
+                if (dc < 2)
+                {
+                    IAENEMY18.gpatada = true;
+                }
+                if (monogoku == true)
+                {
+                    cellposition.GetComponent<Rigidbody2D>().AddForce(new Vector2(500f, GetComponent<Rigidbody2D>().velocity.y));
+                }
+            }
+
+           if(TocaA8 & kitotal > 50000)
+            {
+                fasesy = 1;
+                animacion.SetBool("atras", false);
+                animacion.SetBool("parado", false);
+                animacion.SetBool("gmove", false);
+                animacion.SetBool("gsalta", false);
+                animacion.SetBool("puño", false);
+                animacion.SetBool("kameja", false);
+                animacion.SetBool("kit", false);
+                animacion.SetBool("patada", false);
+                animacion.SetBool("sy1", true);
+
+
+            }
+           if(TocaA8 & fasesy == 1 & kitotal > 100000)
+            {
+                fasesy = 3;
+                animacion.SetBool("atras", false);
+                animacion.SetBool("parado", false);
+                animacion.SetBool("gmove", false);
+                animacion.SetBool("gsalta", false);
+                animacion.SetBool("puño", false);
+                animacion.SetBool("kameja", false);
+                animacion.SetBool("kit", false);
+                animacion.SetBool("patada", false);
+                animacion.SetBool("sy3", true);
+
+            }
+
+            if(TocaA8 & fasesy == 3 & kitotal > 150000)
+            {
+                fasesy = 4;
+                animacion.SetBool("atras", false);
+                animacion.SetBool("parado", false);
+                animacion.SetBool("gmove", false);
+                animacion.SetBool("gsalta", false);
+                animacion.SetBool("puño", false);
+                animacion.SetBool("kameja", false);
+                animacion.SetBool("kit", false);
+                animacion.SetBool("patada", false);
+                animacion.SetBool("sy4",true);
+
+            }
+            if(TocaA8 & fasesy == 4 & compradossj5==true)
+            {
+                fasesy = 5;
+                animacion.SetBool("atras", false);
+                animacion.SetBool("parado", false);
+                animacion.SetBool("gmove", false);
+                animacion.SetBool("gsalta", false);
+                animacion.SetBool("puño", false);
+                animacion.SetBool("kameja", false);
+                animacion.SetBool("kit", false);
+                animacion.SetBool("patada", false);
+                animacion.SetBool("sy5", true);
+            }
+
+        }
+    }
+    void OnTriggerEnter2D(Collider2D other)
+    {
+        if(other.name == "poder18(Clone)")
+        {
+            if (cubrir == false) { vidagoku = vidagoku - 2;
+                animacion.SetBool("golpeado", true);
+            }
+            Destroy(other.gameObject);
+            animacion.SetBool("gmove", false);
+            IAENEMY18.nuevopoder = true;
+            GetComponent<Rigidbody2D>().AddForce(new Vector2(-100f, GetComponent<Rigidbody2D>().velocity.y));
+            if (explosiondestruida == true)
+            {
+                explosion = (GameObject)Instantiate(explotar, new Vector2(transform.position.x, transform.position.y), transform.rotation);
+            }
+            explosiondestruida = false;
+            tocado = true;
+
+        }
+
+        if (other.name == "podercellk(Clone)")
+        {
+            if (cubrir == false) { vidagoku = vidagoku - 2;
+                animacion.SetBool("golpeado", true);
+            }
+                                
+            Destroy(other.gameObject);
+            animacion.SetBool("gmove", false);
+            IAENEMY18.nuevopoder = true;
+            GetComponent<Rigidbody2D>().AddForce(new Vector2(-100f, GetComponent<Rigidbody2D>().velocity.y));
+            if (explosiondestruida == true)
+            {
+                explosion = (GameObject)Instantiate(explotar, new Vector2(transform.position.x, transform.position.y), transform.rotation);
+            }
+            explosiondestruida = false;
+            tocado = true;
+
+        }
+
+
+        if (other.name == "poderfreezer(Clone)")
+        {
+            if (cubrir == false) { vidagoku = vidagoku - 2;
+                animacion.SetBool("golpeado", true);
+            }
+            Destroy(other.gameObject);
+            animacion.SetBool("gmove", false);
+            IAENEMY18.nuevopoder = true;
+            GetComponent<Rigidbody2D>().AddForce(new Vector2(-100f, GetComponent<Rigidbody2D>().velocity.y));
+            if (explosiondestruida == true)
+            {
+                explosion = (GameObject)Instantiate(explotar, new Vector2(transform.position.x, transform.position.y), transform.rotation);
+            }
+            explosiondestruida = false;
+            tocado = true;
+
+        }
+
+        
+
+        if (other.name == "poderfreezer1(Clone)")
+        {
+            if (cubrir == false) { vidagoku = vidagoku - 2;
+                animacion.SetBool("golpeado", true);
+            }
+            Destroy(other.gameObject);
+            animacion.SetBool("gmove", false);
+            IAENEMY18.nuevopoder = true;
+            GetComponent<Rigidbody2D>().AddForce(new Vector2(-100f, GetComponent<Rigidbody2D>().velocity.y));
+            if (explosiondestruida == true)
+            {
+                explosion = (GameObject)Instantiate(explotar, new Vector2(transform.position.x, transform.position.y), transform.rotation);
+            }
+            explosiondestruida = false;
+            tocado = true;
+
+        }
+
+        if (other.name == "bola1(Clone)")
+        {
+            nesferas++;
+            tesferas.cadena = nesferas;
+            Destroy(other.gameObject);
+            animacion.SetBool("oz", true);
+            monogoku = true;
+        }
+
+
+    }
+}
