@@ -159,4 +159,134 @@ public static class Escena
 		Engine.Tap (punto.x, punto.y);
 		Engine.Frame ();
 	}
+	public static string[] Etapa (int nivel)
+	{
+		return Array.Find (Etapas, e => e.StartsWith (nivel + " ")).Split (' ');
+	}
+
+	// A fight's level: the HUD first (its labels start at 0 before the fighter's Start reads them), the fighter
+	// with its controller, the eight buttons and the prefabs, the enemy with its AI, the guard, the screen edges.
+	public static Pelea Pelear (int nivel)
+	{
+		Engine.NewScene ();
+		Pelea p = new Pelea ();
+		p.etapa = Etapa (nivel);
+		instanciador.jugador = int.Parse (p.etapa[1]);
+		p.ki = Texto (typeof (kitgoku));
+		p.fase = Texto (typeof (ssj));
+		p.esferas = Texto (typeof (tesferas));
+		p.luchador = Objeto (p.etapa[2], 0f, 0f, typeof (Rigidbody2D), typeof (BoxCollider2D), typeof (Animator));
+		p.control = (MonoBehaviour)p.luchador.AddComponent (typeof (star).Assembly.GetType (p.etapa[3]));
+		Llenar (p.control, p.vidas, p.etapa[3], 6f);
+		foreach (string boton in Botones)
+			Llenar (p.control, boton, Objeto (boton, p.Boton (boton).x, p.Boton (boton).y, typeof (BoxCollider2D)));
+		p.enemigo = Objeto (p.etapa[5], 5f, 0f, typeof (Rigidbody2D), typeof (BoxCollider2D), typeof (Animator));
+		p.luchador.GetComponent<BoxCollider2D> ().size = p.enemigo.GetComponent<BoxCollider2D> ().size = new Vector2 (2f, 2f);
+		p.ia = (MonoBehaviour)p.enemigo.AddComponent (typeof (star).Assembly.GetType (p.etapa[4]));
+		Llenar (p.ia, p.vidasEnemigo, p.etapa[6], 7f);
+		if (p.etapa[7] != "-") {
+			p.guardia = Objeto (p.etapa[7], 3f, -2f, typeof (BoxCollider2D), typeof (star).Assembly.GetType (p.etapa[7]));
+			p.guardia.GetComponent<BoxCollider2D> ().size = new Vector2 (1f, 5f);
+			Llenar (p.ia, "balla", p.guardia);
+		}
+		foreach (float x in new[] { -12f, 16f })
+			Objeto ("barrera", x, 0f, typeof (BoxCollider2D), typeof (barreras)).GetComponent<BoxCollider2D> ().size = new Vector2 (1f, 20f);
+		return p;
+	}
+
+	// The rest of a script's public GameObject fields: its life bars in a row at height y, and its prefabs.
+	static void Llenar (MonoBehaviour script, List<GameObject> vidas, string poder, float y)
+	{
+		for (int n = 1; n <= 10; n++) {
+			vidas.Add (Objeto ("vida" + n, n - 6f, y));
+			Llenar (script, "vida" + n, vidas[n - 1]);
+		}
+		foreach (System.Reflection.FieldInfo campo in script.GetType ().GetFields ())
+			if (campo.FieldType == typeof (GameObject) && campo.GetValue (script) == null && !campo.Name.StartsWith ("boton")) {
+				string nombre;
+				if (campo.Name == "podercellka")
+					nombre = poder;
+				else if (!prefabs.TryGetValue (campo.Name, out nombre))
+					nombre = campo.Name;
+				GameObject prefab = Prefab (nombre);
+				if (nombre == "bola1")
+					prefab.rigidbody2D.velocity = new Vector2 (0f, -3f);
+				campo.SetValue (script, prefab);
+			}
+	}
+}
+
+// A fight on the stand-in, and Unity's physics as far as the fight needs it.
+public class Pelea
+{
+	public string[] etapa;
+	public GameObject luchador, enemigo, guardia, ki, fase, esferas;
+	public MonoBehaviour control, ia;
+	public readonly List<GameObject> vidas = new List<GameObject> (), vidasEnemigo = new List<GameObject> ();
+	public readonly HashSet<GameObject> clones = new HashSet<GameObject> ();
+	List<(GameObject, GameObject)> juntos = new List<(GameObject, GameObject)> ();
+
+	public Vector2 Boton (string campo)
+	{
+		return new Vector2 (-10f + 2f * Array.IndexOf (Escena.Botones, campo), -10f);
+	}
+
+	// A frame with a finger on one of the eight buttons.
+	public void Pulsar (string boton)
+	{
+		Engine.Tap (Boton (boton).x, Boton (boton).y);
+		Paso ();
+	}
+
+	public bool Bandera (GameObject go, string nombre)
+	{
+		return go.GetComponent<Animator> ().GetBool (nombre);
+	}
+
+	public static int Quedan (List<GameObject> objetos)
+	{
+		return objetos.FindAll (Engine.IsLive).Count;
+	}
+
+	// A frame (the clones it made are kept), then physics: colliders that come to overlap meet (OnTriggerEnter2D on both); the fighters slow on
+	// the ground and stop where they touch each other or a screen edge. A falling dragon ball stands in for gravity.
+	public void Paso ()
+	{
+		Engine.Frame ();
+		clones.UnionWith (Engine.Objects ().FindAll (go => go.name.EndsWith ("(Clone)")));
+		List<GameObject> cajas = Engine.Objects ().FindAll (go => go.GetComponent<BoxCollider2D> () != null);
+		List<(GameObject, GameObject)> ahora = new List<(GameObject, GameObject)> ();
+		for (int i = 0; i < cajas.Count; i++)
+			for (int j = i + 1; j < cajas.Count; j++)
+				if (Solapan (cajas[i], cajas[j]))
+					ahora.Add ((cajas[i], cajas[j]));
+		foreach ((GameObject a, GameObject b) in ahora)
+			if (!juntos.Contains ((a, b)) && Engine.IsLive (a) && Engine.IsLive (b))
+				Engine.Meet (a, b);
+		juntos = ahora;
+		float xl = luchador.transform.position.x, xe = enemigo.transform.position.x;
+		if (xe - xl < 1f) {
+			float medio = (xl + xe) / 2f;
+			Parar (luchador, medio - 0.5f);
+			Parar (enemigo, medio + 0.5f);
+		}
+		foreach (GameObject go in new[] { luchador, enemigo }) {
+			go.rigidbody2D.velocity = go.rigidbody2D.velocity * 0.9f;
+			if (go.transform.position.x < -11f || go.transform.position.x > 15f)
+				Parar (go, Math.Max (-11f, Math.Min (15f, go.transform.position.x)));
+		}
+	}
+
+	static bool Solapan (GameObject a, GameObject b)
+	{
+		Vector2 sa = a.GetComponent<BoxCollider2D> ().size, sb = b.GetComponent<BoxCollider2D> ().size;
+		Vector3 pa = a.transform.position, pb = b.transform.position;
+		return Math.Abs (pa.x - pb.x) < (sa.x + sb.x) / 2f && Math.Abs (pa.y - pb.y) < (sa.y + sb.y) / 2f;
+	}
+
+	static void Parar (GameObject go, float x)
+	{
+		go.transform.position = new Vector3 (x, go.transform.position.y);
+		go.rigidbody2D.velocity = new Vector2 (0f, 0f);
+	}
 }
