@@ -108,6 +108,7 @@ public class IAENEMIMG : MonoBehaviour {
 				if(instanciador.jugador == 1){Application.LoadLevel(3); }	
 				if(instanciador.jugador == 2){Application.LoadLevel(3); }
 				if(instanciador.jugador == 3){Application.LoadLevel(3); }	
+				if(instanciador.jugador == 7){Application.LoadLevel(3); }
 				if(instanciador.jugador == 8){Application.LoadLevel(3); }
 				if(instanciador.jugador == 9){Application.LoadLevel(3); }
 				if(instanciador.jugador == 10){Application.LoadLevel(3); }

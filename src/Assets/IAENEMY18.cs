@@ -438,15 +438,15 @@ public class IAENEMY18 : MonoBehaviour {
 
 					if(instanciador.jugador == 2)
 					{
-						cotroladorgohan2L.cpuño = true;
+						cotroladorgohan0l.cpuño = true;
 					}
 					if(instanciador.jugador == 1)
 					{
-						cotroladorL2.cpuño = true;
+						cotrolador0l.cpuño = true;
 					}					
 					if(instanciador.jugador == 3)
 					{
-						cotroladorgohan2L.cpuño = true;
+						cotroladorgohan0l.cpuño = true;
 					}
 					if(instanciador.jugador == 7)
 					{
@@ -454,7 +454,7 @@ public class IAENEMY18 : MonoBehaviour {
 					}
 					if(instanciador.jugador == 8)
 					{
-						cotroladorv.cpuño = true;
+						cotroladorv1.cpuño = true;
 					}
 
 					if(instanciador.jugador == 9)
@@ -499,15 +499,15 @@ public class IAENEMY18 : MonoBehaviour {
 				
 					if(instanciador.jugador == 2)
 					{
-						cotroladorgohan2L.cpuño = true;
+						cotroladorgohan0l.cpuño = true;
 					}
 					if(instanciador.jugador == 1)
 					{
-						cotroladorL2.cpuño = true;
+						cotrolador0l.cpuño = true;
 					}
 					if(instanciador.jugador == 3)
 					{
-						cotroladorgohan2L.cpuño = true;
+						cotroladorgohan0l.cpuño = true;
 					}
 					if(instanciador.jugador == 7)
 					{

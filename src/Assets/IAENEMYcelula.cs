@@ -170,9 +170,9 @@ public class IAENEMYFR : MonoBehaviour
 		}
 		if (vidacell < 2500) {
 			animacion.SetBool("syf",true);
+			Object.Destroy (vida10);
 				}
 
-		Object.Destroy (vida10);
 		if (vidacell < 2000) {
 			animacion.SetBool ("syg2", true);
 			Object.Destroy (vida9);
@@ -248,7 +248,7 @@ public class IAENEMYFR : MonoBehaviour
 								if (instanciador.jugador == 12) {
 										Application.LoadLevel (38);
 								}
-								if (instanciador.jugador == 14) {
+								if (instanciador.jugador == 18) {
 										Application.LoadLevel (3);
 								}
 								if (instanciador.jugador == 15) {
@@ -421,7 +421,7 @@ public class IAENEMYFR : MonoBehaviour
 												cotroladorr.cpuño = true;
 										}
 
-										if (instanciador.jugador == 14) {
+										if (instanciador.jugador == 18) {
 												cotroladorgg.cpuño = true;
 										}
 
@@ -471,7 +471,7 @@ public class IAENEMYFR : MonoBehaviour
 												cotroladorr.cpuño = true;
 										}
 
-										if (instanciador.jugador == 14) {
+										if (instanciador.jugador == 18) {
 												cotroladorgg.cpuño = true;
 										}
 

@@ -406,15 +406,15 @@ public class IAENEMY : MonoBehaviour {
                     
                     if (instanciador.jugador == 2)
                     {
-                        cotroladorgohan2L.cpuño = true;
+                        cotroladorgohan.cpuño = true;
                     }
                     if (instanciador.jugador== 1)
                     {
-                        cotroladorL2.cpuño = true;
+                        cotrolador.cpuño = true;
                     }
                     if (instanciador.jugador ==3)
                     {
-                        cotroladorgohan2L.cpuño = true;
+                        cotroladorgohan.cpuño = true;
                     }
                     if (instanciador.jugador ==7)
                     {
@@ -468,15 +468,15 @@ public class IAENEMY : MonoBehaviour {
                     animacion.SetBool("patada", true);
                     if (instanciador.jugador == 2)
                     {
-                        cotroladorgohan2L.cpuño = true;
+                        cotroladorgohan.cpuño = true;
                     }
                     if (instanciador.jugador == 1)
                     {
-                        cotroladorL2.cpuño = true;
+                        cotrolador.cpuño = true;
                     }
                     if (instanciador.jugador == 3)
                     {
-                        cotroladorgohan2L.cpuño = true;
+                        cotroladorgohan.cpuño = true;
                     }
                     if (instanciador.jugador == 7)
                     {
