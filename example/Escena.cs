@@ -168,9 +168,14 @@ public static class Escena
 	// with its controller, the eight buttons and the prefabs, the enemy with its AI, the guard, the screen edges.
 	public static Pelea Pelear (int nivel)
 	{
+		return Pelear (Etapa (nivel));
+	}
+
+	public static Pelea Pelear (string[] etapa)
+	{
 		Engine.NewScene ();
 		Pelea p = new Pelea ();
-		p.etapa = Etapa (nivel);
+		p.etapa = etapa;
 		instanciador.jugador = int.Parse (p.etapa[1]);
 		p.ki = Texto (typeof (kitgoku));
 		p.fase = Texto (typeof (ssj));

@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using GoogleMobileAds.Api;
 using UnityEngine;
 using Xunit;
 
@@ -74,5 +77,30 @@ public class Menus
 		Assert.False (Application.quitAsked);
 		Escena.Clic (145f, 550f);
 		Assert.True (Application.quitAsked);
+	}
+
+	[Fact]
+	public void Anuncios_piden_banner_e_intersticial_y_cuentan_lo_que_vuelve ()
+	{
+		StringWriter salida = new StringWriter ();
+		TextWriter antes = Console.Out;
+		Console.SetOut (salida);
+		try {
+			Engine.NewScene ();
+			admobScript anuncios = Escena.Objeto ("anuncios", 0f, 0f, typeof (admobScript)).GetComponent<admobScript> ();
+			Engine.Frame ();
+			anuncios.ShowInterstitial ();
+			BannerView banner = (BannerView)typeof (admobScript).GetField ("bannerView", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue (anuncios);
+			anuncios.ShowBanner ();
+			Assert.True (banner.showAsked);
+			anuncios.HideBanner ();
+			Assert.False (banner.showAsked);
+		} finally {
+			Console.SetOut (antes);
+		}
+		Assert.Equal (new[] {
+			"HandleFailedToReceiveAd event received with message: No ad network here",
+			"HandleInterstitialFailedToLoad event received with message: No ad network here",
+			"Interstitial is not ready yet." }, salida.ToString ().Trim ().Replace ("\r", "").Split ('\n'));
 	}
 }
