@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using GoogleMobileAds.Api;
 using UnityEngine;
 using Xunit;
@@ -82,10 +80,7 @@ public class Menus
 	[Fact]
 	public void Anuncios_piden_banner_e_intersticial_y_cuentan_lo_que_vuelve ()
 	{
-		StringWriter salida = new StringWriter ();
-		TextWriter antes = Console.Out;
-		Console.SetOut (salida);
-		try {
+		string salida = Inicio.Salida (() => {
 			Engine.NewScene ();
 			admobScript anuncios = Escena.Objeto ("anuncios", 0f, 0f, typeof (admobScript)).GetComponent<admobScript> ();
 			Engine.Frame ();
@@ -95,12 +90,10 @@ public class Menus
 			Assert.True (banner.showAsked);
 			anuncios.HideBanner ();
 			Assert.False (banner.showAsked);
-		} finally {
-			Console.SetOut (antes);
-		}
+		});
 		Assert.Equal (new[] {
 			"HandleFailedToReceiveAd event received with message: No ad network here",
 			"HandleInterstitialFailedToLoad event received with message: No ad network here",
-			"Interstitial is not ready yet." }, salida.ToString ().Trim ().Replace ("\r", "").Split ('\n'));
+			"Interstitial is not ready yet." }, salida.Trim ().Split ('\n'));
 	}
 }
