@@ -159,13 +159,15 @@ public static class Escena
 		Engine.Tap (punto.x, punto.y);
 		Engine.Frame ();
 	}
+
+	// A row of Etapas, by level.
 	public static string[] Etapa (int nivel)
 	{
 		return Array.Find (Etapas, e => e.StartsWith (nivel + " ")).Split (' ');
 	}
 
-	// A fight's level: the HUD first (its labels start at 0 before the fighter's Start reads them), the fighter
-	// with its controller, the eight buttons and the prefabs, the enemy with its AI, the guard, the screen edges.
+	// A fight's level, for its jugador: the HUD first (its labels start at 0 before the fighter's Start reads them),
+	// the fighter with its controller, the eight buttons and the prefabs, the enemy with its AI, the guard, the edges.
 	public static Pelea Pelear (int nivel)
 	{
 		return Pelear (Etapa (nivel));
@@ -182,7 +184,7 @@ public static class Escena
 		p.esferas = Texto (typeof (tesferas));
 		p.luchador = Objeto (p.etapa[2], 0f, 0f, typeof (Rigidbody2D), typeof (BoxCollider2D), typeof (Animator));
 		p.control = (MonoBehaviour)p.luchador.AddComponent (typeof (star).Assembly.GetType (p.etapa[3]));
-		Llenar (p.control, p.vidas, p.etapa[3], 6f);
+		Llenar (p.control, p.vidas, null, 6f);
 		foreach (string boton in Botones)
 			Llenar (p.control, boton, Objeto (boton, p.Boton (boton).x, p.Boton (boton).y, typeof (BoxCollider2D)));
 		p.enemigo = Objeto (p.etapa[5], 5f, 0f, typeof (Rigidbody2D), typeof (BoxCollider2D), typeof (Animator));
@@ -199,7 +201,8 @@ public static class Escena
 		return p;
 	}
 
-	// The rest of a script's public GameObject fields: its life bars in a row at height y, and its prefabs.
+	// The rest of a script's public GameObject fields: its life bars in a row at height y, and its prefabs
+	// (an enemy's podercellka is its own blast).
 	static void Llenar (MonoBehaviour script, List<GameObject> vidas, string poder, float y)
 	{
 		for (int n = 1; n <= 10; n++) {
