@@ -261,8 +261,9 @@ public class Pelea
 	public void Paso ()
 	{
 		Engine.Frame ();
-		clones.UnionWith (Engine.Objects ().FindAll (go => go.name.EndsWith ("(Clone)")));
-		List<GameObject> cajas = Engine.Objects ().FindAll (go => go.GetComponent<BoxCollider2D> () != null);
+		List<GameObject> vivos = Engine.Objects ();
+		clones.UnionWith (vivos.FindAll (go => go.name.EndsWith ("(Clone)")));
+		List<GameObject> cajas = vivos.FindAll (go => go.GetComponent<BoxCollider2D> () != null);
 		List<(GameObject, GameObject)> ahora = new List<(GameObject, GameObject)> ();
 		for (int i = 0; i < cajas.Count; i++)
 			for (int j = i + 1; j < cajas.Count; j++)
