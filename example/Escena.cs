@@ -63,6 +63,7 @@ public static class Escena
 		"40 12 roshi cotroladorr4 IAENEMIMG maji poderm1 ballam",
 		"46 15 vegito gohanM IAENEMIMG maji poderm1 ballam",
 		"50 16 gohanef controladorgm IAENEMIMG maji poderm1 ballam",
+		"16 4 goku cotrolador4 IAENEMIMG maji poderm1 ballam",
 		"51 17 goku cotroladob IAENEMYb broly poderb1 -",
 		"42 18 gokuazul cotroladorgg IAENEMYFR freezerD poderfreezer ballafr",
 		"52 19 vegeta vegetac IAENEMYc cooler poderfreezer -",

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using UnityEngine;
 
-// The start: does the engine's part on the stand-in, from the title screen into the first fight (against Freezer)
+// The start: does the engine's part on the stand-in, from the title screen into the first fight (Freezer; Buu for 4)
 // and on until a level is asked for (blocking the blasts that come, charging Ki, a blast over 1000 Ki, forward,
 // punch and kick when close); if the fighter loses, the game-over screen.
 // dotnet run --project example -- [jugador]   (8 for Vegeta; no argument: Goku)

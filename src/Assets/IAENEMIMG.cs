@@ -62,6 +62,7 @@ public class IAENEMIMG : MonoBehaviour {
 			gokuposition=GameObject.Find("gohan");}
 		if(instanciador.jugador == 3){
 			gokuposition=GameObject.Find("trunks");}
+		if(instanciador.jugador == 4){gokuposition=GameObject.Find("goku");}
 		if(instanciador.jugador == 7){
 			gokuposition=GameObject.Find("gotenk");
 		}
@@ -108,6 +109,7 @@ public class IAENEMIMG : MonoBehaviour {
 				if(instanciador.jugador == 1){Application.LoadLevel(3); }	
 				if(instanciador.jugador == 2){Application.LoadLevel(3); }
 				if(instanciador.jugador == 3){Application.LoadLevel(3); }	
+				if(instanciador.jugador == 4){Application.LoadLevel(3); }
 				if(instanciador.jugador == 7){Application.LoadLevel(3); }
 				if(instanciador.jugador == 8){Application.LoadLevel(3); }
 				if(instanciador.jugador == 9){Application.LoadLevel(3); }
@@ -222,6 +224,7 @@ public class IAENEMIMG : MonoBehaviour {
 					if(instanciador.jugador == 2){gohanM.cpuño=true;}
 					if(instanciador.jugador == 1){cotroladorM.cpuño=true;}
 					if(instanciador.jugador == 3){gohanM.cpuño=true;}
+					if(instanciador.jugador == 4){cotrolador4.cpuño=true;}
 					if(instanciador.jugador == 7){controladorGO4.cpuño=true;}
 					if(instanciador.jugador == 8){cotroladorv3.cpuño=true;}
 					if(instanciador.jugador == 9){cotroladorp4.cpuño=true;}
@@ -236,6 +239,7 @@ public class IAENEMIMG : MonoBehaviour {
 					if(instanciador.jugador == 2){gohanM.cpuño=true;}
 					if(instanciador.jugador == 1){cotroladorM.cpuño=true;}
 					if(instanciador.jugador == 3){gohanM.cpuño=true;}
+					if(instanciador.jugador == 4){cotrolador4.cpuño=true;}
 					if(instanciador.jugador == 7){controladorGO4.cpuño=true;}
 					if(instanciador.jugador == 8){cotroladorv3.cpuño=true;}
 					if(instanciador.jugador == 9){cotroladorp4.cpuño=true;}

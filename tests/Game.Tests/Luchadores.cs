@@ -7,11 +7,10 @@ using Xunit;
 // taking hits and losing, SSJ5 behind the purchase.
 public class Luchadores
 {
-	// One scene a controller (its first stage), and cotrolador4, which fights Buu for no jugador of its own.
+	// One scene a controller (its first stage).
 	public static IEnumerable<object[]> Controladores ()
 	{
-		return Escena.Etapas.GroupBy (e => e.Split (' ')[3]).Select (g => new object[] { g.First () })
-			.Append (new object[] { "- 1 goku cotrolador4 IAENEMIMG maji poderm1 ballam" });
+		return Escena.Etapas.GroupBy (e => e.Split (' ')[3]).Select (g => new object[] { g.First () });
 	}
 
 	static Pelea Pelear (string etapa)
