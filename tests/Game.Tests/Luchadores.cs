@@ -195,7 +195,7 @@ public class Luchadores
 	public void SSJ5_solo_con_la_compra (int nivel)
 	{
 		foreach (bool comprado in new[] { false, true }) {
-			Pelea p = Pelear (Escena.Etapas.First (e => e.StartsWith (nivel + " ")));
+			Pelea p = Pelear (string.Join (" ", Escena.Etapa (nivel)));
 			if (comprado) {
 				AndroidPurchases.bought.Add ("gokussj5");
 				p = Escena.Pelear (nivel);
