@@ -321,6 +321,7 @@ public class IAENEMY18 : MonoBehaviour {
 				}
 				vidacell = vidacell - 20;
 				iquejido = (GameObject)Instantiate(squejido, new Vector2(transform.position.x, transform.position.y + 0.7f), transform.rotation);
+				tiempoq = 0;
 				quejidodestruido = false;
 			}
 			
@@ -339,6 +340,7 @@ public class IAENEMY18 : MonoBehaviour {
 				}
 				vidacell = vidacell - 20;
 				iquejido = (GameObject)Instantiate(squejido, new Vector2(transform.position.x, transform.position.y), transform.rotation);
+				tiempoq = 0;
 				quejidodestruido = false;
 			}
 		}

@@ -252,6 +252,7 @@ public class IAENEMYc : MonoBehaviour {
 	}
 	vidacell = vidacell - 20;
 	iquejido = (GameObject)Instantiate (squejido, new Vector2 (transform.position.x, transform.position.y + 0.7f), transform.rotation);
+	tiempoq = 0;
 	quejidodestruido = false;
 	}
 	}
@@ -266,6 +267,7 @@ public class IAENEMYc : MonoBehaviour {
 	}
 	vidacell = vidacell - 20;
 	iquejido = (GameObject)Instantiate (squejido, new Vector2 (transform.position.x, transform.position.y), transform.rotation);
+	tiempoq = 0;
 	quejidodestruido = false;
 	}
 	}
@@ -490,6 +492,7 @@ public class IAENEMYc : MonoBehaviour {
 		explosion = (GameObject)Instantiate (explotar, new Vector2 (transform.position.x, transform.position.y), transform.rotation);
 		rigidbody2D.AddForce(new Vector2(500f,rigidbody2D.velocity.y));
 		kamejacolision = true;
+		return;
 		}
 		if(other.name == "kameja1(Clone)"){
 		Destroy(other.gameObject);

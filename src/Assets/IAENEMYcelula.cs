@@ -248,7 +248,7 @@ public class IAENEMYFR : MonoBehaviour
 								if (instanciador.jugador == 12) {
 										Application.LoadLevel (38);
 								}
-								if (instanciador.jugador == 18) {
+								if (instanciador.jugador == 14 || instanciador.jugador == 18) {
 										Application.LoadLevel (3);
 								}
 								if (instanciador.jugador == 15) {
@@ -278,6 +278,7 @@ public class IAENEMYFR : MonoBehaviour
 				vidacell= vidacell-20;
 				iquejido=( GameObject)
 				Instantiate(squejido,new Vector2(transform.position.x,(transform.position.y)+0.7f),transform.rotation);
+				tiempoq = 0;
 				quejidodestruido = false;
 					}
 
@@ -292,6 +293,7 @@ public class IAENEMYFR : MonoBehaviour
 				vidacell= vidacell-20;
 				iquejido=( GameObject)
 					Instantiate(squejido,new Vector2(transform.position.x,(transform.position.y)),transform.rotation);
+				tiempoq = 0;
 				quejidodestruido = false;
 					}
 				}
@@ -421,7 +423,7 @@ public class IAENEMYFR : MonoBehaviour
 												cotroladorr.cpuño = true;
 										}
 
-										if (instanciador.jugador == 18) {
+										if (instanciador.jugador == 14 || instanciador.jugador == 18) {
 												cotroladorgg.cpuño = true;
 										}
 
@@ -471,7 +473,7 @@ public class IAENEMYFR : MonoBehaviour
 												cotroladorr.cpuño = true;
 										}
 
-										if (instanciador.jugador == 18) {
+										if (instanciador.jugador == 14 || instanciador.jugador == 18) {
 												cotroladorgg.cpuño = true;
 										}
 
@@ -533,6 +535,7 @@ public class IAENEMYFR : MonoBehaviour
 								Instantiate (explotar, new Vector2 (transform.position.x, (transform.position.y )), transform.rotation);
 						rigidbody2D.AddForce (new Vector2 (500, rigidbody2D.velocity.y));
 						kamejacolision = true;
+						return;
 				}
 		if (other.name == "kameja1(Clone)") {
 						Destroy (other.gameObject);

@@ -16,6 +16,8 @@ public class Enemigos
 	{
 		foreach (string etapa in Escena.Etapas)
 			yield return new object[] { etapa };
+		// jugador 14, whom Freezer's Start also finds as "gokuazul".
+		yield return new object[] { "42 14 gokuazul cotroladorgg IAENEMYFR freezerD poderfreezer ballafr" };
 	}
 
 	static Pelea Pelear (string etapa)
@@ -47,18 +49,32 @@ public class Enemigos
 		}
 	}
 
-	[Fact]
-	public void Freezer_conserva_su_decima_barra_hasta_bajar_de_2500 ()
+	// Freezer and Broly keep all their bars until their first threshold (Freezer 2500 of 3000, Broly 1800 of 2000).
+	[Theory]
+	[InlineData (7, 8)] [InlineData (51, 3)]
+	public void Enemigo_conserva_sus_diez_barras_hasta_su_primer_umbral (int nivel, int disparos)
 	{
-		Pelea p = Escena.Pelear (7);
+		Pelea p = Escena.Pelear (nivel);
 		Engine.Frame ();
-		Assert.True (Engine.IsLive (p.vidasEnemigo[9]));
-		Disparar (p.enemigo, "kameja11", 8);
+		Assert.Equal (10, Pelea.Quedan (p.vidasEnemigo));
+		Disparar (p.enemigo, "kameja11", disparos);
 		Engine.Frame ();
 		Assert.Equal (10, Pelea.Quedan (p.vidasEnemigo));
 		Disparar (p.enemigo, "kameja11", 1);
 		Engine.Frame ();
 		Assert.Equal (9, Pelea.Quedan (p.vidasEnemigo));
+	}
+
+	// Freezer, Broly and Cooler name Pan's blast twice: it hits once, with one explosion.
+	[Theory]
+	[InlineData (7)] [InlineData (51)] [InlineData (52)]
+	public void Poder_de_Pan_golpea_una_vez (int nivel)
+	{
+		Pelea p = Pelear (string.Join (" ", Escena.Etapa (nivel)));
+		Engine.Frame ();
+		Disparar (p.enemigo, "poderp", 1);
+		Assert.Single (Engine.Objects ().FindAll (go => go.name == "explosion(Clone)"));
+		Assert.Equal (10f, p.enemigo.rigidbody2D.velocity.x);
 	}
 
 	// What a beaten enemy loads: the fighter's next stage (Freezer, Android 18, Cell, Buu), after Buu and the battles 3.

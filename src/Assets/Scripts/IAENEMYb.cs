@@ -188,8 +188,8 @@ public class IAENEMYb : MonoBehaviour{
 		}
 		if (vidacell < 800) {
 			animacion.SetBool("sy1",true);
+			Destroy (vida4);
 		}
-		Destroy (vida4);
 		if (vidacell < 600) {
 			Destroy(vida3);
 		}
@@ -270,6 +270,7 @@ public class IAENEMYb : MonoBehaviour{
 				}
 				vidacell=vidacell-20;
 				iquejido =(GameObject) Instantiate(squejido,new Vector2(transform.position.x ,transform.position.y+0.7f),transform.rotation);
+				tiempoq=0f;
 				quejidodestruido=false;
 			}
 		}
@@ -283,6 +284,7 @@ public class IAENEMYb : MonoBehaviour{
 				}
 				vidacell=vidacell-20;
 				iquejido =(GameObject) Instantiate(squejido,new Vector2(transform.position.x ,transform.position.y),transform.rotation);
+				tiempoq=0f;
 				quejidodestruido=false;
 			}
 		}
@@ -510,6 +512,7 @@ public class IAENEMYb : MonoBehaviour{
 			explosion=(GameObject)Instantiate(explotar,new Vector2(transform.position.x,transform.position.y),transform.rotation);
 			rigidbody2D.AddForce (new Vector2(500f,rigidbody2D.velocity.y));
 			kamejacolision=true;
+			return;
 		}
 		if (other.name=="kameja1(Clone)") {
 			Destroy (other.gameObject);

@@ -305,6 +305,7 @@ public class IAENEMY : MonoBehaviour {
                 }
                 vidacell = vidacell - 20;
                 iquejido = (GameObject)Instantiate(squejido, new Vector2(transform.position.x, transform.position.y + (float)0.7), transform.rotation);
+                tiempoq = 0;
                 quejidodestruido = false;
             }
 
@@ -322,6 +323,7 @@ public class IAENEMY : MonoBehaviour {
                 }
                 vidacell = vidacell - 20;
                 iquejido = (GameObject)Instantiate(squejido, new Vector2(transform.position.x, transform.position.y), transform.rotation);
+                tiempoq = 0;
                 quejidodestruido = false;
             }
 
