@@ -184,6 +184,7 @@ public class Luchadores
 		Enemigos.Disparar (p.luchador, p.etapa[6], 250);
 		Marco (p);
 		Assert.True (p.Bandera (p.luchador, "derrotado"));
+		Assert.Equal (0, Pelea.Quedan (p.vidas));
 		Assert.Equal (-1, Application.levelAsked);
 		for (int f = 0; f < 210; f++)
 			Marco (p);

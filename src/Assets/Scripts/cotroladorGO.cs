@@ -216,55 +216,55 @@ public class cotroladorGO : MonoBehaviour
 		}
 		if(vidagoku<400)
 		{
-			DestroyImmediate(vida10,true);
+			DestroyImmediate(vida9,true);
 			
 		}
 		
 		if(vidagoku<350)
 		{
-			DestroyImmediate(vida9,true);
+			DestroyImmediate(vida8,true);
 			
 		}
 		
 		if(vidagoku<300)
 		{
-			DestroyImmediate(vida8,true);
+			DestroyImmediate(vida7,true);
 			
 		}
 		
 		if(vidagoku<250)
 		{
-			DestroyImmediate(vida7,true);
+			DestroyImmediate(vida6,true);
 			
 		}
 		
 		if(vidagoku<200)
 		{
-			DestroyImmediate(vida6,true);
+			DestroyImmediate(vida5,true);
 			
 		}
 		
 		if(vidagoku<150)
 		{
-			DestroyImmediate(vida5,true);
+			DestroyImmediate(vida4,true);
 			
 		}
 		
 		if(vidagoku<100)
 		{
-			DestroyImmediate(vida4,true);
+			DestroyImmediate(vida3,true);
 			
 		}
 		
 		if(vidagoku<50)
 		{
-			DestroyImmediate(vida3,true);
+			DestroyImmediate(vida2,true);
 			
 		}
 		
 		if(vidagoku<0)
 		{
-			DestroyImmediate(vida2,true);
+			DestroyImmediate(vida1,true);
 			animacion.SetBool("cubrir", false);
 			animacion.SetBool("gmove", false);
 			animacion.SetBool("atras", false);

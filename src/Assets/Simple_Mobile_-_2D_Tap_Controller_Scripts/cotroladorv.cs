@@ -168,38 +168,38 @@ public class cotroladorv : MonoBehaviour
 			DestroyImmediate (this.vida10, true);
 		}
 		if (this.vidagoku < 400) {
-			DestroyImmediate (this.vida10, true);
+			DestroyImmediate (this.vida9, true);
 		}
 		if (this.vidagoku < 350) {
-			DestroyImmediate (this.vida9, true);
+			DestroyImmediate (this.vida8, true);
 		}
 		if(this.vidagoku < 300)
 		{
-			DestroyImmediate(this.vida8,true);
+			DestroyImmediate(this.vida7,true);
 		}
 		if(this.vidagoku < 250)
 		{
-			DestroyImmediate(this.vida7,true);
+			DestroyImmediate(this.vida6,true);
 		}
 		if(this.vidagoku < 200)
 		{
-			DestroyImmediate(this.vida6,true);
+			DestroyImmediate(this.vida5,true);
 		}
 		if(this.vidagoku < 150)
 		{
-			DestroyImmediate(this.vida5,true);
+			DestroyImmediate(this.vida4,true);
 		}
 		if(this.vidagoku < 100)
 		{
-			DestroyImmediate(this.vida4,true);
+			DestroyImmediate(this.vida3,true);
 		}
 		if(this.vidagoku < 50)
 		{
-			DestroyImmediate(this.vida3,true);
+			DestroyImmediate(this.vida2,true);
 		}
 		if(this.vidagoku < 0)
 		{
-			DestroyImmediate(this.vida2,true);
+			DestroyImmediate(this.vida1,true);
 			this.animacion.SetBool ("cubrir", false);
 			this.animacion.SetBool ("gmove", false);
 			this.animacion.SetBool ("atras", false);

@@ -185,31 +185,31 @@ public class cotroladob : MonoBehaviour {
 			DestroyImmediate(vida10,true);
 		}
 		if (vidagoku < 400) {
-			DestroyImmediate(vida10,true);
-		}
-		if (vidagoku < 350) {
 			DestroyImmediate(vida9,true);
 		}
-		if (vidagoku < 300) {
+		if (vidagoku < 350) {
 			DestroyImmediate(vida8,true);
 		}
-		if (vidagoku < 250) {
+		if (vidagoku < 300) {
 			DestroyImmediate(vida7,true);
 		}
-		if (vidagoku < 200) {
+		if (vidagoku < 250) {
 			DestroyImmediate(vida6,true);
 		}
-		if (vidagoku < 150) {
+		if (vidagoku < 200) {
 			DestroyImmediate(vida5,true);
 		}
-		if (vidagoku < 100) {
+		if (vidagoku < 150) {
 			DestroyImmediate(vida4,true);
 		}
-		if (vidagoku < 50) {
+		if (vidagoku < 100) {
 			DestroyImmediate(vida3,true);
 		}
-		if (vidagoku < 0) {
+		if (vidagoku < 50) {
 			DestroyImmediate(vida2,true);
+		}
+		if (vidagoku < 0) {
+			DestroyImmediate(vida1,true);
 			animacion.SetBool("cubrir",false);
 			animacion.SetBool("gmove",false);
 			animacion.SetBool("atras",false);
