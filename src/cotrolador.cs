@@ -366,7 +366,7 @@ public class cotrolador : MonoBehaviour {
 					cellposition.GetComponent<Rigidbody2D>().AddForce(new Vector2(500,GetComponent<Rigidbody2D>().velocity.y));
 				}
 			}
-			if (presionosy2&&kitotal>50000) {
+			if (presionosy2&&fasesy==0&&kitotal>50000) {
 				fasesy=1;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);
@@ -378,7 +378,7 @@ public class cotrolador : MonoBehaviour {
 				animacion.SetBool("patada",false);
 				animacion.SetBool("sy1",true);
 			}
-			if (presionosy2&&fasesy==1&&kitotal>100000) {
+			else if (presionosy2&&fasesy==1&&kitotal>100000) {
 				fasesy=3;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);
@@ -390,7 +390,7 @@ public class cotrolador : MonoBehaviour {
 				animacion.SetBool("patada",false);
 				animacion.SetBool("sy3",true);
 			}
-			if (presionosy2&&fasesy==3&&kitotal>150000) {
+			else if (presionosy2&&fasesy==3&&kitotal>150000) {
 				fasesy=4;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);
@@ -402,7 +402,7 @@ public class cotrolador : MonoBehaviour {
 				animacion.SetBool("patada",false);
 				animacion.SetBool("sy4",true);
 			}
-			if (presionosy2&&fasesy==4&&compradossj5) {
+			else if (presionosy2&&fasesy==4&&compradossj5) {
 				fasesy=5;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);

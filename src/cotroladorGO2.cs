@@ -455,7 +455,7 @@ public class cotroladorGO2 : MonoBehaviour {
             }
 
 
-            if (presionasy && kitotal > 50000)
+            if (presionasy && fasesy==0 && kitotal > 50000)
             {
                 fasesy = 1;
 				animacion		.SetBool("atras" 	,false);
@@ -469,7 +469,7 @@ public class cotroladorGO2 : MonoBehaviour {
 				animacion		.SetBool("sy1",true);
             }
 
-            if (presionasy && fasesy==1 && kitotal > 100000)
+            else if (presionasy && fasesy==1 && kitotal > 100000)
             {
                 fasesy = 3;
 				animacion		.SetBool("atras" 	,false);
@@ -482,7 +482,7 @@ public class cotroladorGO2 : MonoBehaviour {
 				animacion 		.SetBool("patada",false);
 				animacion		.SetBool("sy3",true);
             }
-            if (presionasy && fasesy == 3 && kitotal > 150000)
+            else if (presionasy && fasesy == 3 && kitotal > 150000)
             {
                 fasesy = 4;
 				animacion		.SetBool("atras" 	,false);
@@ -495,7 +495,7 @@ public class cotroladorGO2 : MonoBehaviour {
 				animacion 		.SetBool("patada",false);
 				animacion		.SetBool("sy4",true);
             }
-            if (presionasy && fasesy == 4 && compradossj5)
+            else if (presionasy && fasesy == 4 && compradossj5)
             {
                 fasesy = 5;
 				animacion		.SetBool("atras" 	,false);

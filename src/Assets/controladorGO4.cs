@@ -455,7 +455,7 @@ public class controladorGO4 : MonoBehaviour {
 
 			}
 
-			if(presionasyd && kitotal > 50000)
+			if(presionasyd && fasesy == 0 && kitotal > 50000)
 			{
 				fasesy = 1;
 				animacion.SetBool("atras", false);
@@ -470,7 +470,7 @@ public class controladorGO4 : MonoBehaviour {
 			}
 
 
-			if(presionasyd && fasesy == 1 && kitotal > 100000)
+			else if(presionasyd && fasesy == 1 && kitotal > 100000)
 			{
 				fasesy = 3;
 				animacion.SetBool("atras", false);
@@ -484,7 +484,7 @@ public class controladorGO4 : MonoBehaviour {
 				animacion.SetBool("sy3", true);
 			}
 
-			if(presionasyd && fasesy == 3 && kitotal > 150000)
+			else if(presionasyd && fasesy == 3 && kitotal > 150000)
 			{
 				fasesy = 4;
 				animacion.SetBool("atras", false);
@@ -498,7 +498,7 @@ public class controladorGO4 : MonoBehaviour {
 				animacion.SetBool("sy4", true);
 			}
 
-			if(presionasyd && fasesy == 4 && compradossj5)
+			else if(presionasyd && fasesy == 4 && compradossj5)
 			{
 				fasesy = 5;
 				animacion.SetBool("atras", false);

@@ -405,7 +405,7 @@ public class controladord : MonoBehaviour {
 					cellposition.rigidbody2D.AddForce (new Vector2 (500f, this.rigidbody2D.velocity.y));
 				}
 			}
-			if (ehsy==true && kitotal>50000) {
+			if (ehsy==true && fasesy==0 && kitotal>50000) {
 				fasesy=1;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);
@@ -417,7 +417,7 @@ public class controladord : MonoBehaviour {
 				animacion.SetBool ("patada", false);
 				animacion.SetBool ("sy1",true);
 			}
-			if (ehsy==true && fasesy==1 && kitotal>100000) {
+			else if (ehsy==true && fasesy==1 && kitotal>100000) {
 				fasesy=3;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);
@@ -429,7 +429,7 @@ public class controladord : MonoBehaviour {
 				animacion.SetBool ("patada", false);
 				animacion.SetBool ("sy3",true);
 			}
-			if (ehsy==true && fasesy==3 && kitotal>150000) {
+			else if (ehsy==true && fasesy==3 && kitotal>150000) {
 				fasesy=4;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);
@@ -441,7 +441,7 @@ public class controladord : MonoBehaviour {
 				animacion.SetBool ("patada", false);
 				animacion.SetBool ("sy4",true);
 			}
-			if (ehsy==true && fasesy==4 && compradossj5==true) {
+			else if (ehsy==true && fasesy==4 && compradossj5==true) {
 				fasesy=5;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);

@@ -531,7 +531,7 @@ public class cotroladorL2 : MonoBehaviour{
 			
 			
 			//si se preciona el boton para cambio de fase de goku 
-			if(py &&kitotal>50000)
+			if(py &&fasesy==0&& kitotal>50000)
 			{
 				fasesy=1;
 				animacion.SetBool ("atras",false);
@@ -545,7 +545,7 @@ public class cotroladorL2 : MonoBehaviour{
 				animacion.SetBool ("sy1",true);
 				
 			}
-			if(py &&fasesy==1&& kitotal>100000)
+			else if(py &&fasesy==1&& kitotal>100000)
 			{
 				//le cambiamos su propiedad a la animacion sy3
 				fasesy=3;
@@ -560,7 +560,7 @@ public class cotroladorL2 : MonoBehaviour{
 				animacion.SetBool ("sy3",true);
 				
 			}
-			if(py && fasesy==3&& kitotal>150000)
+			else if(py && fasesy==3&& kitotal>150000)
 			{
 				//le cambiamos su propiedad a la animacion sy4
 				fasesy=4;
@@ -577,7 +577,7 @@ public class cotroladorL2 : MonoBehaviour{
 				
 			}
 			
-			if(py && fasesy==4&& compradossj5)
+			else if(py && fasesy==4&& compradossj5)
 			{
 				//lecambiamos su propiedad a la animacion sy5
 				fasesy=5;

@@ -327,7 +327,7 @@ public class cotroladorgohan : MonoBehaviour {
 				}
 			}
 
-			if (cpresionosy == true && kitotal > 50000) {
+			if (cpresionosy == true && fasesy == 0 && kitotal > 50000) {
 				fasesy = 1;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);
@@ -340,7 +340,7 @@ public class cotroladorgohan : MonoBehaviour {
 				animacion.SetBool ("sy1", true);
 			}
 
-			if (cpresionosy == true && kitotal > 100000) {
+			else if (cpresionosy == true && fasesy == 1 && kitotal > 100000) {
 				fasesy = 2;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);

@@ -433,7 +433,7 @@ public class cotroladork : MonoBehaviour
 					cellposition.rigidbody2D.AddForce (new Vector2 (500f, rigidbody2D.velocity.y));
 				}
 			}
-			if (presy == true && kitotal > 50000) {
+			if (presy == true && fasesy == 0 && kitotal > 50000) {
 				fasesy = 1;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);
@@ -446,7 +446,7 @@ public class cotroladork : MonoBehaviour
 				animacion.SetBool ("sy1", true);		
 
 			}
-			if (presy == true && fasesy == 1 && kitotal > 100000) {
+			else if (presy == true && fasesy == 1 && kitotal > 100000) {
 				fasesy = 3;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);
@@ -459,7 +459,7 @@ public class cotroladork : MonoBehaviour
 				animacion.SetBool ("sy3", true);
 				
 			}
-			if (presy == true && fasesy == 3 && kitotal > 150000) {
+			else if (presy == true && fasesy == 3 && kitotal > 150000) {
 				fasesy = 4;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);
@@ -472,7 +472,7 @@ public class cotroladork : MonoBehaviour
 				animacion.SetBool ("sy4", true);
 				
 			}	
-			if (presy == true && fasesy == 4 && compradossj5 == true) {
+			else if (presy == true && fasesy == 4 && compradossj5 == true) {
 				fasesy = 5;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);

@@ -492,7 +492,7 @@ public class cotroladork2 : MonoBehaviour {
 		
 		}
 
-			if(tocoretropresionosy&&kitotal>50000){
+			if(tocoretropresionosy&&fasesy==0&&kitotal>50000){
 				fasesy=1;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);
@@ -507,7 +507,7 @@ public class cotroladork2 : MonoBehaviour {
 
 
 
-		if(tocoretropresionosy&&fasesy==1&&kitotal>100000){
+		else if(tocoretropresionosy&&fasesy==1&&kitotal>100000){
 			fasesy=3;
 			animacion.SetBool("atras",false);
 			animacion.SetBool("parado",false);
@@ -519,7 +519,7 @@ public class cotroladork2 : MonoBehaviour {
 			animacion.SetBool("patada",false);
 			animacion.SetBool("sy3",true);
 		}
-		if(tocoretropresionosy&&fasesy==3&&kitotal>150000){
+		else if(tocoretropresionosy&&fasesy==3&&kitotal>150000){
 			fasesy=4;
 			animacion.SetBool("atras",false);
 			animacion.SetBool("parado",false);
@@ -532,7 +532,7 @@ public class cotroladork2 : MonoBehaviour {
 			animacion.SetBool("sy4",true);
 		}
 
-			if(tocoretropresionosy&&fasesy==4&&compradossj5){
+			else if(tocoretropresionosy&&fasesy==4&&compradossj5){
 				fasesy=5;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);

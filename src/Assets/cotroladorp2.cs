@@ -430,7 +430,7 @@ public class cotroladorp2 : MonoBehaviour {
 					cellposition.GetComponent<Rigidbody2D>().AddForce(new Vector2 (500,GetComponent<Rigidbody2D>().velocity.y));
 				}
 			}
-			if (presionarsy == true && kitotal>50000)
+			if (presionarsy == true && fasesy == 0 && kitotal>50000)
 			{
 				fasesy=1;
 				animacion.SetBool("atras",false);
@@ -444,7 +444,7 @@ public class cotroladorp2 : MonoBehaviour {
 				animacion.SetBool("sy1",true);
 
 			}
-			if (presionarsy == true && fasesy == 1 && kitotal>100000)
+			else if (presionarsy == true && fasesy == 1 && kitotal>100000)
 			{
 				fasesy=3;
 				animacion.SetBool("atras",false);
@@ -458,7 +458,7 @@ public class cotroladorp2 : MonoBehaviour {
 				animacion.SetBool("sy3",true);
 
 			}
-			if (presionarsy == true && fasesy == 3 && kitotal>150000)
+			else if (presionarsy == true && fasesy == 3 && kitotal>150000)
 			{
 				fasesy=4;
 				animacion.SetBool("atras",false);
@@ -472,7 +472,7 @@ public class cotroladorp2 : MonoBehaviour {
 				animacion.SetBool("sy4",true);
 
 			}
-			if (presionarsy == true && fasesy == 4 && compradossj5==true)
+			else if (presionarsy == true && fasesy == 4 && compradossj5==true)
 			{
 				fasesy=5;
 				animacion.SetBool("atras",false);

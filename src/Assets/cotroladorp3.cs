@@ -442,7 +442,7 @@ public class cotroladorp3 : MonoBehaviour
                     cellposition.rigidbody2D.AddForce(new Vector2(500, rigidbody2D.velocity.y));
                 }
             }
-            if (ladosy == true && kitotal > 50000)
+            if (ladosy == true && fasesy == 0 && kitotal > 50000)
             {
                 fasesy = 1;
                 animacion.SetBool("atras", false);
@@ -455,7 +455,7 @@ public class cotroladorp3 : MonoBehaviour
                 animacion.SetBool("patada", false);
                 animacion.SetBool("sy1", true);
             }
-            if (ladosy == true && fasesy == 1 && kitotal > 100000)
+            else if (ladosy == true && fasesy == 1 && kitotal > 100000)
             {
                 fasesy = 3;
                 animacion.SetBool("atras", false);
@@ -468,7 +468,7 @@ public class cotroladorp3 : MonoBehaviour
                 animacion.SetBool("patada", false);
                 animacion.SetBool("sy3", true);
             }
-            if (ladosy == true && fasesy == 3 && kitotal > 150000)
+            else if (ladosy == true && fasesy == 3 && kitotal > 150000)
             {
                 fasesy = 4;
                 animacion.SetBool("atras", false);
@@ -481,7 +481,7 @@ public class cotroladorp3 : MonoBehaviour
                 animacion.SetBool("patada", false);
                 animacion.SetBool("sy4", true);
             }
-            if (ladosy == true && fasesy == 4 && compradossj5 == true)
+            else if (ladosy == true && fasesy == 4 && compradossj5 == true)
             {
                 fasesy = 5;
                 animacion.SetBool("atras", false);

@@ -392,21 +392,21 @@ public static int nesferas;
 			
 		}
 			
-		if(fase && kitotal>50000){fasesy=1;animacion.SetBool("atras", false);
+		if(fase && fasesy==0 && kitotal>50000){fasesy=1;animacion.SetBool("atras", false);
 			animacion.SetBool("parado", false);animacion.SetBool("gmove", false);animacion.SetBool("gsalta", false);
 			animacion.SetBool("puño", false);animacion.SetBool("kameja", false);animacion.SetBool("kit", false);
 			animacion.SetBool("patada", false);animacion.SetBool("sy1", true);}
 		
-		if(fase && fasesy==1 && kitotal>100000){fasesy=3;animacion.SetBool("atras", false);
+		else if(fase && fasesy==1 && kitotal>100000){fasesy=3;animacion.SetBool("atras", false);
 			animacion.SetBool("parado", false);animacion.SetBool("gmove", false);animacion.SetBool("gsalta", false);
 			animacion.SetBool("puño", false);animacion.SetBool("kameja", false);animacion.SetBool("kit", false);
 			animacion.SetBool("patada", false);animacion.SetBool("sy3", true);}
 		
-		if(fase && fasesy==3 && kitotal>150000){fasesy=4;animacion.SetBool("atras", false);
+		else if(fase && fasesy==3 && kitotal>150000){fasesy=4;animacion.SetBool("atras", false);
 			animacion.SetBool("parado", false);animacion.SetBool("gmove", false);animacion.SetBool("gsalta", false);
 			animacion.SetBool("puño", false);animacion.SetBool("kameja", false);animacion.SetBool("kit", false);
 			animacion.SetBool("patada", false);animacion.SetBool("sy4", true);}
-		if(fase && fasesy==4 && compradossj5 ==true){fasesy=5;animacion.SetBool("atras", false);
+		else if(fase && fasesy==4 && compradossj5 ==true){fasesy=5;animacion.SetBool("atras", false);
 			animacion.SetBool("parado", false);animacion.SetBool("gmove", false);animacion.SetBool("gsalta", false);
 			animacion.SetBool("puño", false);animacion.SetBool("kameja", false);animacion.SetBool("kit", false);
 			animacion.SetBool("patada", false);animacion.SetBool("sy5", true);}

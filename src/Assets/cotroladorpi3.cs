@@ -397,7 +397,7 @@ public class cotroladorpi3 : MonoBehaviour {
 					cellposition.GetComponent<Rigidbody2D>().AddForce(new Vector2(500,this.GetComponent<Rigidbody2D>().velocity.y));
 				}
 			}
-			if (sy&&kitotal>50000) {
+			if (sy&&fasesy==0&&kitotal>50000) {
 				fasesy=1;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool("parado",false);	
@@ -409,7 +409,7 @@ public class cotroladorpi3 : MonoBehaviour {
 				animacion.SetBool("patada",false);
 				animacion.SetBool ("sy1", true);
 			}
-			if (sy&&fasesy==1&&kitotal>100000) {
+			else if (sy&&fasesy==1&&kitotal>100000) {
 				fasesy=3;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool("parado",false);	
@@ -421,7 +421,7 @@ public class cotroladorpi3 : MonoBehaviour {
 				animacion.SetBool("patada",false);
 				animacion.SetBool ("sy3", true);
 			}
-			if (sy&&fasesy==3&&kitotal>150000) {
+			else if (sy&&fasesy==3&&kitotal>150000) {
 				fasesy=4;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool("parado",false);	
@@ -433,7 +433,7 @@ public class cotroladorpi3 : MonoBehaviour {
 				animacion.SetBool("patada",false);
 				animacion.SetBool ("sy4", true);
 			}
-			if (sy&&fasesy==4&&compradossj5) {
+			else if (sy&&fasesy==4&&compradossj5) {
 				fasesy=5;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool("parado",false);	

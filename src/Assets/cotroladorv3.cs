@@ -482,7 +482,7 @@ public class cotroladorv3 : MonoBehaviour {
 			
 			
 			
-			if(sy==true && kitotal>50000)
+			if(sy==true && fasesy==0 && kitotal>50000)
 			{
 				fasesy=1;
 				animacion.SetBool("atras",false);
@@ -497,7 +497,7 @@ public class cotroladorv3 : MonoBehaviour {
 			}
 			
 			
-			if(sy==true && fasesy==1 && kitotal>100000)
+			else if(sy==true && fasesy==1 && kitotal>100000)
 			{
 				fasesy=3;
 				animacion.SetBool("atras",false);
@@ -512,7 +512,7 @@ public class cotroladorv3 : MonoBehaviour {
 			}
 			
 			
-			if(sy==true && fasesy==3 && kitotal>150000)
+			else if(sy==true && fasesy==3 && kitotal>150000)
 			{
 				fasesy=4;
 				animacion.SetBool("atras",false);
@@ -526,7 +526,7 @@ public class cotroladorv3 : MonoBehaviour {
 				animacion.SetBool("sy4",true);
 			}
 			
-			if(sy==true && fasesy==4 && compradossj5==true)
+			else if(sy==true && fasesy==4 && compradossj5==true)
 			{
 				fasesy=5;
 				animacion.SetBool("atras",false);

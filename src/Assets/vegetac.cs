@@ -443,7 +443,7 @@ public class vegetac : MonoBehaviour {
 				}
 				}
 				
-				if(syr==true && kitotal>50000){
+				if(syr==true && fasesy==0 && kitotal>50000){
 				fasesy=1;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);
@@ -456,7 +456,7 @@ public class vegetac : MonoBehaviour {
 				animacion.SetBool("sy1",true);
 				}
 				
-				if(syr==true && fasesy==1 && kitotal>100000){
+				else if(syr==true && fasesy==1 && kitotal>100000){
 				fasesy=3;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);
@@ -469,7 +469,7 @@ public class vegetac : MonoBehaviour {
 				animacion.SetBool("sy3",true);	
 				}
 				
-				if(syr==true && fasesy==3 && kitotal>150000){
+				else if(syr==true && fasesy==3 && kitotal>150000){
 				fasesy=4;
 				
 				animacion.SetBool("atras",false);
@@ -485,7 +485,7 @@ public class vegetac : MonoBehaviour {
 					
 				}
 			
-			if(syr==true && fasesy==4 && compradossj5==true){
+			else if(syr==true && fasesy==4 && compradossj5==true){
 				fasesy=5;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);

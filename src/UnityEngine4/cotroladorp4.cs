@@ -436,7 +436,7 @@ public class cotroladorp4 : MonoBehaviour {
 				
 			}
 			
-			if (tocandosy && kitotal >50000) {
+			if (tocandosy && fasesy==0 && kitotal >50000) {
 				fasesy = 1;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);
@@ -449,7 +449,7 @@ public class cotroladorp4 : MonoBehaviour {
 				animacion.SetBool ("sy1", true);
 			}
 
-			if (tocandosy && fasesy==1 && kitotal >100000) {
+			else if (tocandosy && fasesy==1 && kitotal >100000) {
 				fasesy = 3;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);
@@ -462,7 +462,7 @@ public class cotroladorp4 : MonoBehaviour {
 				animacion.SetBool ("sy3", true);
 			}
 
-			if (tocandosy && fasesy==3 &&kitotal >150000) {
+			else if (tocandosy && fasesy==3 &&kitotal >150000) {
 				fasesy = 4;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);
@@ -474,7 +474,7 @@ public class cotroladorp4 : MonoBehaviour {
 				animacion.SetBool ("patada", false);
 				animacion.SetBool ("sy4", true);
 			}
-			if (tocandosy && fasesy==4 && compradossj5==true) {
+			else if (tocandosy && fasesy==4 && compradossj5==true) {
 				fasesy = 5;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);

@@ -430,7 +430,7 @@ public class cotroloadork4 : MonoBehaviour {
                         cellposition.GetComponent<Rigidbody2D>().AddForce(new Vector2(500, GetComponent<Rigidbody2D>().velocity.y));
                     }
                 }
-                if (presionopib7 && kitotal>50000)
+                if (presionopib7 && fasesy==0 && kitotal>50000)
                 {
                     fasesy=1;
                     animacion.SetBool("atras", false);
@@ -443,7 +443,7 @@ public class cotroloadork4 : MonoBehaviour {
                     animacion.SetBool("patada", false);
                     animacion.SetBool("sy1", true);
                 }
-                if (presionopib7 && fasesy==1 && kitotal>100000)
+                else if (presionopib7 && fasesy==1 && kitotal>100000)
                 {
                     fasesy=3;
                     animacion.SetBool("atras", false);
@@ -456,7 +456,7 @@ public class cotroloadork4 : MonoBehaviour {
                     animacion.SetBool("patada", false);
                     animacion.SetBool("sy3", true);
                 }
-                if (presionopib7 && fasesy==3 && kitotal>150000)
+                else if (presionopib7 && fasesy==3 && kitotal>150000)
                 {
                     fasesy=4;
                     animacion.SetBool("atras", false);
@@ -469,7 +469,7 @@ public class cotroloadork4 : MonoBehaviour {
                     animacion.SetBool("patada", false);
                     animacion.SetBool("sy4", true);
                 }
-                if (presionopib7 && fasesy==4 && compradossj5==true)
+                else if (presionopib7 && fasesy==4 && compradossj5==true)
                 {
                     fasesy=5;
                     animacion.SetBool("atras", false);

@@ -313,7 +313,7 @@ public class cotroladorgohan0l : MonoBehaviour
 								IAENEMY18.gpatada = true;
 						}
 				}
-				if (sy && kitotal > 50000) {
+				if (sy && fasesy == 0 && kitotal > 50000) {
 						fasesy = 1;
 						animacion.SetBool ("atras", false);	
 						animacion.SetBool ("parado", false);
@@ -325,7 +325,7 @@ public class cotroladorgohan0l : MonoBehaviour
 						animacion.SetBool ("patada", false);
 						animacion.SetBool ("sy1", true);
 				}
-				if (sy && kitotal > 100000) {
+				else if (sy && fasesy == 1 && kitotal > 100000) {
 						fasesy = 2;
 						animacion.SetBool ("atras", false);	
 						animacion.SetBool ("parado", false);

@@ -439,7 +439,7 @@ public class cotroladorr2 : MonoBehaviour
                 }
             }
 
-           if(TocaA8 & kitotal > 50000)
+           if(TocaA8 & fasesy == 0 & kitotal > 50000)
             {
                 fasesy = 1;
                 animacion.SetBool("atras", false);
@@ -454,7 +454,7 @@ public class cotroladorr2 : MonoBehaviour
 
 
             }
-           if(TocaA8 & fasesy == 1 & kitotal > 100000)
+           else if(TocaA8 & fasesy == 1 & kitotal > 100000)
             {
                 fasesy = 3;
                 animacion.SetBool("atras", false);
@@ -469,7 +469,7 @@ public class cotroladorr2 : MonoBehaviour
 
             }
 
-            if(TocaA8 & fasesy == 3 & kitotal > 150000)
+            else if(TocaA8 & fasesy == 3 & kitotal > 150000)
             {
                 fasesy = 4;
                 animacion.SetBool("atras", false);
@@ -483,7 +483,7 @@ public class cotroladorr2 : MonoBehaviour
                 animacion.SetBool("sy4",true);
 
             }
-            if(TocaA8 & fasesy == 4 & compradossj5==true)
+            else if(TocaA8 & fasesy == 4 & compradossj5==true)
             {
                 fasesy = 5;
                 animacion.SetBool("atras", false);

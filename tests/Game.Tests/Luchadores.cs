@@ -149,6 +149,12 @@ public class Luchadores
 		}
 
 		string[] fases = Fases (p.etapa[3]);
+		// One press, one step, however much Ki there is.
+		kitgoku.cadena = 150000;
+		Tocar (p, "botonkit");
+		Tocar (p, "botonsy");
+		if (fases.Length > 1)
+			Assert.False (p.Bandera (p.luchador, fases[1]), fases[1]);
 		int[] umbrales = { 50000, 100000, 150000 };
 		for (int i = 0; i < fases.Length; i++) {
 			kitgoku.cadena = umbrales[i];
@@ -205,8 +211,8 @@ public class Luchadores
 			Assert.Equal (comprado ? 500000 : 0, kitgoku.cadena);
 			kitgoku.cadena = 1000000;
 			Tocar (p, "botonkit");
-			Tocar (p, "botonsy");
-			Tocar (p, "botonsy");
+			for (int i = 0; i < 4; i++)
+				Tocar (p, "botonsy");
 			Assert.True (p.Bandera (p.luchador, "sy4"));
 			Assert.Equal (comprado, p.Bandera (p.luchador, "sy5"));
 		}

@@ -545,7 +545,7 @@ public class cotroladorGO : MonoBehaviour
 				
 			}
 			
-			if(presionasy==true && kitotal>50000)
+			if(presionasy==true && fasesy==0 && kitotal>50000)
 			{
 				fasesy=1;
 			
@@ -561,7 +561,7 @@ public class cotroladorGO : MonoBehaviour
 				
 			}
 			
-				if(presionasy==true && fasesy==1 && kitotal>100000)
+				else if(presionasy==true && fasesy==1 && kitotal>100000)
 			{
 				fasesy=3;
 				
@@ -577,7 +577,7 @@ public class cotroladorGO : MonoBehaviour
 				
 			}
 			
-			if(presionasy==true && fasesy==3 && kitotal>150000)
+			else if(presionasy==true && fasesy==3 && kitotal>150000)
 			{
 				fasesy=4;
 				
@@ -593,7 +593,7 @@ public class cotroladorGO : MonoBehaviour
 				
 			}
 			
-			if(presionasy==true && fasesy==4 && compradossj5==true)
+			else if(presionasy==true && fasesy==4 && compradossj5==true)
 			{
 				fasesy=5;
 				

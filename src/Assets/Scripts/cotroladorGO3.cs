@@ -438,7 +438,7 @@ public class cotroladorGO3 : MonoBehaviour {
                 }
             }
 			
-			if (sy && kitotal> 50000)
+			if (sy && fasesy == 0 && kitotal > 50000)
 			{
 				fasesy=1;
 				animacion.SetBool("atras", false);
@@ -452,7 +452,7 @@ public class cotroladorGO3 : MonoBehaviour {
 				animacion.SetBool("sy1", true);
 			}
 
-            if (sy && fasesy == 1 && kitotal > 100000)
+            else if (sy && fasesy == 1 && kitotal > 100000)
             {
                 fasesy = 3;
                 animacion.SetBool("atras", false);
@@ -466,7 +466,7 @@ public class cotroladorGO3 : MonoBehaviour {
                 animacion.SetBool("sy3", true);
             }
 
-            if (sy && fasesy == 3 && kitotal > 150000)
+            else if (sy && fasesy == 3 && kitotal > 150000)
             {
                 fasesy = 4;
                 animacion.SetBool("atras", false);
@@ -480,7 +480,7 @@ public class cotroladorGO3 : MonoBehaviour {
                 animacion.SetBool("sy4", true);
             }
 
-            if (sy && fasesy == 4 && compradossj5)
+            else if (sy && fasesy == 4 && compradossj5)
             {
                 fasesy = 5;
                 animacion.SetBool("atras", false);

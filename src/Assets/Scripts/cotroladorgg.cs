@@ -406,7 +406,7 @@ public class cotroladorgg : MonoBehaviour {
 				}
 
 			}
-			if (presionarsy && kitotal> 50000) {
+			if (presionarsy && fasesy==0 && kitotal>50000) {
 				fasesy = 1;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);
@@ -418,7 +418,7 @@ public class cotroladorgg : MonoBehaviour {
 				animacion.SetBool ("patada", false);
 				animacion.SetBool ("sy1", true);
 			}
-			if (presionarsy && fasesy==1 && kitotal>100000) {
+			else if (presionarsy && fasesy==1 && kitotal>100000) {
 				fasesy = 3;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);
@@ -430,7 +430,7 @@ public class cotroladorgg : MonoBehaviour {
 				animacion.SetBool ("patada", false);
 				animacion.SetBool ("sy3", true);
 			}
-			if (presionarsy && fasesy==3 && kitotal>150000) {
+			else if (presionarsy && fasesy==3 && kitotal>150000) {
 				fasesy = 4;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);
@@ -442,7 +442,7 @@ public class cotroladorgg : MonoBehaviour {
 				animacion.SetBool ("patada", false);
 				animacion.SetBool ("sy4", true);
 			}
-			if (presionarsy && fasesy==4 && compradossj5 ==true) {
+			else if (presionarsy && fasesy==4 && compradossj5 ==true) {
 				fasesy = 5;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);

@@ -322,7 +322,7 @@ public class cotroladorgohan2L : MonoBehaviour {
 					IAENEMYFR.gpatada = true;
 				}
 			}
-			if(presionasy && kitotal >50000){
+			if(presionasy && fasesy == 0 && kitotal >50000){
 				fasesy = 1;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado", false);
@@ -334,7 +334,7 @@ public class cotroladorgohan2L : MonoBehaviour {
 				animacion.SetBool("patada", false);
 				animacion.SetBool("sy1", true);
 			}
-			if(presionasy && kitotal >100000){
+			else if(presionasy && fasesy == 1 && kitotal >100000){
 				fasesy = 2;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado", false);

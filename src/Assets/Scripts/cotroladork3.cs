@@ -471,7 +471,7 @@ public class cotroladork3 : MonoBehaviour
 				}
 				
 			}
-			if (presionadosy && kitotal>50000)
+			if (presionadosy && fasesy==0 && kitotal>50000)
 			{	
 				fasesy=1;
 				animacion.SetBool("atras", false);
@@ -484,7 +484,7 @@ public class cotroladork3 : MonoBehaviour
 				animacion.SetBool("patada", false);
 				animacion.SetBool("sy1", true);
 			}
-			if (presionadosy && fasesy==1 && kitotal>100000)
+			else if (presionadosy && fasesy==1 && kitotal>100000)
 			{
 				fasesy=3;
 				animacion.SetBool("atras", false);
@@ -497,7 +497,7 @@ public class cotroladork3 : MonoBehaviour
 				animacion.SetBool("patada", false);
 				animacion.SetBool("sy3", true);
 			}
-			if (presionadosy && fasesy==3 && kitotal>150000)
+			else if (presionadosy && fasesy==3 && kitotal>150000)
 			{
 				fasesy=4;
 				animacion.SetBool("atras", false);
@@ -510,7 +510,7 @@ public class cotroladork3 : MonoBehaviour
 				animacion.SetBool("patada", false);
 				animacion.SetBool("sy4", true);
 			}
-			if (presionadosy && fasesy==4 && compradossj5==true)
+			else if (presionadosy && fasesy==4 && compradossj5==true)
 			{
 				fasesy=5;
 				animacion.SetBool("atras", false);

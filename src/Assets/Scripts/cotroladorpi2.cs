@@ -400,7 +400,7 @@ public class cotroladorpi2 : MonoBehaviour {
 					cellposition.rigidbody2D.AddForce(new Vector2(500 , rigidbody2D.velocity.y));
 				}				
 			}
-			if (presionsy && kitotal > 50000){
+			if (presionsy && fasesy == 0 && kitotal > 50000){
 				fasesy = 1;
 				animacion.SetBool ("atras",false);
 				animacion.SetBool ("parado",false);
@@ -412,7 +412,7 @@ public class cotroladorpi2 : MonoBehaviour {
 				animacion.SetBool ("patada",false);
 				animacion.SetBool ("sy1",true);	
 			}
-			if (presionsy && fasesy == 1 && kitotal > 100000){
+			else if (presionsy && fasesy == 1 && kitotal > 100000){
 				fasesy = 3;
 				animacion.SetBool ("atras",false);
 				animacion.SetBool ("parado",false);
@@ -424,7 +424,7 @@ public class cotroladorpi2 : MonoBehaviour {
 				animacion.SetBool ("patada",false);
 				animacion.SetBool ("sy3",true);	
 			}	
-			if (presionsy && fasesy == 3 && kitotal > 150000){
+			else if (presionsy && fasesy == 3 && kitotal > 150000){
 				fasesy = 4;
 				animacion.SetBool ("atras",false);
 				animacion.SetBool ("parado",false);
@@ -436,7 +436,7 @@ public class cotroladorpi2 : MonoBehaviour {
 				animacion.SetBool ("patada",false);
 				animacion.SetBool ("sy4",true);	
 			}
-			if (presionsy && fasesy == 4 && compradossj5 == true){
+			else if (presionsy && fasesy == 4 && compradossj5 == true){
 				fasesy = 5;
 				animacion.SetBool ("atras",false);
 				animacion.SetBool ("parado",false);

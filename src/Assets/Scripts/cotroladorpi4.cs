@@ -503,7 +503,7 @@ public class cotroladorpi4 : MonoBehaviour {
                 }
             }
 
-            if (bsy == true && kitotal > 50000)
+            if (bsy == true && fasesy == 0 && kitotal > 50000)
             {
                 fasesy = 1;
                 animacion.SetBool("atras", false);
@@ -518,7 +518,7 @@ public class cotroladorpi4 : MonoBehaviour {
             }
 
 
-             if (bsy == true && fasesy == 1 && kitotal > 100000)
+             else if (bsy == true && fasesy == 1 && kitotal > 100000)
             {
                 fasesy = 3;
                 animacion.SetBool("atras", false);
@@ -532,7 +532,7 @@ public class cotroladorpi4 : MonoBehaviour {
                 animacion.SetBool("sy3", true);
             }
 
-            if (bsy == true && fasesy == 3 && kitotal > 150000)
+            else if (bsy == true && fasesy == 3 && kitotal > 150000)
             {
                 fasesy = 4;
                 animacion.SetBool("atras", false);
@@ -546,7 +546,7 @@ public class cotroladorpi4 : MonoBehaviour {
                 animacion.SetBool("sy4", true);
             }
 
-			 if (bsy == true && fasesy == 4 &&  compradossj5== true)
+			 else if (bsy == true && fasesy == 4 &&  compradossj5== true)
             {
                 fasesy = 5;
                 animacion.SetBool("atras", false);

@@ -645,7 +645,7 @@ public class cotroladorrr3 : MonoBehaviour {
 				
 			}
 
-			if(overlappingsy && kitotal > 50000)
+			if(overlappingsy && fasesy == 0 && kitotal > 50000)
 				
 			{
 
@@ -664,7 +664,7 @@ public class cotroladorrr3 : MonoBehaviour {
 				
 			}
 
-			if(overlappingsy && fasesy == 1 && kitotal > 100000)
+			else if(overlappingsy && fasesy == 1 && kitotal > 100000)
 				
 			{
 				
@@ -683,7 +683,7 @@ public class cotroladorrr3 : MonoBehaviour {
 				
 			}
 
-			if(overlappingsy && fasesy == 3 && kitotal > 150000)
+			else if(overlappingsy && fasesy == 3 && kitotal > 150000)
 				
 			{
 				
@@ -702,7 +702,7 @@ public class cotroladorrr3 : MonoBehaviour {
 				
 			}
 
-			if(overlappingsy && fasesy == 4 && compradossj5)
+			else if(overlappingsy && fasesy == 4 && compradossj5)
 				
 			{
 				

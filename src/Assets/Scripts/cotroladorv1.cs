@@ -520,7 +520,7 @@ public class cotroladorv1 : MonoBehaviour
 
                 }
             }
-            if (camoverpshsy && kitotal > 50000)
+            if (camoverpshsy&&fasesy == 0 && kitotal > 50000)
             {
                 fasesy = 1;
                 animacion.SetBool("atras",false);
@@ -533,7 +533,7 @@ public class cotroladorv1 : MonoBehaviour
                 animacion.SetBool("patada",false);
                 animacion.SetBool("sy1",true);
             }
-            if (camoverpshsy&&fasesy == 1 && kitotal > 100000)
+            else if (camoverpshsy&&fasesy == 1 && kitotal > 100000)
             {
                 fasesy = 3;
                 animacion.SetBool("atras", false);
@@ -546,7 +546,7 @@ public class cotroladorv1 : MonoBehaviour
                 animacion.SetBool("patada", false);
                 animacion.SetBool("sy3", true);
             }
-            if (camoverpshsy && fasesy == 3 &&  kitotal > 150000)
+            else if (camoverpshsy && fasesy == 3 &&  kitotal > 150000)
             {
                 fasesy = 4;
                 animacion.SetBool("atras", false);
@@ -559,7 +559,7 @@ public class cotroladorv1 : MonoBehaviour
                 animacion.SetBool("patada", false);
                 animacion.SetBool("sy4", true);
             }
-            if (camoverpshsy && fasesy == 4 && compradossj5)
+            else if (camoverpshsy && fasesy == 4 && compradossj5)
             {
                 fasesy = 5;
                 animacion.SetBool("atras", false);

@@ -461,7 +461,7 @@ public class cotroladorv2 : MonoBehaviour {
 					cellposition.rigidbody2D.AddForce(new Vector2(500,rigidbody2D.velocity.y));
 				}
 			}
-			if(tocoouj && kitotal >50000){
+			if(tocoouj && fasesy == 0 && kitotal >50000){
 				fasesy = 1;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);
@@ -473,7 +473,7 @@ public class cotroladorv2 : MonoBehaviour {
 				animacion.SetBool("patada",false);
 				animacion.SetBool("sy1",true);
 			}
-			if(tocoouj && fasesy == 1 && kitotal >100000){
+			else if(tocoouj && fasesy == 1 && kitotal >100000){
 				fasesy = 3;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);
@@ -485,7 +485,7 @@ public class cotroladorv2 : MonoBehaviour {
 				animacion.SetBool("patada",false);
 				animacion.SetBool("sy3",true);
 			}
-			if(tocoouj && fasesy ==3 && kitotal>150000){
+			else if(tocoouj && fasesy ==3 && kitotal>150000){
 				fasesy = 4;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);
@@ -497,7 +497,7 @@ public class cotroladorv2 : MonoBehaviour {
 				animacion.SetBool("patada",false);
 				animacion.SetBool("sy4",true);
 			}
-			if(tocoouj && fasesy ==4 && compradossj5 == true){
+			else if(tocoouj && fasesy ==4 && compradossj5 == true){
 				fasesy = 5;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);

@@ -432,7 +432,7 @@ public class cotroladorv : MonoBehaviour
 				}
 			}
 
-			if((tocandosy==true) && (this.kitotal > 50000))
+			if((tocandosy==true) && (this.fasesy == 0) && (this.kitotal > 50000))
 			{
 				this.fasesy = 1;
 				this.animacion.SetBool("atras",false);
@@ -445,7 +445,7 @@ public class cotroladorv : MonoBehaviour
 				this.animacion.SetBool("patada",false);
 				this.animacion.SetBool("sy1",true);
 			}
-			if((tocandosy==true) && (this.fasesy == 1) && (this.kitotal > 100000))
+			else if((tocandosy==true) && (this.fasesy == 1) && (this.kitotal > 100000))
 			{
 				this.fasesy = 3;
 				this.animacion.SetBool("atras",false);
@@ -458,7 +458,7 @@ public class cotroladorv : MonoBehaviour
 				this.animacion.SetBool("patada",false);
 				this.animacion.SetBool("sy3",true);
 			}
-			if((tocandosy==true) && (this.fasesy == 3 ) && (this.kitotal > 150000))
+			else if((tocandosy==true) && (this.fasesy == 3 ) && (this.kitotal > 150000))
 			{
 				this.fasesy = 4;
 				this.animacion.SetBool("atras",false);
@@ -471,7 +471,7 @@ public class cotroladorv : MonoBehaviour
 				this.animacion.SetBool("patada",false);
 				this.animacion.SetBool("sy4",true);
 			}
-			if((tocandosy==true) && (this.fasesy == 4 ) && this.compradossj5 == true )
+			else if((tocandosy==true) && (this.fasesy == 4 ) && this.compradossj5 == true )
 			{
 				this.fasesy = 5;
 				this.animacion.SetBool("atras",false);

@@ -431,7 +431,7 @@ public class controladorgm : MonoBehaviour {
                     cellposition.GetComponent<Rigidbody2D>().AddForce(new Vector2(500.0f, GetComponent<Rigidbody2D>().velocity.y));
                 }
             }
-            if (insidecollidersy == true && kitotal > 50000)
+            if (insidecollidersy == true && fasesy == 0 && kitotal > 50000)
             {
                 fasesy = 1;
                 animacion.SetBool("atras", false);
@@ -444,7 +444,7 @@ public class controladorgm : MonoBehaviour {
                 animacion.SetBool("patada", false);
                 animacion.SetBool("sy1", true);
             }
-            if (insidecollidersy == true && fasesy == 1 && kitotal > 100000)
+            else if (insidecollidersy == true && fasesy == 1 && kitotal > 100000)
             {
                 fasesy = 3;
                 animacion.SetBool("atras", false);
@@ -457,7 +457,7 @@ public class controladorgm : MonoBehaviour {
                 animacion.SetBool("patada", false);
                 animacion.SetBool("sy3", true);
             }
-            if (insidecollidersy == true && fasesy == 3 && kitotal > 150000)
+            else if (insidecollidersy == true && fasesy == 3 && kitotal > 150000)
             {
                 fasesy = 4;
                 animacion.SetBool("atras", false);
@@ -470,7 +470,7 @@ public class controladorgm : MonoBehaviour {
                 animacion.SetBool("patada", false);
                 animacion.SetBool("sy4", true);
             }
-            if (insidecollidersy == true && fasesy == 4 && compradossj5 == true)
+            else if (insidecollidersy == true && fasesy == 4 && compradossj5 == true)
             {
                 fasesy = 5;
                 animacion.SetBool("atras", false);

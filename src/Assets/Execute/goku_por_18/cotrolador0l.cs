@@ -435,7 +435,7 @@ public class cotrolador0l : MonoBehaviour {
 				}
 			}
 
-			if (syv && kitotal > 50000) 
+			if (syv && fasesy == 0 && kitotal > 50000) 
 			{
 				fasesy = 1;
 				animacion.SetBool("atras", false);
@@ -448,7 +448,7 @@ public class cotrolador0l : MonoBehaviour {
 				animacion.SetBool("patada", false);
 				animacion.SetBool("sy1", true);	
 			}
-			if (syv && fasesy == 1 && kitotal > 100000) 
+			else if (syv && fasesy == 1 && kitotal > 100000) 
 			{
 				fasesy = 3;
 				animacion.SetBool("atras", false);
@@ -461,7 +461,7 @@ public class cotrolador0l : MonoBehaviour {
 				animacion.SetBool("patada", false);
 				animacion.SetBool("sy3", true);	
 			}
-			if (syv && fasesy == 3 && kitotal > 150000) 
+			else if (syv && fasesy == 3 && kitotal > 150000) 
 			{
 				fasesy = 4;
 				animacion.SetBool("atras", false);
@@ -474,7 +474,7 @@ public class cotrolador0l : MonoBehaviour {
 				animacion.SetBool("patada", false);
 				animacion.SetBool("sy4", true);	
 			}
-            if (syv && fasesy == 4 && compradossj5) 
+            else if (syv && fasesy == 4 && compradossj5) 
             {
                 fasesy = 5;
                 animacion.SetBool("atras", false);

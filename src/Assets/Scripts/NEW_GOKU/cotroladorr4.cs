@@ -412,7 +412,7 @@ public class cotroladorr4 : MonoBehaviour {
 
 			}
 			//SUPERSAIYAN
-			if (tocosy && kitotal > 50000) {
+			if (tocosy && fasesy == 0 && kitotal > 50000) {
 				fasesy = 1;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);
@@ -425,7 +425,7 @@ public class cotroladorr4 : MonoBehaviour {
 				animacion.SetBool ("sy1", true);
 			}
 			//SY arriba de 3
-			if (tocosy && fasesy == 1 && kitotal > 100000) {
+			else if (tocosy && fasesy == 1 && kitotal > 100000) {
 				fasesy = 3;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado", false);
@@ -438,7 +438,7 @@ public class cotroladorr4 : MonoBehaviour {
 				animacion.SetBool ("sy3", true);
 			}
 			//SY arriba de 4
-			if (tocosy && fasesy == 3 && kitotal > 150000) {
+			else if (tocosy && fasesy == 3 && kitotal > 150000) {
 				fasesy = 4;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado", false);
@@ -451,7 +451,7 @@ public class cotroladorr4 : MonoBehaviour {
 				animacion.SetBool ("sy4", true);
 			}
 			//SY arriba de 5
-			if (tocosy && fasesy == 4 && compradossj5){
+			else if (tocosy && fasesy == 4 && compradossj5){
 				fasesy = 5;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado", false);

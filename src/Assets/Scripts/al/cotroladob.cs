@@ -443,7 +443,7 @@ public class cotroladob : MonoBehaviour {
 					cellposition.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (500f, GetComponent<Rigidbody2D> ().velocity.y));
 				}
 			}
-			if(collisonsy & kitotal>50000){
+			if(collisonsy & fasesy==0 & kitotal>50000){
 				fasesy=1;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);
@@ -455,7 +455,7 @@ public class cotroladob : MonoBehaviour {
 				animacion.SetBool("patada",false);
 				animacion.SetBool("sy1",true);
 			}
-			if(collisonsy & fasesy==1 & kitotal>100000){
+			else if(collisonsy & fasesy==1 & kitotal>100000){
 				fasesy=3;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);
@@ -467,7 +467,7 @@ public class cotroladob : MonoBehaviour {
 				animacion.SetBool("patada",false);
 				animacion.SetBool("sy3",true);
 			}
-			if(collisonsy & fasesy==3 & kitotal>150000){
+			else if(collisonsy & fasesy==3 & kitotal>150000){
 				fasesy=4;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);
@@ -479,7 +479,7 @@ public class cotroladob : MonoBehaviour {
 				animacion.SetBool("patada",false);
 				animacion.SetBool("sy4",true);
 			}
-			if(collisonsy & fasesy==4 & compradossj5){
+			else if(collisonsy & fasesy==4 & compradossj5){
 				fasesy=5;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);

@@ -377,7 +377,7 @@ public class gohanM : MonoBehaviour
 			
 			
 			}
-			if(presionosy && (kitotal >50000))
+			if(presionosy && (fasesy==0) && (kitotal >50000))
 			{
 				fasesy=1;
 				animacion.SetBool("atras",false);
@@ -392,7 +392,7 @@ public class gohanM : MonoBehaviour
 
 			
 			}
-			if(presionosy && (kitotal >100000))
+			else if(presionosy && (fasesy==1) && (kitotal >100000))
 			{
 				fasesy=2;
 				animacion.SetBool("atras",false);

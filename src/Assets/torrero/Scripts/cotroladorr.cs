@@ -394,7 +394,7 @@ public class cotroladorr : MonoBehaviour {
 				}
 			}
 			//super yamcha
-			if (isHitsy && kitotal>50000) {//anim
+			if (isHitsy && fasesy== 0 && kitotal>50000) {//anim
                 fasesy=1;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado",false);
@@ -406,7 +406,7 @@ public class cotroladorr : MonoBehaviour {
 			    animacion.SetBool("patada",false);
 			    animacion.SetBool("sy1",true);
 			}
-			if (isHitsy && fasesy== 1 && kitotal>100000) {//anim
+			else if (isHitsy && fasesy== 1 && kitotal>100000) {//anim
                 fasesy=3;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado",false);
@@ -419,7 +419,7 @@ public class cotroladorr : MonoBehaviour {
 			    animacion.SetBool("sy3",true);
 
 			}
-			if (isHitsy && fasesy== 3 && kitotal>150000) {//anim
+			else if (isHitsy && fasesy== 3 && kitotal>150000) {//anim
                 fasesy=4;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado",false);
@@ -431,7 +431,7 @@ public class cotroladorr : MonoBehaviour {
 			    animacion.SetBool("patada",false);
 				animacion.SetBool("sy4",true);
 			}
-			if (isHitsy && fasesy== 4 && compradossj5 == true) {//anim
+			else if (isHitsy && fasesy== 4 && compradossj5 == true) {//anim
                 fasesy=5;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado",false);
