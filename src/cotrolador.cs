@@ -304,6 +304,7 @@ public class cotrolador : MonoBehaviour {
 				podergk=true;
 			}
 			if (presionopoder2&&fasesy==4&&kigoku>1000&&enkit==false&&podergk==false) {
+				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("gmove",false);
 				animacion.SetBool("gsalta",false);
@@ -315,6 +316,7 @@ public class cotrolador : MonoBehaviour {
 				podergk=true;
 			}
 			if (presionopoder2&&fasesy==5&&kigoku>1000&&enkit==false&&podergk==false) {
+				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("gmove",false);
 				animacion.SetBool("gsalta",false);

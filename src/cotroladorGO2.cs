@@ -379,6 +379,7 @@ public class cotroladorGO2 : MonoBehaviour {
             }
             if (presionapoder1 && fasesy == 4 && kigoku > 1000 && !enkit && !podergk)
             {
+				kitgoku.cadena = kigoku - 1000;
 				animacion		.SetBool("atras" 	,false);
 				animacion 		.SetBool("gmove"	,false);
 				animacion 		.SetBool("gsalta"	,false);
@@ -392,6 +393,7 @@ public class cotroladorGO2 : MonoBehaviour {
 
             if (presionapoder1 && fasesy == 5 && kigoku > 1000 && !enkit && !podergk)
             {
+                kitgoku.cadena = kigoku - 1000;
                 animacion.SetBool("atras" , false);
                 animacion.SetBool("gmove" , false);
                 animacion.SetBool("gsalta" , false);

@@ -379,6 +379,7 @@ public class controladorGO4 : MonoBehaviour {
 			
 			if(presionapoder && fasesy == 4 && kigoku > 1000 && enkit == false  && podergk == false)
 			{
+				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("gmove", false);
 				animacion.SetBool("gsalta", false);
@@ -392,6 +393,7 @@ public class controladorGO4 : MonoBehaviour {
 			
 			if(presionapoder && fasesy == 5 && kigoku > 1000 && enkit == false  && podergk == false)
 			{
+				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("gmove", false);
 				animacion.SetBool("gsalta", false);

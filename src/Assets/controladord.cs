@@ -343,6 +343,7 @@ public class controladord : MonoBehaviour {
 				poderkameja=0; podergk=true;
 			}
 			if (ehpoder1==true && fasesy==4 && kigoku>1000 && enkit==false && podergk==false){
+				kitgoku.cadena = kigoku-1000;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("gmove", false);
 				animacion.SetBool ("gsalta", false);
@@ -353,6 +354,7 @@ public class controladord : MonoBehaviour {
 				poderkameja=0; podergk=true;
 			}
 			if (ehpoder1==true && fasesy==5 && kigoku>1000 && enkit==false && podergk==false){
+				kitgoku.cadena = kigoku-1000;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("gmove", false);
 				animacion.SetBool ("gsalta", false);

@@ -447,6 +447,7 @@ public class cotroladorL2 : MonoBehaviour{
 			//kameja de la super saiyajin 4
 			if(ppoder1 && fasesy==4 && kigoku>1000 &&!enkit && !podergk)
 			{
+				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool ("atras",false);
 				animacion.SetBool ("gmove",false);
 				animacion.SetBool ("gsalta",false);
@@ -461,6 +462,7 @@ public class cotroladorL2 : MonoBehaviour{
 			//kameja de la super saiyajin 5
 			if(ppoder1 && fasesy==5 && kigoku>1000 &&!enkit && !podergk)
 			{
+				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool ("atras",false);
 				animacion.SetBool ("gmove",false);
 				animacion.SetBool ("gsalta",false);

@@ -324,6 +324,7 @@ public class cotroladorM : MonoBehaviour {
 				podergk=true;
 			}
 			if (poder1 && fasesy == 4 && kigoku > 1000 && enkit == false && podergk == false) {
+				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("gmove", false);
 				animacion.SetBool("gsalta", false);
@@ -335,6 +336,7 @@ public class cotroladorM : MonoBehaviour {
 				podergk=true;
 			}
 			if (poder1 && fasesy == 5 && kigoku > 1000 && enkit == false && podergk == false) {
+				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("gmove", false);
 				animacion.SetBool("gsalta", false);

@@ -364,6 +364,7 @@ public class cotroladork : MonoBehaviour
 
 			}
 			if (prepoder1 == true && fasesy == 4 && kigoku > 1000 && enkit == false && podergk == false) {
+				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("gmove", false);
 				animacion.SetBool ("gsalta", false);
@@ -376,6 +377,7 @@ public class cotroladork : MonoBehaviour
 				podergk = true;
 			}	
 			if (prepoder1 == true && fasesy == 5 && kigoku > 1000 && enkit == false && podergk == false) {
+				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("gmove", false);
 				animacion.SetBool ("gsalta", false);

@@ -409,6 +409,7 @@ public class cotroladork2 : MonoBehaviour {
 
 
 		if(tocoretropresionopoder1&&fasesy==4&&kigoku>1000&&enkit==false&&podergk==false){
+			kitgoku.cadena=kigoku-1000;
 			animacion.SetBool("atras",false);
 			animacion.SetBool("gmove",false);
 			animacion.SetBool("gsalta",false);
@@ -424,6 +425,7 @@ public class cotroladork2 : MonoBehaviour {
 		}
 
 		if(tocoretropresionopoder1&&fasesy==5&&kigoku>1000&&enkit==false&&podergk==false){
+			kitgoku.cadena=kigoku-1000;
 			animacion.SetBool("atras",false);
 			animacion.SetBool("gmove",false);
 			animacion.SetBool("gsalta",false);

@@ -359,6 +359,7 @@ public class cotroladorp2 : MonoBehaviour {
 			}
 			if (presionarpoder1 == true && fasesy==4 && kigoku>1000 && enkit==false && podergk==false)
 			{
+				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("gmove",false);
 				animacion.SetBool("gsalta",false);
@@ -372,6 +373,7 @@ public class cotroladorp2 : MonoBehaviour {
 
 			if (presionarpoder1 == true && fasesy==5 && kigoku>1000 && enkit==false && podergk==false)
 			{
+				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("gmove",false);
 				animacion.SetBool("gsalta",false);

@@ -372,6 +372,7 @@ public class cotroladorp3 : MonoBehaviour
             }
             if (ladopoder1 == true && fasesy == 4 && kigoku > 1000 && enkit == false && podergk == false)
             {
+                kitgoku.cadena = kigoku - 1000;
                 animacion.SetBool("atras", false);
                 animacion.SetBool("gmove", false);
                 animacion.SetBool("gsalta", false);
@@ -384,6 +385,7 @@ public class cotroladorp3 : MonoBehaviour
             }
             if (ladopoder1 == true && fasesy == 5 && kigoku > 1000 && enkit == false && podergk == false)
             {
+                kitgoku.cadena = kigoku - 1000;
                 animacion.SetBool("atras", false);
                 animacion.SetBool("gmove", false);
                 animacion.SetBool("gsalta", false);

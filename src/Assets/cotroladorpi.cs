@@ -342,6 +342,7 @@ public static int nesferas;
 			kameja3.rigidbody2D.AddForce(new Vector2(300, rigidbody2D.velocity.y));poderkameja=0;podergk=true;
 		
 		}else if(poder1 && fasesy==4 && kigoku>1000 && enkit==false && podergk==false){
+			kitgoku.cadena=kigoku-1000;
 			animacion.SetBool("atras", false);
 			animacion.SetBool("gmove", false);animacion.SetBool("gsalta", false);
 			animacion.SetBool("puño", false);animacion.SetBool("kameja", true);
@@ -350,6 +351,7 @@ public static int nesferas;
 			s4.rigidbody2D.AddForce(new Vector2(300, rigidbody2D.velocity.y));poderkameja=0;podergk=true;
 		
 		}else if(poder1 && fasesy==5 && kigoku>1000 && enkit==false && podergk==false){
+			kitgoku.cadena=kigoku-1000;
 			animacion.SetBool("atras", false);
 			animacion.SetBool("gmove", false);animacion.SetBool("gsalta", false);
 			animacion.SetBool("puño", false);animacion.SetBool("kameja", true);

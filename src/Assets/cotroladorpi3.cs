@@ -335,6 +335,7 @@ public class cotroladorpi3 : MonoBehaviour {
 				podergk=true;
 			}
 			if (poder1 && fasesy==4 && kigoku>1000 && enkit==false && podergk==false) {
+				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool("gmove",false);
 				animacion.SetBool("gsalta",false);
@@ -346,6 +347,7 @@ public class cotroladorpi3 : MonoBehaviour {
 				podergk=true;
 			}
 			if (poder1 && fasesy==5 && kigoku>1000 && enkit==false && podergk==false) {
+				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool("gmove",false);
 				animacion.SetBool("gsalta",false);

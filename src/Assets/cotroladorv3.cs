@@ -403,6 +403,7 @@ public class cotroladorv3 : MonoBehaviour {
 			
 			if(poderkame==true && fasesy==4 && kigoku>1000 && enkit==false && podergk==false)
 			{
+				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("gmove",false);
 				animacion.SetBool("gsalta",false);
@@ -416,6 +417,7 @@ public class cotroladorv3 : MonoBehaviour {
 			
 			if(poderkame==true && fasesy==5 && kigoku>1000 && enkit==false && podergk==false)
 			{
+				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("gmove",false);
 				animacion.SetBool("gsalta",false);

@@ -369,6 +369,7 @@ public class vegetac : MonoBehaviour {
 				
 			
 				if(poder1r==true && fasesy==4 && kigoku>1000 && enkit==false && podergk==false){
+				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("gmove",false);
 				animacion.SetBool("gsalta",false);
@@ -383,6 +384,7 @@ public class vegetac : MonoBehaviour {
 				
 			
 			if(poder1r==true && fasesy==5 && kigoku>1000 && enkit==false && podergk==false){
+				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("gmove",false);
 				animacion.SetBool("gsalta",false);

@@ -366,6 +366,7 @@ public class cotroladorp4 : MonoBehaviour {
 				podergk=true;
 			}
 			if (tocandopoder1 && fasesy==4 && kigoku>1000 && enkit==false&&podergk==false) {
+				kitgoku.cadena= kigoku - 1000;
 				
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("gmove", false);
@@ -378,6 +379,7 @@ public class cotroladorp4 : MonoBehaviour {
 				podergk=true;
 			}
 			if (tocandopoder1 && fasesy==5 && kigoku>1000 && enkit==false&&podergk==false) {
+				kitgoku.cadena= kigoku - 1000;
 				
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("gmove", false);

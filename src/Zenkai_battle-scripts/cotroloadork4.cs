@@ -360,6 +360,7 @@ public class cotroloadork4 : MonoBehaviour {
                 }
                 if (presionopib4 &fasesy==4 & kigoku>1000 & enkit==false & podergk==false)
                 {
+                    kitgoku.cadena=kigoku-1000;
                     animacion.SetBool("atras", false);
                     animacion.SetBool("gmove", false);
                     animacion.SetBool("gsalta", false);
@@ -372,6 +373,7 @@ public class cotroloadork4 : MonoBehaviour {
                 }
                 if (presionopib4 &fasesy==5 & kigoku>1000 & enkit==false & podergk==false)
                 {
+                    kitgoku.cadena=kigoku-1000;
                     animacion.SetBool("atras", false);
                     animacion.SetBool("gmove", false);
                     animacion.SetBool("gsalta", false);

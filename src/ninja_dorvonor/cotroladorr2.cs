@@ -350,6 +350,7 @@ public class cotroladorr2 : MonoBehaviour
             }
             if (TocaA5 & fasesy == 4 & kigoku > 1000 & enkit == false & podergk == false)
             {
+                kitgoku.cadena = kigoku - 1000;
                 
                 animacion.SetBool("atras", false);
 
@@ -366,6 +367,7 @@ public class cotroladorr2 : MonoBehaviour
 
             if (TocaA5 & fasesy == 5 & kigoku > 1000 & enkit == false & podergk == false)
             {
+                kitgoku.cadena = kigoku - 1000;
                 animacion.SetBool("atras", false);
 
                 animacion.SetBool("gmove", false);

@@ -165,6 +165,10 @@ public class Luchadores
 				Assert.False (p.Bandera (p.luchador, fases[i + 1]), fases[i + 1]);
 		}
 		Assert.False (p.Bandera (p.luchador, "sy5"));
+		Esperar (p);
+		kitgoku.cadena = 1100;
+		Tocar (p, "botonpoder1");
+		Assert.Equal (100, kitgoku.cadena);
 		Assert.Equal (fases.Length > 0 ? 1 : ssj.sj, ssj.sj);
 		foreach (int[] ki in new[] { new[] { 50000, 1 }, new[] { 300000, 3 }, new[] { 500000, 4 } }) {
 			kitgoku.cadena = ki[0];
@@ -215,6 +219,10 @@ public class Luchadores
 				Tocar (p, "botonsy");
 			Assert.True (p.Bandera (p.luchador, "sy4"));
 			Assert.Equal (comprado, p.Bandera (p.luchador, "sy5"));
+			Esperar (p);
+			kitgoku.cadena = 1100;
+			Tocar (p, "botonpoder1");
+			Assert.Equal (100, kitgoku.cadena);
 		}
 		AndroidPurchases.bought.Clear ();
 	}

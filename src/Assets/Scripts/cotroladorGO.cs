@@ -457,6 +457,7 @@ public class cotroladorGO : MonoBehaviour
 			//fase4
 			if(presionapoder1==true && fasesy==4 && kigoku>1000 && enkit==false && podergk==false)
 			{
+			kitgoku.cadena=kigoku-1000;
 			animacion.SetBool("atras", false);
 			animacion.SetBool("gmove", false);
 			animacion.SetBool("gsalta", false);
@@ -472,6 +473,7 @@ public class cotroladorGO : MonoBehaviour
 			//fase5
 			if(presionapoder1==true && fasesy==5 && kigoku>1000 && enkit==false && podergk==false)
 			{
+			kitgoku.cadena=kigoku-1000;
 			animacion.SetBool("atras", false);
 			animacion.SetBool("gmove", false);
 			animacion.SetBool("gsalta", false);

@@ -341,6 +341,7 @@ public class cotroladorgg : MonoBehaviour {
 				podergk = true;
 			}
 			if (presionarpoder1 && fasesy==4 && kigoku> 1000 && enkit==false && podergk==false) {
+				kitgoku.cadena = kigoku-1000;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("gmove", false);
 				animacion.SetBool ("gsalta", false);
@@ -353,6 +354,7 @@ public class cotroladorgg : MonoBehaviour {
 				podergk = true;
 			}
 			if (presionarpoder1 && fasesy==5 && kigoku> 1000 && enkit==false && podergk==false) {
+				kitgoku.cadena = kigoku-1000;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("gmove", false);
 				animacion.SetBool ("gsalta", false);

@@ -396,6 +396,7 @@ public class cotroladork3 : MonoBehaviour
 			}
 			if (presionadoesfera && fasesy==4 && kigoku>1000 && enkit==false && podergk==false)
 			{
+				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("gmove", false);
 				animacion.SetBool("gsalta", false);
@@ -409,6 +410,7 @@ public class cotroladork3 : MonoBehaviour
 			
 			if (presionadoesfera && fasesy==5 && kigoku>1000 && enkit==false && podergk==false)
 			{
+				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("gmove", false);
 				animacion.SetBool("gsalta", false);

@@ -432,6 +432,7 @@ public class cotroladorp : MonoBehaviour {
 				
 			}
 			if(kmj && fasesy==4 && kigoku>1000 && enkit == false && podergk == false){
+				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool ("atras", false);
 				
 				animacion.SetBool ("gmove", false);
@@ -447,6 +448,7 @@ public class cotroladorp : MonoBehaviour {
 				podergk=true;
 			}
 			if(kmj && fasesy==5 && kigoku>1000 && enkit == false && podergk == false){
+				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool ("atras", false);
 				
 				animacion.SetBool ("gmove", false);

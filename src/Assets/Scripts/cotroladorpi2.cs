@@ -331,6 +331,7 @@ public class cotroladorpi2 : MonoBehaviour {
 				
 			}
 			if (presiopoder1 && fasesy == 4 && kigoku > 1000 && enkit == false && podergk == false){
+				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool ("atras",false);
 				animacion.SetBool ("gmove",false);
 				animacion.SetBool ("gsalta",false);
@@ -343,6 +344,7 @@ public class cotroladorpi2 : MonoBehaviour {
 
 			}			
 			if (presiopoder1 && fasesy == 5 && kigoku > 1000 && enkit == false && podergk == false){
+				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool ("atras",false);
 				animacion.SetBool ("gmove",false);
 				animacion.SetBool ("gsalta",false);

@@ -429,6 +429,7 @@ public class cotroladorpi4 : MonoBehaviour {
 			
 			 if (bpoder1 == true && fasesy == 4 && kigoku > 1000 && enkit == false && podergk == false)
             {
+                kitgoku.cadena = kigoku - 1000;
                 animacion.SetBool("atras", false);
                 animacion.SetBool("gmove", false);
                 animacion.SetBool("gsalta", false);
@@ -442,6 +443,7 @@ public class cotroladorpi4 : MonoBehaviour {
 			
 			 if (bpoder1 == true && fasesy == 5 && kigoku > 1000 && enkit == false && podergk == false)
             {
+                kitgoku.cadena = kigoku - 1000;
                 animacion.SetBool("atras", false);
                 animacion.SetBool("gmove", false);
                 animacion.SetBool("gsalta", false);

@@ -536,6 +536,7 @@ public class cotroladorrr3 : MonoBehaviour {
 			if(overlappingpoder1 && fasesy == 4 && kigoku > 1000 && enkit == false && podergk == false)
 				
 			{
+				kitgoku.cadena = kigoku - 1000;
 
 				animacion.SetBool("atras", false);
 				animacion.SetBool("gmove", false);
@@ -556,6 +557,7 @@ public class cotroladorrr3 : MonoBehaviour {
 			if(overlappingpoder1 && fasesy == 5 && kigoku > 1000 && enkit == false && podergk == false)
 				
 			{
+				kitgoku.cadena = kigoku - 1000;
 				
 				animacion.SetBool("atras", false);
 				animacion.SetBool("gmove", false);

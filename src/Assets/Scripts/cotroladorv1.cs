@@ -445,6 +445,7 @@ public class cotroladorv1 : MonoBehaviour
             }
             if (camoverpshpoder1 && fasesy == 4 && kigoku > 1000 && enkit == false && podergk == false)
             {
+                kitgoku.cadena = kigoku - 1000;
                 animacion.SetBool("atras", false);
                 animacion.SetBool("gmove", false);
                 animacion.SetBool("gsalta", false);
@@ -458,6 +459,7 @@ public class cotroladorv1 : MonoBehaviour
             }
             if (camoverpshpoder1 && fasesy == 5 && kigoku > 1000 && enkit == false && podergk == false)
             {
+                kitgoku.cadena = kigoku - 1000;
                 animacion.SetBool("atras", false);
                 animacion.SetBool("gmove", false);
                 animacion.SetBool("gsalta", false);

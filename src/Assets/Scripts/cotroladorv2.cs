@@ -397,6 +397,7 @@ public class cotroladorv2 : MonoBehaviour {
 				podergk = true;
 			}
 			if (tocoouyy && fasesy == 4 && kigoku>1000 && enkit == false && podergk == false){
+				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("gmove",false);
 				animacion.SetBool("gsalta",false);
@@ -408,6 +409,7 @@ public class cotroladorv2 : MonoBehaviour {
 				podergk = true;
 			}
 			if (tocoouyy && fasesy == 5 && kigoku>1000 && enkit == false && podergk == false){
+				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("gmove",false);
 				animacion.SetBool("gsalta",false);

@@ -355,6 +355,7 @@ public class cotroladorv : MonoBehaviour
 			}
 			//4fasess
 			if (tocandopoder1 == true  && this.fasesy == 4 && this.kigoku > 1000 && this.enkit == false && this.podergk == false) {
+				kitgoku.cadena=this.kigoku-1000;
 
 				this.animacion.SetBool ("atras", false);
 				this.animacion.SetBool ("gmove", false);
@@ -368,6 +369,7 @@ public class cotroladorv : MonoBehaviour
 			}
 			//5fasesuper
 			if (tocandopoder1 == true  && this.fasesy == 5 && this.kigoku > 1000 && this.enkit == false && this.podergk == false) {
+				kitgoku.cadena=this.kigoku-1000;
 
 				this.animacion.SetBool ("atras", false);
 				this.animacion.SetBool ("gmove", false);

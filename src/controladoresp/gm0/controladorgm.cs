@@ -361,6 +361,7 @@ public class controladorgm : MonoBehaviour {
             }
             if (insidecolliderpoder1 == true && fasesy == 4 && kigoku > 1000 && enkit == false && podergk == false)
             {
+                kitgoku.cadena = kigoku - 1000;
                 animacion.SetBool("atras", false);
                 animacion.SetBool("gmove", false);
                 animacion.SetBool("gsalta", false);
@@ -373,6 +374,7 @@ public class controladorgm : MonoBehaviour {
             }
             if (insidecolliderpoder1 == true && fasesy == 5 && kigoku > 1000 && enkit == false && podergk == false)
             {
+                kitgoku.cadena = kigoku - 1000;
                 animacion.SetBool("atras", false);
                 animacion.SetBool("gmove", false);
                 animacion.SetBool("gsalta", false);

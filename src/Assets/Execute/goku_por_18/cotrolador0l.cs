@@ -363,6 +363,7 @@ public class cotrolador0l : MonoBehaviour {
 			}
             if (poder1 && fasesy == 4 && kigoku > 1000 && !enkit && !podergk) 
 			{	
+				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("gmove", false);
 				animacion.SetBool("gsalta", false);
@@ -375,6 +376,7 @@ public class cotrolador0l : MonoBehaviour {
 			}
 			if (poder1 && fasesy == 5 && kigoku > 1000 && !enkit  && !podergk) 
 			{	
+				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("gmove", false);
 				animacion.SetBool("gsalta", false);

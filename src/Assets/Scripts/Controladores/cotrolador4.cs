@@ -352,6 +352,7 @@ public class cotrolador4 : MonoBehaviour {
 
 			if (Dentrarpoder1 & fasesy==4 & kigoku>1000 & enkit==false & podergk==false)
 			{
+				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("gmove",false);
 				animacion.SetBool("gsalta",false);
@@ -364,6 +365,7 @@ public class cotrolador4 : MonoBehaviour {
 			}
 			if (Dentrarpoder1 & fasesy==5 & kigoku>1000 & enkit==false & podergk==false)
 			{
+				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("gmove",false);
 				animacion.SetBool("gsalta",false);

@@ -345,6 +345,7 @@ public class cotroladorr4 : MonoBehaviour {
 			}
 			//KAMEJA 4
 			if(tocopoder&fasesy==4&kigoku>1000&enkit==false&podergk==false){
+				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool("atras", false);
 				animacion.SetBool ("gmove", false);
 				animacion.SetBool ("gsalta", false);
@@ -357,6 +358,7 @@ public class cotroladorr4 : MonoBehaviour {
 			}
 			//KAMEJA 5
 			if(tocopoder&fasesy==5&kigoku>1000&enkit==false&podergk==false){
+				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool("atras", false);
 				animacion.SetBool ("gmove", false);
 				animacion.SetBool ("gsalta", false);

@@ -375,6 +375,7 @@ public class cotroladob : MonoBehaviour {
 				
 			}
 			if (collisonpoder & fasesy==4 & kigoku>1000 & !enkit &! podergk) {
+				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("gmove",false);
 				animacion.SetBool("gsalta",false);
@@ -389,6 +390,7 @@ public class cotroladob : MonoBehaviour {
 				
 			}
 			if (collisonpoder & fasesy==5 & kigoku>1000 & !enkit &! podergk) {
+				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("gmove",false);
 				animacion.SetBool("gsalta",false);

@@ -328,6 +328,7 @@ public class cotroladorr : MonoBehaviour {
 				podergk=true;
 			}
 			if(isHitpoder1 && fasesy== 4 &&kigoku > 1000 && enkit == false && podergk == false){//anim
+				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("gmove", false); 
 			    animacion.SetBool("gsalta", false);
@@ -339,6 +340,7 @@ public class cotroladorr : MonoBehaviour {
 				podergk=true;
 			}
 			if(isHitpoder1 && fasesy== 5 && kigoku > 1000 && enkit == false && podergk == false){//anim
+				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("gmove", false);
 			    animacion.SetBool("gsalta", false);
