@@ -125,6 +125,7 @@ public class cotrolador : MonoBehaviour {
 				if(quejidodestruido==true){
 				vidagoku=vidagoku-1;
 					iquejido=(GameObject)Instantiate (quejido,new Vector2( transform.position.x, transform.position.y),transform.rotation);
+					tiempoq=0;
 					quejidodestruido=false;}
 			}
 		}
@@ -135,6 +136,7 @@ public class cotrolador : MonoBehaviour {
 				if(quejidodestruido==true){
 				vidagoku=vidagoku-1;
 					iquejido=(GameObject)Instantiate (quejido,new Vector2( transform.position.x, transform.position.y+0.7f),transform.rotation);
+					tiempoq=0;
 					quejidodestruido=false;}
 			}
 

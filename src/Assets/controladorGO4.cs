@@ -162,6 +162,7 @@ public class controladorGO4 : MonoBehaviour {
 			{
 				vidagoku -= 1;
 				iquejido =  (GameObject) Instantiate (quejido, new Vector2(transform.position.x, transform.position.y), transform.rotation);
+				tiempoq = 0;
 				quejidodestruido = false;
 			}
 
@@ -176,6 +177,7 @@ public class controladorGO4 : MonoBehaviour {
 			{
 				vidagoku -= 1;
 				iquejido =  (GameObject) Instantiate (quejido, new Vector2(transform.position.x, transform.position.y+0.7f), transform.rotation);
+				tiempoq = 0;
 				quejidodestruido = false;
 			}
 		}

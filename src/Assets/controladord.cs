@@ -156,6 +156,7 @@ public class controladord : MonoBehaviour {
 			if (quejidodestruido==true){
 				vidagoku=vidagoku-1;
 				iquejido=(GameObject)Instantiate (quejido, new Vector2(this.transform.position.x,this.transform.position.y), this.transform.rotation);
+				tiempoq=0;
 				quejidodestruido=false;
 			}
 		}
@@ -167,6 +168,7 @@ public class controladord : MonoBehaviour {
 						if (quejidodestruido==true){
 				vidagoku=vidagoku-1;
 				iquejido=(GameObject)Instantiate (quejido, new Vector2(this.transform.position.x,this.transform.position.y+0.7f), this.transform.rotation);
+				tiempoq=0;
 				quejidodestruido=false;
 			}
 		}

@@ -199,6 +199,7 @@ public class cotroladorL2 : MonoBehaviour{
 			{
 			vidagoku=vidagoku-1;
 			iquejido=(GameObject)Instantiate(quejido,new Vector2(transform.position.x,transform.position.y),transform.rotation);
+			tiempoq=0;
 			quejidodestruido=false;
 			}
 		}
@@ -213,6 +214,7 @@ public class cotroladorL2 : MonoBehaviour{
 			{
 				vidagoku=vidagoku-1;
 				iquejido=(GameObject)Instantiate(quejido,new Vector2(transform.position.x,transform.position.y+0.7f),transform.rotation);
+				tiempoq=0;
 				quejidodestruido=false;
 			}
 		}

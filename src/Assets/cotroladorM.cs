@@ -140,6 +140,7 @@ public class cotroladorM : MonoBehaviour {
 			if(quejidodestruido==true){
 				vidagoku=vidagoku-1;
 				iquejido=(GameObject) Instantiate(quejido, new Vector2(transform.position.x,transform.position.y),transform.rotation);
+				tiempoq=0f;
 				quejidodestruido=false;
 			}
 		}
@@ -149,6 +150,7 @@ public class cotroladorM : MonoBehaviour {
 			if(quejidodestruido==true){
 				vidagoku=vidagoku-1;
 				iquejido=(GameObject) Instantiate(quejido, new Vector2(transform.position.x,transform.position.y+0.7f),transform.rotation);
+				tiempoq=0f;
 				quejidodestruido=false;
 			}
 		}

@@ -169,6 +169,7 @@ public class cotroladork : MonoBehaviour
 				vidagoku = vidagoku - 1;
 				iquejido = (GameObject)Instantiate (quejido, new Vector2 (transform.position.x, transform.position.y),
 					transform.rotation);
+				tiempoq = 0f;
 				quejidodestruido = false;
 			}
 		}
@@ -180,6 +181,7 @@ public class cotroladork : MonoBehaviour
 				vidagoku = vidagoku - 1;
 				iquejido = (GameObject)Instantiate (quejido, new Vector2 (transform.position.x, transform.position.y + 0.7f),
 					transform.rotation);
+				tiempoq = 0f;
 				quejidodestruido = false;
 			}
 		}

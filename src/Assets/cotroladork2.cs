@@ -175,6 +175,7 @@ public class cotroladork2 : MonoBehaviour {
 				
 				iquejido = Instantiate (quejido, new Vector2 (this.transform.position.x, this.transform.position.y),
 				                  this.transform.rotation) as GameObject;	
+				tiempoq=0;
 				quejidodestruido=false;
 			}
 			
@@ -189,6 +190,7 @@ public class cotroladork2 : MonoBehaviour {
 				
 				iquejido = Instantiate (quejido, new Vector2 (this.transform.position.x, this.transform.position.y+0.7f),
 				                        this.transform.rotation) as GameObject;	
+				tiempoq=0;
 				quejidodestruido=false;
 			}
 		}

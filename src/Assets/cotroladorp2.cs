@@ -153,6 +153,7 @@ public class cotroladorp2 : MonoBehaviour {
 			{	
 				vidagoku = vidagoku - 1;
 				iquejido=(GameObject)Instantiate(quejido,new Vector2(transform.position.x,transform.position.y),transform.rotation);
+				tiempoq = 0;
 				quejidodestruido = false;
 			}
 		}
@@ -164,6 +165,7 @@ public class cotroladorp2 : MonoBehaviour {
 			{
 				vidagoku=vidagoku - 1;
 				iquejido=(GameObject)Instantiate(quejido,new Vector2(transform.position.x,transform.position.y + 0.7f),transform.rotation);
+				tiempoq = 0;
 				quejidodestruido = false;
 			}
 

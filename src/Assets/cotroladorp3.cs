@@ -157,6 +157,7 @@ public class cotroladorp3 : MonoBehaviour
             {
                 vidagoku = vidagoku - 1;
                 iquejido = (GameObject)Instantiate(quejido, new Vector2(transform.position.x, transform.position.y), transform.rotation);
+                tiempoq = 0;
                 quejidodestruido = false;
             }
         }
@@ -168,6 +169,7 @@ public class cotroladorp3 : MonoBehaviour
             {
                 vidagoku = vidagoku - 1;
                 iquejido = (GameObject)Instantiate(quejido, new Vector2(transform.position.x, transform.position.y + 0.7f), transform.rotation);
+                tiempoq = 0;
                 quejidodestruido = false;
             }
         }

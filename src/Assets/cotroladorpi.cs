@@ -184,6 +184,7 @@ public static int nesferas;
 			if(quejidodestruido){
 		vidagoku=vidagoku-1;
 		iquejido = (GameObject)Instantiate(quejido, new Vector2(gameObject.transform.position.x, gameObject.transform.position.y), gameObject.transform.rotation);
+		tiempoq=0;
 		quejidodestruido=false;
 			}
 		
@@ -197,6 +198,7 @@ public static int nesferas;
 		if(quejidodestruido){
 		vidagoku=vidagoku-1;
 		iquejido = (GameObject)Instantiate(quejido, new Vector2(gameObject.transform.position.x, gameObject.transform.position.y+0.7f), gameObject.transform.rotation);
+		tiempoq=0;
 		quejidodestruido=false;
 		}
 		

@@ -146,6 +146,7 @@ public class cotroladorpi3 : MonoBehaviour {
 				if (quejidodestruido) {
 						vidagoku = vidagoku - 1;
 						iquejido=(GameObject)Instantiate (quejido,new Vector2(transform.position.x,transform.position.y),transform.rotation);
+						tiempoq=0f;
 						quejidodestruido=false;
 			}
 		}
@@ -155,6 +156,7 @@ public class cotroladorpi3 : MonoBehaviour {
 			if (quejidodestruido) {
 				vidagoku = vidagoku - 1;
 				iquejido=(GameObject)Instantiate (quejido,new Vector2(transform.position.x,transform.position.y+0.7f),transform.rotation);
+				tiempoq=0f;
 				quejidodestruido=false;
 			}
 		}

@@ -173,6 +173,7 @@ public class cotroladorv3 : MonoBehaviour {
 				vidagoku=vidagoku-1;
 				
 				iquejido=(GameObject)Instantiate(quejido,new Vector2(this.transform.position.x,this.transform.position.y),this.transform.rotation);
+				tiempoq=0f;
 				quejidodestruido=false;			
 			}
 			
@@ -187,6 +188,7 @@ public class cotroladorv3 : MonoBehaviour {
 				vidagoku=vidagoku-1;
 				
 				iquejido=(GameObject)Instantiate(quejido,new Vector2(this.transform.position.x,this.transform.position.y+.7f),this.transform.rotation);
+				tiempoq=0f;
 				quejidodestruido=false;			
 			}
 			

@@ -168,6 +168,7 @@ public class vegetac : MonoBehaviour {
 			if(quejidodestruido==true){
 				vidagoku=vidagoku-1;
 				iquejido = (GameObject)Instantiate(quejido, new Vector2(transform.position.x+0f, transform.position.y+0.0f), transform.rotation);
+				tiempoq=0.0f;
 				quejidodestruido=false;
 			}			
 		}
@@ -178,6 +179,7 @@ public class vegetac : MonoBehaviour {
 			if(quejidodestruido==true){
 				vidagoku=vidagoku-1;
 				iquejido = (GameObject)Instantiate(quejido, new Vector2(transform.position.x+0f, transform.position.y+0.7f), transform.rotation);
+				tiempoq=0.0f;
 				quejidodestruido=false;
 			}			
 		}		

@@ -158,6 +158,7 @@ public class cotroladorp4 : MonoBehaviour {
 			if (quejidodestruido == true) {
 				vidagoku = vidagoku - 1;
 				iquejido = (GameObject)Instantiate (quejido, new Vector2 (transform.position.x, transform.position.y), transform.rotation);
+				tiempoq=0f;
 				quejidodestruido = false;
 			}
 		}
@@ -167,6 +168,7 @@ public class cotroladorp4 : MonoBehaviour {
 			if (quejidodestruido == true) {
 				vidagoku = vidagoku - 1;
 				iquejido = (GameObject)Instantiate (quejido, new Vector2 (transform.position.x, transform.position.y+0.7f), transform.rotation);
+				tiempoq=0f;
 				quejidodestruido = false;
 			}
 		}

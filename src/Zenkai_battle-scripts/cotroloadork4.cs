@@ -146,6 +146,7 @@ public class cotroloadork4 : MonoBehaviour {
                 {
                     vidagoku=vidagoku-1;
                 iquejido = (GameObject)Instantiate(quejido, new Vector2(this.transform.position.x, this.transform.position.y), transform.rotation);
+                tiempoq=0;
                 quejidodestruido=false;
                 }
         }
@@ -157,6 +158,7 @@ public class cotroloadork4 : MonoBehaviour {
                 {
                     vidagoku=vidagoku-1;
                 iquejido = (GameObject)Instantiate(quejido, new Vector2(this.transform.position.x, this.transform.position.y+0.7f), transform.rotation);
+                tiempoq=0;
                 quejidodestruido=false;
                 }
         }  

@@ -114,6 +114,7 @@ public class cotroladorr2 : MonoBehaviour
             {
                 vidagoku = vidagoku - 1;
                 iquejido = (GameObject)Instantiate(quejido, new Vector2(transform.position.x, transform.position.y), transform.rotation);
+                tiempoq = 0;
                 quejidodestruido = false;
             }
         }
@@ -125,6 +126,7 @@ public class cotroladorr2 : MonoBehaviour
             {
                 vidagoku = vidagoku - 1;
                 iquejido = (GameObject)Instantiate(quejido, new Vector2(transform.position.x, transform.position.y + 0.7f), transform.rotation);
+                tiempoq = 0;
                 quejidodestruido = false;
             }
         }

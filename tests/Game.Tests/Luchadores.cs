@@ -182,6 +182,16 @@ public class Luchadores
 	public void Poder_enemigo_quita_vida_salvo_cubierto_y_al_caer_pide_game_over (string etapa)
 	{
 		Pelea p = Pelear (etapa);
+		// The enemy's punch lands: its grunt stays past the next frame (it sets the time to the next hit).
+		Esperar (p);
+		System.Reflection.FieldInfo cpuño = p.control.GetType ().GetField ("cpuño");
+		cpuño.SetValue (null, true);
+		Marco (p);
+		GameObject quejido = GameObject.Find ("quejido(Clone)");
+		cpuño.SetValue (null, false);
+		Marco (p);
+		Assert.True (Engine.IsLive (quejido));
+		Esperar (p);
 		Tocar (p, "botoncubrir");
 		Enemigos.Disparar (p.luchador, p.etapa[6], 30);
 		Marco (p);

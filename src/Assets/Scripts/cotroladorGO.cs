@@ -179,6 +179,7 @@ public class cotroladorGO : MonoBehaviour
 			   vidagoku=vidagoku-1;
 				
 				iquejido=Instantiate(quejido, new Vector2(this.transform.position.x,this.transform.position.y), transform.rotation) as GameObject;
+			tiempoq=0;
 			quejidodestruido=false;
 			}
 			}
@@ -194,6 +195,7 @@ public class cotroladorGO : MonoBehaviour
 			vidagoku=vidagoku-1;
 			
          iquejido=Instantiate(quejido, new Vector2(this.transform.position.x,this.transform.position.y+0.7f), transform.rotation) as GameObject;
+			tiempoq=0;
 			quejidodestruido=false;
 			}
              

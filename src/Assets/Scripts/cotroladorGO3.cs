@@ -168,6 +168,7 @@ public class cotroladorGO3 : MonoBehaviour {
             {
                 vidagoku = vidagoku - 1;
                 iquejido = (GameObject)Instantiate(quejido, new Vector2(transform.position.x, transform.position.y), transform.rotation);
+                tiempoq = 0;
                 quejidodestruido = false;
             }
             }
@@ -182,6 +183,7 @@ public class cotroladorGO3 : MonoBehaviour {
             {
                 vidagoku = vidagoku - 1;
                 iquejido = (GameObject)Instantiate(quejido, new Vector2(transform.position.x, transform.position.y+0.7f), transform.rotation);
+                tiempoq = 0;
                 quejidodestruido = false;
             }
             }

@@ -155,6 +155,7 @@ public class cotroladorgg : MonoBehaviour {
 			if (quejidodestruido == true) {
 				vidagoku = vidagoku - 1;
 				iquejido = (GameObject)Instantiate (quejido, new Vector2 (transform.position.x, transform.position.y), transform.rotation);
+				tiempoq = 0;
 				quejidodestruido = false;
 			}
 		}
@@ -164,6 +165,7 @@ public class cotroladorgg : MonoBehaviour {
 			if (quejidodestruido == true) {
 				vidagoku = vidagoku - 1;
 				iquejido = (GameObject)Instantiate (quejido, new Vector2 (transform.position.x, transform.position.y + .7f), transform.rotation);
+				tiempoq = 0;
 				quejidodestruido = false;
 			}
 		}

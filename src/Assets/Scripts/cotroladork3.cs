@@ -170,6 +170,7 @@ public class cotroladork3 : MonoBehaviour
 			{
 				vidagoku=vidagoku-1;
 				iquejido=(GameObject)Instantiate(quejido,new Vector2(transform.position.x,transform.position.y),transform.rotation);
+				tiempoq=0;
 				quejidodestruido=false;
 			}
 		}
@@ -181,6 +182,7 @@ public class cotroladork3 : MonoBehaviour
 			{
 				vidagoku=vidagoku-1;
 				iquejido=(GameObject)Instantiate(quejido,new Vector2(transform.position.x,transform.position.y+0.7f),transform.rotation);
+				tiempoq=0;
 				quejidodestruido=false;
 			}
 		}

@@ -180,6 +180,7 @@ public class cotroladorp : MonoBehaviour {
 			if(quejidodestruido==true){
 				vidagoku=vidagoku-1;
 				iquejido=(GameObject)Instantiate(quejido, new Vector2(transform.position.x,transform.position.y), transform.rotation);
+				tiempoq=0;
 				quejidodestruido=false;
 			}
 		}
@@ -191,6 +192,7 @@ public class cotroladorp : MonoBehaviour {
 			if(quejidodestruido==true){
 				vidagoku=vidagoku-1;
 				iquejido=(GameObject)Instantiate(quejido, new Vector2(transform.position.x,transform.position.y+.7f), transform.rotation);
+				tiempoq=0;
 				quejidodestruido=false;
 			}
 		}

@@ -194,6 +194,7 @@ public class cotroladorpi4 : MonoBehaviour {
             {
                 vidagoku = vidagoku - 1;
                 iquejido = (GameObject)Instantiate(quejido, new Vector2(transform.position.x, transform.position.y), transform.rotation);
+                tiempoq = 0f;
                 quejidodestruido = false;
             }
 
@@ -208,6 +209,7 @@ public class cotroladorpi4 : MonoBehaviour {
                 {
                     vidagoku = vidagoku - 1;
                     iquejido = (GameObject)Instantiate(quejido, new Vector2(transform.position.x, transform.position.y + 0.7f), transform.rotation);
+                    tiempoq = 0f;
                     quejidodestruido = false;
                 }
 

@@ -219,6 +219,7 @@ public class cotroladorrr3 : MonoBehaviour {
 
 				iquejido = (GameObject)Instantiate (quejido, new Vector2 (transform.position.x, transform.position.y), transform.rotation);
 
+				tiempoq = 0;
 				quejidodestruido = false;
 				
 			}
@@ -237,6 +238,7 @@ public class cotroladorrr3 : MonoBehaviour {
 				
 				iquejido = (GameObject)Instantiate (quejido, new Vector2 (transform.position.x, transform.position.y + 0.7f), transform.rotation);
 				
+				tiempoq = 0;
 				quejidodestruido = false;
 				
 			}

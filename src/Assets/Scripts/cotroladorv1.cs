@@ -202,6 +202,7 @@ public class cotroladorv1 : MonoBehaviour
             {
                 vidagoku = vidagoku - 1;
                 iquejido = (GameObject)Instantiate(quejido, new Vector2(transform.position.x, transform.position.y), transform.rotation);
+                tiempoq = 0;
                 quejidodestruido = false;
             }
             
@@ -215,6 +216,7 @@ public class cotroladorv1 : MonoBehaviour
             {
                 vidagoku = vidagoku - 1;
                 iquejido = (GameObject)Instantiate(quejido, new Vector2(transform.position.x, transform.position.y+0.7f), transform.rotation);
+                tiempoq = 0;
                 quejidodestruido = false;
             }
         }

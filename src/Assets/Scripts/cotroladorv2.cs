@@ -198,6 +198,7 @@ public class cotroladorv2 : MonoBehaviour {
 			if(quejidodestruido == true){
 				vidagoku = vidagoku-1;
 				iquejido = (GameObject)Instantiate(quejido,new Vector2(transform.position.x,transform.position.y),transform.rotation);
+				tiempoq=0;
 				quejidodestruido = false;
 			}
 		}
@@ -208,6 +209,7 @@ public class cotroladorv2 : MonoBehaviour {
 			if(quejidodestruido == true){
 				vidagoku = vidagoku-1;
 				iquejido = (GameObject)Instantiate(quejido,new Vector2(transform.position.x,transform.position.y+0.7f),transform.rotation);
+				tiempoq=0;
 				quejidodestruido = false;
 			}
 		}

@@ -149,6 +149,7 @@ public class cotroladorv : MonoBehaviour
 			if (this.quejidodestruido == true) {
 				this.vidagoku = this.vidagoku - 1;
 				this.iquejido = (GameObject)Instantiate (quejido, new Vector3 (this.transform.position.x, this.transform.position.y), this.transform.rotation);
+				this.tiempoq = 0f;
 				this.quejidodestruido = false;
 			}
 		}
@@ -158,6 +159,7 @@ public class cotroladorv : MonoBehaviour
 			if (quejidodestruido == true) {
 				this.vidagoku = this.vidagoku - 1;
 				this.iquejido = (GameObject)Instantiate (quejido, new Vector3 (this.transform.position.x, this.transform.position.y+.7f), this.transform.rotation);
+				this.tiempoq = 0f;
 				this.quejidodestruido = false;
 			}
 		}

@@ -152,6 +152,7 @@ public class controladorgm : MonoBehaviour {
             {
                 vidagoku = vidagoku - 1;
                 iquejido = Instantiate(quejido, new Vector2(transform.position.x, transform.position.y), transform.rotation) as GameObject;
+                tiempoq = 0;
                 quejidodestruido = false;
             }
         }
@@ -163,6 +164,7 @@ public class controladorgm : MonoBehaviour {
             {
                 vidagoku = vidagoku - 1;
                 iquejido = Instantiate(quejido, new Vector2(transform.position.x, transform.position.y + 0.7f), transform.rotation) as GameObject;
+                tiempoq = 0;
                 quejidodestruido = false;
             }
         }

@@ -155,6 +155,7 @@ public class cotrolador0l : MonoBehaviour {
 			if (quejidodestruido == true) {
 				vidagoku = vidagoku - 1;
 				iquejido = (GameObject)Instantiate (quejido, new Vector2 (this.transform.position.x, this.transform.position.y), this.transform.rotation);
+				tiempoq=0;
 				quejidodestruido = false;
 			}
 		}
@@ -164,6 +165,7 @@ public class cotrolador0l : MonoBehaviour {
 			if (quejidodestruido == true) {
 				vidagoku = vidagoku - 1;
 				iquejido = (GameObject)Instantiate (quejido, new Vector2 (this.transform.position.x, this.transform.position.y+0.7f), this.transform.rotation);
+				tiempoq=0;
 				quejidodestruido = false;
 			}
 		}

@@ -149,6 +149,7 @@ public class cotroladorr4 : MonoBehaviour {
 			if (quejidodestruido == true) {
 				vidagoku = vidagoku - 1;
 				iquejido = (GameObject)Instantiate (quejido, new Vector2 (transform.position.x, transform.position.y), transform.rotation);
+				tiempoq = 0f;
 				quejidodestruido = false;
 			}
 		}
@@ -158,6 +159,7 @@ public class cotroladorr4 : MonoBehaviour {
 			if (quejidodestruido == true) {
 				vidagoku = vidagoku - 1;
 				iquejido = (GameObject)Instantiate (quejido, new Vector2 (transform.position.x, transform.position.y + 0.7f), transform.rotation);
+				tiempoq = 0f;
 				quejidodestruido = false;
 			}
 		}

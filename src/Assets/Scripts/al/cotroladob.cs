@@ -164,6 +164,7 @@ public class cotroladob : MonoBehaviour {
 				iquejido=(GameObject)Instantiate(quejido, new Vector2(transform.position.x,
 			                                                        transform.position.y ), 
 				                      transform.rotation); 
+				tiempoq=0;
 				quejidodestruido=false;
 			}
 		}
@@ -176,6 +177,7 @@ public class cotroladob : MonoBehaviour {
 				iquejido=(GameObject)Instantiate(quejido, new Vector2(transform.position.x,
 			                                                        transform.position.y+.7f ), 
 				                      transform.rotation); 
+				tiempoq=0;
 				quejidodestruido=false;
 			}
 		}

@@ -148,6 +148,7 @@ public class cotroladorr : MonoBehaviour {
 			if(quejidodestruido == true){
 			vidagoku=vidagoku - 1 ;
 			iquejido=(GameObject) Instantiate(quejido,new Vector2(this.transform.position.x , this.transform.position.y),this.transform.rotation);
+			tiempoq=0;
 			quejidodestruido=false;
 			}
 		}
@@ -157,6 +158,7 @@ public class cotroladorr : MonoBehaviour {
 			if(quejidodestruido == true){
 				vidagoku=vidagoku - 1 ;
 				iquejido=(GameObject) Instantiate(quejido,new Vector2(this.transform.position.x , this.transform.position.y +0.7f),this.transform.rotation);
+				tiempoq=0;
 				quejidodestruido=false;
 			}
 		}
