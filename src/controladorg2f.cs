@@ -192,7 +192,7 @@ public class controladorg2f : MonoBehaviour {
 				    animacion.SetBool ("gsalta", false);
 				    animacion.SetBool ("atras", false);
                 	animacion.SetBool ("parado", false);
-				    GetComponent<Rigidbody2D>().AddForce(new Vector2(50, GetComponent<Rigidbody2D>().velocity.y));//para q avance
+				    GetComponent<Rigidbody2D>().AddForce(new Vector2(50, 0));//para q avance
                 }
                 if (gokuizq == true&&tocado==false)
                 {
@@ -201,7 +201,7 @@ public class controladorg2f : MonoBehaviour {
 				    animacion.SetBool ("gsalta", false);
                 	animacion.SetBool ("atras", true);
                     animacion.SetBool("parado", false);
-				    GetComponent<Rigidbody2D>().AddForce(new Vector2(-15, GetComponent<Rigidbody2D>().velocity.y));//para q retroceda
+				    GetComponent<Rigidbody2D>().AddForce(new Vector2(-15, 0));//para q retroceda
                 }
 				if (gokupuño == true) {
 					animacion.SetBool ("kameja", false);

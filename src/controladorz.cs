@@ -222,7 +222,7 @@ public class controladorz : MonoBehaviour
                 animacion.SetBool("atras", false);
                 animacion.SetBool("parado", false);
 
-                rigidbody2D.AddForce(new Vector2(50, rigidbody2D.velocity.y));
+                rigidbody2D.AddForce(new Vector2(50, 0));
 
             }
             if (presionarabajo && tocado == false)
@@ -233,7 +233,7 @@ public class controladorz : MonoBehaviour
                 animacion.SetBool("atras", true);
                 animacion.SetBool("parado", false);
 
-                rigidbody2D.AddForce(new Vector2(-15, rigidbody2D.velocity.y));
+                rigidbody2D.AddForce(new Vector2(-15, 0));
 
             }
             if (presionarcubrir)

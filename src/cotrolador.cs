@@ -211,7 +211,7 @@ public class cotrolador : MonoBehaviour {
 				animacion.SetBool("gsalta",false);
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);
-				GetComponent<Rigidbody2D>().AddForce(new Vector2(50f,GetComponent<Rigidbody2D>().velocity.y));
+				GetComponent<Rigidbody2D>().AddForce(new Vector2(50f,0));
 			}
 			if(presionob2&&tocado==false) {
 				animacion.SetBool("kameja",false);
@@ -219,7 +219,7 @@ public class cotrolador : MonoBehaviour {
 				animacion.SetBool("gsalta",false);
 				animacion.SetBool("atras",true);
 				animacion.SetBool("parado",false);
-				GetComponent<Rigidbody2D>().AddForce(new Vector2(-15f,GetComponent<Rigidbody2D>().velocity.y));
+				GetComponent<Rigidbody2D>().AddForce(new Vector2(-15f,0));
 			}
 			if (presionocubrir2) {
 				animacion.SetBool("kameja",false);

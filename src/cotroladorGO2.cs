@@ -270,7 +270,7 @@ public class cotroladorGO2 : MonoBehaviour {
 				animacion		.SetBool("gsalta" 	,false);
 				animacion		.SetBool("atras" 	,false);
 				animacion		.SetBool("parado"	,false);
-		        GetComponent<Rigidbody2D> ().AddForce (new Vector2 (50, GetComponent<Rigidbody2D> ().velocity.y));
+		        GetComponent<Rigidbody2D> ().AddForce (new Vector2 (50, 0));
 			}
 			if (presionaabajo && !tocado){	
 				animacion		.SetBool("kameja" 	,false);
@@ -278,7 +278,7 @@ public class cotroladorGO2 : MonoBehaviour {
 				animacion		.SetBool("gsalta"	,false);
 				animacion		.SetBool("atras" 	,true);
 				animacion		.SetBool("parado" 	,false);
-				GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-15 , GetComponent<Rigidbody2D> ().velocity.y));
+				GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-15 , 0));
 		 	    }
             if (presionacubrir)
             {

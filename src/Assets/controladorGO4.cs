@@ -253,7 +253,7 @@ public class controladorGO4 : MonoBehaviour {
 				animacion.SetBool("gsalta", false);
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado", false);
-				GetComponent<Rigidbody2D>().AddForce(new Vector2(50, GetComponent<Rigidbody2D>().velocity.y));
+				GetComponent<Rigidbody2D>().AddForce(new Vector2(50, 0));
 
 			}
 
@@ -264,7 +264,7 @@ public class controladorGO4 : MonoBehaviour {
 				animacion.SetBool("gsalta", false);
 				animacion.SetBool("atras", true);
 				animacion.SetBool("parado", false);
-				GetComponent<Rigidbody2D>().AddForce(new Vector2(-15, GetComponent<Rigidbody2D>().velocity.y));
+				GetComponent<Rigidbody2D>().AddForce(new Vector2(-15, 0));
 					
 			}
 

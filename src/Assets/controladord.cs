@@ -246,7 +246,7 @@ public class controladord : MonoBehaviour {
 				animacion.SetBool ("gsalta", false);
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);
-				this.rigidbody2D.AddForce (new Vector2 (50f, this.rigidbody2D.velocity.y));
+				this.rigidbody2D.AddForce (new Vector2 (50f, 0));
 			}
 
 			if (e==true && tocado==false) {
@@ -256,7 +256,7 @@ public class controladord : MonoBehaviour {
 				animacion.SetBool ("gsalta", false);
 				animacion.SetBool ("atras", true);
 				animacion.SetBool ("parado", false);
-				this.rigidbody2D.AddForce (new Vector2 (-15f, this.rigidbody2D.velocity.y));
+				this.rigidbody2D.AddForce (new Vector2 (-15f, 0));
 			}
 			
 			if (ehcubrir==true) {

@@ -321,7 +321,7 @@ public class cotroladorL2 : MonoBehaviour{
 				animacion.SetBool ("atras",false);
 				animacion.SetBool ("parado",false);
 				//le damos arranque a el personaje como aceleracion propia para hacerlo mas real
-				rigidbody2D.AddForce(new Vector2(50f,rigidbody2D.velocity.y));
+				rigidbody2D.AddForce(new Vector2(50f,0));
 			}
 			
 			//si se preciona el boton que mueve el personaje para izquierda, el boton es abajo
@@ -333,7 +333,7 @@ public class cotroladorL2 : MonoBehaviour{
 				animacion.SetBool ("atras",true);
 				animacion.SetBool ("parado",false);
 				//le damos la aceleracion propia para hacerlo mas real
-				rigidbody2D.AddForce(new Vector2(-15f,rigidbody2D.velocity.y));
+				rigidbody2D.AddForce(new Vector2(-15f,0));
 			}
 			
 			

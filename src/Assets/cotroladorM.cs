@@ -233,7 +233,7 @@ public class cotroladorM : MonoBehaviour {
 				animacion.SetBool("gsalta", false);
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado", false);
-				rigidbody2D.AddForce (new Vector2 (50f, rigidbody2D.velocity.y));
+				rigidbody2D.AddForce (new Vector2 (50f, 0));
 			}
            	if (abajo&&tocado==false) {
 				animacion.SetBool("kameja", false);
@@ -241,7 +241,7 @@ public class cotroladorM : MonoBehaviour {
 				animacion.SetBool("gsalta", false);
 				animacion.SetBool("atras", true);
 				animacion.SetBool("parado", false);
-				rigidbody2D.AddForce (new Vector2 (-15f, rigidbody2D.velocity.y));
+				rigidbody2D.AddForce (new Vector2 (-15f, 0));
 			}
 			if (cubrirx) {
 				animacion.SetBool("kameja", false);

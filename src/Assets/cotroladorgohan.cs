@@ -212,7 +212,7 @@ public class cotroladorgohan : MonoBehaviour {
 				animacion.SetBool ("gsalta", false);
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);
-				rigidbody2D.AddForce (new Vector2 (50, rigidbody2D.velocity.y));
+				rigidbody2D.AddForce (new Vector2 (50, 0));
 			}
 
 			if(cpresionob == true && tocado == false){
@@ -221,7 +221,7 @@ public class cotroladorgohan : MonoBehaviour {
 				animacion.SetBool ("gsalta", false);
 				animacion.SetBool ("atras", true);
 				animacion.SetBool ("parado", false);
-				rigidbody2D.AddForce (new Vector2 (-15, rigidbody2D.velocity.y));
+				rigidbody2D.AddForce (new Vector2 (-15, 0));
 			}
 
 			if (cpresionocubrir == true) {

@@ -264,7 +264,7 @@ public class cotroladork : MonoBehaviour
 				animacion.SetBool ("gsalta", false);
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);
-				rigidbody2D.AddForce (new Vector2 (50f, rigidbody2D.velocity.y));
+				rigidbody2D.AddForce (new Vector2 (50f, 0));
 			}
 			if (preb == true && tocado == false) {
 				animacion.SetBool ("kameja", false);
@@ -272,7 +272,7 @@ public class cotroladork : MonoBehaviour
 				animacion.SetBool ("gsalta", false);
 				animacion.SetBool ("atras", true);
 				animacion.SetBool ("parado", false);
-				rigidbody2D.AddForce (new Vector2 (-15f, rigidbody2D.velocity.y));
+				rigidbody2D.AddForce (new Vector2 (-15f, 0));
 			}
 			if (precub == true) {
 				animacion.SetBool ("kameja", false);

@@ -280,7 +280,7 @@ public class cotroladork2 : MonoBehaviour {
 			animacion.SetBool("atras",false);
 			animacion.SetBool("parado",false);
 
-			this.rigidbody2D.AddForce(new Vector2(50f,this.rigidbody2D.velocity.y));
+			this.rigidbody2D.AddForce(new Vector2(50f,0));
 
 			
 		} 
@@ -293,7 +293,7 @@ public class cotroladork2 : MonoBehaviour {
 			animacion.SetBool("atras",true);
 			animacion.SetBool("parado",false);
 			
-			this.rigidbody2D.AddForce(new Vector2(-15,this.rigidbody2D.velocity.y));
+			this.rigidbody2D.AddForce(new Vector2(-15,0));
 			
 		}
 		//cubrir

@@ -248,7 +248,7 @@ public class cotroladorp2 : MonoBehaviour {
 				animacion.SetBool("gsalta",false);
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);
-				GetComponent<Rigidbody2D>().AddForce(new Vector2 (50,GetComponent<Rigidbody2D>().velocity.y));
+				GetComponent<Rigidbody2D>().AddForce(new Vector2 (50,0));
 			}
 			if (presionabajo == true & tocado == false)
 			{
@@ -257,7 +257,7 @@ public class cotroladorp2 : MonoBehaviour {
 				animacion.SetBool("gsalta",false);
 				animacion.SetBool("atras",true);
 				animacion.SetBool("parado",false);
-				GetComponent<Rigidbody2D>().AddForce(new Vector2 (-15,GetComponent<Rigidbody2D>().velocity.y));
+				GetComponent<Rigidbody2D>().AddForce(new Vector2 (-15,0));
 			}
 			if (presionarcubrir == true)
 			{

@@ -261,7 +261,7 @@ public class cotroladorp3 : MonoBehaviour
                 animacion.SetBool("gsalta", false);
                 animacion.SetBool("atras", false);
                 animacion.SetBool("parado", false);
-                rigidbody2D.AddForce(new Vector2(50, rigidbody2D.velocity.y));
+                rigidbody2D.AddForce(new Vector2(50, 0));
             }
             if (ladoizquierdo == true && tocado == false)
             {
@@ -270,7 +270,7 @@ public class cotroladorp3 : MonoBehaviour
                 animacion.SetBool("gsalta", false);
                 animacion.SetBool("atras", true);
                 animacion.SetBool("parado", false);
-                rigidbody2D.AddForce(new Vector2(-15, rigidbody2D.velocity.y));
+                rigidbody2D.AddForce(new Vector2(-15, 0));
             }
             if (ladocubrir == true)
             {

@@ -272,13 +272,13 @@ public static int nesferas;
 		if (arriba && tocado==false) {
 			animacion.SetBool("kameja", false);animacion.SetBool("gmove", true);
 			animacion.SetBool("gsalta", false);animacion.SetBool("atras", false);animacion.SetBool("parado", false);
-			rigidbody2D.AddForce(new Vector2(50, rigidbody2D.velocity.y));
+			rigidbody2D.AddForce(new Vector2(50, 0));
 		}
 		
 		if (abajo && tocado==false) {
 			animacion.SetBool("kameja", false);animacion.SetBool("gmove", false);
 			animacion.SetBool("gsalta", false);animacion.SetBool("atras", true);animacion.SetBool("parado", false);
-			rigidbody2D.AddForce(new Vector2(-15, rigidbody2D.velocity.y));
+			rigidbody2D.AddForce(new Vector2(-15, 0));
 		}
 		
 		

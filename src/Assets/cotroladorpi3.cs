@@ -238,7 +238,7 @@ public class cotroladorpi3 : MonoBehaviour {
 				animacion.SetBool("gsalta", false);
 				animacion.SetBool ("atras", false);	
 				animacion.SetBool("parado",false);
-				GetComponent<Rigidbody2D>().AddForce(new Vector2(50,this.GetComponent<Rigidbody2D>().velocity.y));	
+				GetComponent<Rigidbody2D>().AddForce(new Vector2(50,0));	
 			}
 			
 		
@@ -248,7 +248,7 @@ public class cotroladorpi3 : MonoBehaviour {
 				animacion.SetBool("gsalta",false);
 				animacion.SetBool ("atras", true);
 				animacion.SetBool("parado",false);
-				GetComponent<Rigidbody2D>().AddForce(new Vector2(-15,this.GetComponent<Rigidbody2D>().velocity.y));
+				GetComponent<Rigidbody2D>().AddForce(new Vector2(-15,0));
 			}
 			
 			if (cubrir) {

@@ -283,7 +283,7 @@ public class cotroladorv3 : MonoBehaviour {
 				animacion.SetBool("gsalta",false);
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);
-				rigidbody2D.AddForce(new Vector2(50f,rigidbody2D.velocity.y));
+				rigidbody2D.AddForce(new Vector2(50f,0));
 			}
 			
 			
@@ -295,7 +295,7 @@ public class cotroladorv3 : MonoBehaviour {
 				animacion.SetBool("gsalta",false);
 				animacion.SetBool("atras",true);
 				animacion.SetBool("parado",false);
-				rigidbody2D.AddForce(new Vector2(-15f,rigidbody2D.velocity.y));
+				rigidbody2D.AddForce(new Vector2(-15f,0));
 			}
 			if(cubr==true )
 			{

@@ -263,7 +263,7 @@ public class vegetac : MonoBehaviour {
 			animacion.SetBool("atras",false);
 			animacion.SetBool("parado",false);
 			
-			rigidbody2D.AddForce (new Vector2 (50f, rigidbody2D.velocity.y));
+			rigidbody2D.AddForce (new Vector2 (50f, 0));
 			}
 			if(atrasr==true  && tocado==false){
 			animacion.SetBool("kameja",false);
@@ -271,7 +271,7 @@ public class vegetac : MonoBehaviour {
 			animacion.SetBool("gsalta",false);
 			animacion.SetBool("atras",true);
 			animacion.SetBool("parado",false);
-			rigidbody2D.AddForce (new Vector2 (-15f, rigidbody2D.velocity.y));
+			rigidbody2D.AddForce (new Vector2 (-15f, 0));
 			}
 			
 			if(cubrir1==true){

@@ -229,7 +229,7 @@ animacion.SetBool("gmove",true);
 animacion.SetBool("gsalta",false);
 animacion.SetBool("atras",false);
 animacion.SetBool("parado",false);
-GetComponent<Rigidbody2D>().AddForce(new Vector2(50,GetComponent<Rigidbody2D>().velocity.y));
+GetComponent<Rigidbody2D>().AddForce(new Vector2(50,0));
 }
 if (willb==true&&tocado==false)
 {
@@ -238,7 +238,7 @@ animacion.SetBool("gmove",false);
 animacion.SetBool("gsalta",false);
 animacion.SetBool("atras",true);
 animacion.SetBool("parado",false);
-GetComponent<Rigidbody2D>().AddForce(new Vector2(-15,GetComponent<Rigidbody2D>().velocity.y));
+GetComponent<Rigidbody2D>().AddForce(new Vector2(-15,0));
 }
 if (willcubrir==true)
 {

@@ -253,7 +253,7 @@ public class cotroladorp4 : MonoBehaviour {
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);
 				
-				rigidbody2D.AddForce (new Vector2 (50f, rigidbody2D.velocity.y));
+				rigidbody2D.AddForce (new Vector2 (50f, 0));
 				
 				
 			}
@@ -264,7 +264,7 @@ public class cotroladorp4 : MonoBehaviour {
 				animacion.SetBool ("atras", true);
 				animacion.SetBool ("parado", false);
 				
-				rigidbody2D.AddForce (new Vector2 (-15f, rigidbody2D.velocity.y));
+				rigidbody2D.AddForce (new Vector2 (-15f, 0));
 				
 			}
 			

@@ -246,7 +246,7 @@ public class cotroloadork4 : MonoBehaviour {
 					animacion.SetBool ("atras", false);
 					animacion.SetBool ("parado", false);
                     
-                    GetComponent<Rigidbody2D>().AddForce(new Vector2(50, GetComponent<Rigidbody2D>().velocity.y));
+                    GetComponent<Rigidbody2D>().AddForce(new Vector2(50, 0));
 				}
 				if (presionopib1 & tocado==false)
                 {
@@ -257,7 +257,7 @@ public class cotroloadork4 : MonoBehaviour {
 					animacion.SetBool ("parado", false);
                    
 					
-                    GetComponent<Rigidbody2D>().AddForce(new Vector2(-15, GetComponent<Rigidbody2D>().velocity.y));
+                    GetComponent<Rigidbody2D>().AddForce(new Vector2(-15, 0));
 				}
                 if (presionopib2)
                 {

@@ -208,7 +208,7 @@ public class cotroladorgohan0l : MonoBehaviour
 						animacion.SetBool ("gsalta", false);
 						animacion.SetBool ("atras", false);	
 						animacion.SetBool ("parado", false);
-						GetComponent<Rigidbody2D> ().AddForce (new Vector2 (50, GetComponent<Rigidbody2D> ().velocity.y));
+						GetComponent<Rigidbody2D> ().AddForce (new Vector2 (50, 0));
 				}
 				if (abajo & !tocado) {
 						animacion.SetBool ("kameja", false);
@@ -216,7 +216,7 @@ public class cotroladorgohan0l : MonoBehaviour
 						animacion.SetBool ("gsalta", false);
 						animacion.SetBool ("atras", true);	
 						animacion.SetBool ("parado", false);
-						GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-15, GetComponent<Rigidbody2D> ().velocity.y));
+						GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-15, 0));
 				}
 				if (cubrir) {
 						animacion.SetBool ("kameja", false);

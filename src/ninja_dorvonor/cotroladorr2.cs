@@ -227,7 +227,7 @@ public class cotroladorr2 : MonoBehaviour
                 animacion.SetBool("gsalta", false);
                 animacion.SetBool("atras", false);
                 animacion.SetBool("parado", false);
-                GetComponent<Rigidbody2D>().AddForce(new Vector2(50f, GetComponent<Rigidbody2D>().velocity.y));
+                GetComponent<Rigidbody2D>().AddForce(new Vector2(50f, 0));
             }
             if (TocaA2 & tocado == false)
             {
@@ -236,7 +236,7 @@ public class cotroladorr2 : MonoBehaviour
                 animacion.SetBool("gsalta", false);
                 animacion.SetBool("atras", true);
                 animacion.SetBool("parado", false);
-                GetComponent<Rigidbody2D>().AddForce(new Vector2(-15f, GetComponent<Rigidbody2D>().velocity.y));
+                GetComponent<Rigidbody2D>().AddForce(new Vector2(-15f, 0));
             }
             if (TocaA3)
             {

@@ -73,15 +73,20 @@ public class Luchadores
 		Marco (p);
 		Assert.Equal ("Ki:  200", Escena.Leer (p.ki));
 
+		// Forward and back push sideways only, even while falling.
 		float x = p.luchador.transform.position.x;
+		p.luchador.rigidbody2D.velocity = new Vector2 (0f, -1f);
 		Tocar (p, "botonarriba");
+		Assert.Equal (-1f, p.luchador.rigidbody2D.velocity.y);
 		Marco (p);
 		Assert.True (p.luchador.transform.position.x > x);
-		p.luchador.rigidbody2D.velocity = new Vector2 (0f, 0f);
+		p.luchador.rigidbody2D.velocity = new Vector2 (0f, -1f);
 		x = p.luchador.transform.position.x;
 		Tocar (p, "botonabajo");
+		Assert.Equal (-1f, p.luchador.rigidbody2D.velocity.y);
 		Marco (p);
 		Assert.True (p.luchador.transform.position.x < x);
+		p.luchador.transform.position = new Vector3 (p.luchador.transform.position.x, 0f);
 		p.luchador.rigidbody2D.velocity = new Vector2 (0f, 0f);
 
 		Esperar (p);

@@ -200,7 +200,7 @@ public class controladorgc : MonoBehaviour {
 				animacion.SetBool ("gsalta", false);
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);
-				GetComponent<Rigidbody2D> ().AddForce (new Vector2 (50f, GetComponent<Rigidbody2D> ().velocity.y));
+				GetComponent<Rigidbody2D> ().AddForce (new Vector2 (50f, 0));
 			}
 			if (presionabajo && !tocado) {
 				animacion.SetBool("kameja",false);
@@ -208,7 +208,7 @@ public class controladorgc : MonoBehaviour {
 				animacion.SetBool ("gsalta", false);
 				animacion.SetBool ("atras", true);
 				animacion.SetBool ("parado", false);
-				GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-15f, GetComponent<Rigidbody2D> ().velocity.y));
+				GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-15f, 0));
 			}
 			if (presionandocubrir) {
 				animacion.SetBool("kameja",false);

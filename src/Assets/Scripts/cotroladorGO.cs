@@ -322,7 +322,7 @@ public class cotroladorGO : MonoBehaviour
 			animacion.SetBool("gsalta", false);
 			animacion.SetBool("atras", false);
 			animacion.SetBool("parado", false);
-			rigidbody2D.AddForce(new Vector2(50, rigidbody2D.velocity.y));
+			rigidbody2D.AddForce(new Vector2(50, 0));
 				
 				
 			}
@@ -335,7 +335,7 @@ public class cotroladorGO : MonoBehaviour
 			animacion.SetBool("gsalta", false);
 			animacion.SetBool("atras", true);
 			animacion.SetBool("parado", false);
-			rigidbody2D.AddForce(new Vector2(-15, rigidbody2D.velocity.y));
+			rigidbody2D.AddForce(new Vector2(-15, 0));
 				
 			}
 			

@@ -273,7 +273,7 @@ public class cotroladorGO3 : MonoBehaviour {
                 animacion.SetBool("gsalta", false);
                 animacion.SetBool("atras", false);
                 animacion.SetBool("parado", false);
-                rigidbody2D.AddForce(new Vector2(50, rigidbody2D.velocity.y));
+                rigidbody2D.AddForce(new Vector2(50, 0));
             }
 
             if (abajo && !tocado)
@@ -284,7 +284,7 @@ public class cotroladorGO3 : MonoBehaviour {
                 animacion.SetBool("atras", true);
                 animacion.SetBool("parado", false);
 
-                rigidbody2D.AddForce(new Vector2(-15, rigidbody2D.velocity.y));
+                rigidbody2D.AddForce(new Vector2(-15, 0));
             }
 
             if (cubrir)

@@ -245,7 +245,7 @@ public class cotroladorgg : MonoBehaviour {
 				animacion.SetBool ("gsalta", false);
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);
-				rigidbody2D.AddForce (new Vector2 (50, rigidbody2D.velocity.y));
+				rigidbody2D.AddForce (new Vector2 (50, 0));
 			}
 			if (presionarb && tocado == false) {
 				animacion.SetBool ("kameja", false);
@@ -253,7 +253,7 @@ public class cotroladorgg : MonoBehaviour {
 				animacion.SetBool ("gsalta", false);
 				animacion.SetBool ("atras", true);
 				animacion.SetBool ("parado", false);
-				rigidbody2D.AddForce (new Vector2 (-15, rigidbody2D.velocity.y));
+				rigidbody2D.AddForce (new Vector2 (-15, 0));
 			}
 			if (presionarcubrir) {
 				animacion.SetBool ("kameja", false);

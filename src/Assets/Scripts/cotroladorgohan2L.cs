@@ -211,7 +211,7 @@ public class cotroladorgohan2L : MonoBehaviour {
 				animacion.SetBool("gsalta", false);
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado", false);
-				rigidbody2D.AddForce (new Vector2 (50, rigidbody2D.velocity.y));
+				rigidbody2D.AddForce (new Vector2 (50, 0));
 
 			}
 			if(presionab && tocado == false){
@@ -220,7 +220,7 @@ public class cotroladorgohan2L : MonoBehaviour {
 				animacion.SetBool("gsalta", false);
 				animacion.SetBool("atras", true);
 				animacion.SetBool("parado", false);
-				rigidbody2D.AddForce (new Vector2 (-15, rigidbody2D.velocity.y));
+				rigidbody2D.AddForce (new Vector2 (-15, 0));
 			}
 			if(presionac)
 			{

@@ -277,7 +277,7 @@ public class cotroladork3 : MonoBehaviour
 				animacion.SetBool("atras", false);	
 				animacion.SetBool("parado", false);
 				
-				GetComponent<Rigidbody2D>().AddForce(new Vector2 (50, GetComponent<Rigidbody2D>().velocity.y));
+				GetComponent<Rigidbody2D>().AddForce(new Vector2 (50, 0));
 			}
 			if (presionadabajo && tocado==false)
 			{	
@@ -286,7 +286,7 @@ public class cotroladork3 : MonoBehaviour
 				animacion.SetBool("gsalta", false);
 				animacion.SetBool("atras", true);
 				animacion.SetBool("parado", false);
-				GetComponent<Rigidbody2D>().AddForce(new Vector2(-15, GetComponent<Rigidbody2D>().velocity.y));
+				GetComponent<Rigidbody2D>().AddForce(new Vector2(-15, 0));
 
 
 			}

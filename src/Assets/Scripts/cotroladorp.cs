@@ -287,7 +287,7 @@ public class cotroladorp : MonoBehaviour {
 				
 				
 				
-				GetComponent<Rigidbody2D> ().AddForce (new Vector2 (50, GetComponent<Rigidbody2D> ().velocity.y));
+				GetComponent<Rigidbody2D> ().AddForce (new Vector2 (50, 0));
 				
 			}
 			if (abajo && tocado==false) {
@@ -301,7 +301,7 @@ public class cotroladorp : MonoBehaviour {
 				
 				animacion.SetBool ("parado", false);
 				
-				GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-15, GetComponent<Rigidbody2D> ().velocity.y));
+				GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-15, 0));
 				
 			}
 			if (cubrirf) {

@@ -236,7 +236,7 @@ public class cotroladorpi2 : MonoBehaviour {
 				animacion.SetBool ("gsalta",false);
 				animacion.SetBool ("atras",false);
 				animacion.SetBool ("parado",false);
-				rigidbody2D.AddForce(new Vector2(50f, rigidbody2D.velocity.y));
+				rigidbody2D.AddForce(new Vector2(50f, 0));
 			}
 			if (presionab && tocado == false){
 				animacion.SetBool ("kameja",false);
@@ -244,7 +244,7 @@ public class cotroladorpi2 : MonoBehaviour {
 				animacion.SetBool ("gsalta",false);
 				animacion.SetBool ("atras",true);
 				animacion.SetBool ("parado",false);
-				rigidbody2D.AddForce(new Vector2(-15f, rigidbody2D.velocity.y));
+				rigidbody2D.AddForce(new Vector2(-15f, 0));
 			}
 			if (preioncubrir ){
 				animacion.SetBool ("kameja",false);

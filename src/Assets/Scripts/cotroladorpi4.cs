@@ -302,7 +302,7 @@ public class cotroladorpi4 : MonoBehaviour {
                 animacion.SetBool("gsalta", false);
                 animacion.SetBool("atras", false);
                 animacion.SetBool("parado", false);
-                GetComponent<Rigidbody2D>().AddForce(new Vector2(50f, GetComponent<Rigidbody2D>().velocity.y));
+                GetComponent<Rigidbody2D>().AddForce(new Vector2(50f, 0));
             }
             if (abajo == true && tocado == false)
             {
@@ -312,7 +312,7 @@ public class cotroladorpi4 : MonoBehaviour {
                 animacion.SetBool("gsalta", false);
                 animacion.SetBool("atras", true);
                 animacion.SetBool("parado", false);
-                GetComponent<Rigidbody2D>().AddForce(new Vector2(-15f, GetComponent<Rigidbody2D>().velocity.y));
+                GetComponent<Rigidbody2D>().AddForce(new Vector2(-15f, 0));
             }
             if (bcubr == true)
             {

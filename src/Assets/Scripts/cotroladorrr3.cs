@@ -367,7 +367,7 @@ public class cotroladorrr3 : MonoBehaviour {
 				animacion.SetBool ("atras", false);
 				animacion.SetBool("parado", false);
 				
-				rigidbody2D.AddForce (new Vector2 (50,rigidbody2D.velocity.y));
+				rigidbody2D.AddForce (new Vector2 (50,0));
 
 			}
 
@@ -381,7 +381,7 @@ public class cotroladorrr3 : MonoBehaviour {
 				animacion.SetBool ("atras", true);
 				animacion.SetBool("parado", false);
 
-				rigidbody2D.AddForce (new Vector2 (-15,rigidbody2D.velocity.y));
+				rigidbody2D.AddForce (new Vector2 (-15,0));
 
 				
 			}

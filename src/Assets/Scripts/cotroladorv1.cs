@@ -329,7 +329,7 @@ public class cotroladorv1 : MonoBehaviour
                 animacion.SetBool("gsalta",  false);
                 animacion.SetBool("atras",  false);
                 animacion.SetBool("parado",  false);
-                GetComponent<Rigidbody2D>().AddForce(new Vector2(50, GetComponent<Rigidbody2D>().velocity.y));       
+                GetComponent<Rigidbody2D>().AddForce(new Vector2(50, 0));       
 
 
             }
@@ -340,7 +340,7 @@ public class cotroladorv1 : MonoBehaviour
                 animacion.SetBool("gsalta",  false);
                 animacion.SetBool("atras",  true);
                 animacion.SetBool("parado",  false);
-                GetComponent<Rigidbody2D>().AddForce(new Vector2(-15, GetComponent<Rigidbody2D>().velocity.y));
+                GetComponent<Rigidbody2D>().AddForce(new Vector2(-15, 0));
             }
 
             if (camoverpshc)

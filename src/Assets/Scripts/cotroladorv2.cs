@@ -303,7 +303,7 @@ public class cotroladorv2 : MonoBehaviour {
 				animacion.SetBool("gsalta",false);
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);
-				rigidbody2D.AddForce(new Vector2(50,rigidbody2D.velocity.y));
+				rigidbody2D.AddForce(new Vector2(50,0));
 			}
 			if (tocoou && tocado==false){
 				animacion.SetBool("kameja",false);
@@ -311,7 +311,7 @@ public class cotroladorv2 : MonoBehaviour {
 				animacion.SetBool("gsalta",false);
 				animacion.SetBool("atras",true);
 				animacion.SetBool("parado",false);
-				rigidbody2D.AddForce(new Vector2(-15,rigidbody2D.velocity.y));
+				rigidbody2D.AddForce(new Vector2(-15,0));
 			}
 			if (tocoouq){
 				animacion.SetBool("kameja",false);

@@ -243,7 +243,7 @@ public class cotroladorv : MonoBehaviour
 				this.animacion.SetBool("gsalta",false);
 				this.animacion.SetBool ("atras", false);
 				this.animacion.SetBool ("parado", false);
-				this.rigidbody2D.AddForce(new Vector2(50, rigidbody2D.velocity.y));
+				this.rigidbody2D.AddForce(new Vector2(50, 0));
 			}
 			if (tocandoabajo==true && !tocado)
 			{
@@ -253,7 +253,7 @@ public class cotroladorv : MonoBehaviour
 				this.animacion.SetBool("gsalta",false);
 				this.animacion.SetBool("atras", true);
 				this.animacion.SetBool("parado",false);
-				this.rigidbody2D.AddForce(new Vector2(-15,rigidbody2D.velocity.y));
+				this.rigidbody2D.AddForce(new Vector2(-15,0));
 			}
 			if (tocandocubrir==true)
 			{

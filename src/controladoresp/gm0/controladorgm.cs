@@ -253,7 +253,7 @@ public class controladorgm : MonoBehaviour {
                 animacion.SetBool("gsalta", false);
                 animacion.SetBool("atras", false);
                 animacion.SetBool("parado", false);
-                    GetComponent<Rigidbody2D>().AddForce(new Vector2(50.0f, GetComponent<Rigidbody2D>().velocity.y));
+                    GetComponent<Rigidbody2D>().AddForce(new Vector2(50.0f, 0));
             }
             if (insidecolliderabajo == true && tocado == false)
             {
@@ -262,7 +262,7 @@ public class controladorgm : MonoBehaviour {
                 animacion.SetBool("gsalta", false);
                 animacion.SetBool("atras", true);
                 animacion.SetBool("parado", false);
-                    GetComponent<Rigidbody2D>().AddForce(new Vector2(-15.0f, GetComponent<Rigidbody2D>().velocity.y));
+                    GetComponent<Rigidbody2D>().AddForce(new Vector2(-15.0f, 0));
             }
             if (insidecollidercubrir == true)
             {

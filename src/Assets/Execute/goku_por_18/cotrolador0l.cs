@@ -248,7 +248,7 @@ public class cotrolador0l : MonoBehaviour {
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado", false);
 
-				GetComponent<Rigidbody2D> ().AddForce (new Vector2 (50F, GetComponent<Rigidbody2D> ().velocity.y));
+				GetComponent<Rigidbody2D> ().AddForce (new Vector2 (50F, 0));
 			}
 			if (abajo && !tocado) 
 			{
@@ -257,7 +257,7 @@ public class cotrolador0l : MonoBehaviour {
 				animacion.SetBool("gsalta", false);
 				animacion.SetBool("atras", true);
 				animacion.SetBool("parado", false);
-				GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-15F, GetComponent<Rigidbody2D> ().velocity.y));
+				GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-15F, 0));
 			}
 			if (cubir) 
 			{

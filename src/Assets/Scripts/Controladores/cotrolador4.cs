@@ -248,7 +248,7 @@ public class cotrolador4 : MonoBehaviour {
 				animacion.SetBool("gsalta",false);
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);
-				GetComponent<Rigidbody2D>().AddForce(new Vector2(50,GetComponent<Rigidbody2D>().velocity.y));	
+				GetComponent<Rigidbody2D>().AddForce(new Vector2(50,0));	
 			}	
 			//mover a la izquierda
 			if (Dentrarb & tocado==false) {				
@@ -257,7 +257,7 @@ public class cotrolador4 : MonoBehaviour {
 				animacion.SetBool("gsalta",false);
 				animacion.SetBool("atras",true);
 				animacion.SetBool("parado",false);
-				GetComponent<Rigidbody2D>().AddForce(new Vector2(-15,GetComponent<Rigidbody2D>().velocity.y));
+				GetComponent<Rigidbody2D>().AddForce(new Vector2(-15,0));
 			}
 
 			if (Dentrarcubrir){

@@ -246,7 +246,7 @@ public class cotroladorr4 : MonoBehaviour {
 				animacion.SetBool ("gsalta", false);
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado", false);
-				GetComponent<Rigidbody2D> ().AddForce (new Vector2 (50, GetComponent<Rigidbody2D> ().velocity.y));
+				GetComponent<Rigidbody2D> ().AddForce (new Vector2 (50, 0));
 			} //ABAJO
 			if (tocoabajo&!tocado) {
                 animacion.SetBool("kameja", false);
@@ -254,7 +254,7 @@ public class cotroladorr4 : MonoBehaviour {
 				animacion.SetBool ("gsalta", false);
 				animacion.SetBool("atras", true);
 				animacion.SetBool("parado", false);
-				GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-15, GetComponent<Rigidbody2D> ().velocity.y));
+				GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-15, 0));
 			}
 			//CUBRIR
 			if(tococubrir){

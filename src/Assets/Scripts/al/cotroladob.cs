@@ -258,7 +258,7 @@ public class cotroladob : MonoBehaviour {
 				animacion.SetBool("gsalta",false);
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);
-				GetComponent<Rigidbody2D>().AddForce(new Vector2(50f,GetComponent<Rigidbody2D>().velocity.y));
+				GetComponent<Rigidbody2D>().AddForce(new Vector2(50f,0));
 				
 				
 			}
@@ -268,7 +268,7 @@ public class cotroladob : MonoBehaviour {
 				animacion.SetBool("gsalta",false);
 				animacion.SetBool("atras",true);
 				animacion.SetBool("parado",false);
-				GetComponent<Rigidbody2D>().AddForce(new Vector2(-15f,GetComponent<Rigidbody2D>().velocity.y));
+				GetComponent<Rigidbody2D>().AddForce(new Vector2(-15f,0));
 				
 				
 			}

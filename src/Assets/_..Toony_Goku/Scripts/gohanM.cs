@@ -250,7 +250,7 @@ public class gohanM : MonoBehaviour
 				animacion.SetBool("gsalta",false);
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);
-				GetComponent<Rigidbody2D>().AddForce(new Vector2(50,GetComponent<Rigidbody2D>().velocity.y));
+				GetComponent<Rigidbody2D>().AddForce(new Vector2(50,0));
 
 			}
 			if(presionodown && !tocado)
@@ -260,7 +260,7 @@ public class gohanM : MonoBehaviour
 				animacion.SetBool("gsalta",false);
 				animacion.SetBool("atras",true);
 				animacion.SetBool("parado",false);
-				GetComponent<Rigidbody2D>().AddForce(new Vector2(-15,GetComponent<Rigidbody2D>().velocity.y));
+				GetComponent<Rigidbody2D>().AddForce(new Vector2(-15,0));
 			}
 			if(presionocubrir)
 			{

@@ -233,7 +233,7 @@ public class cotroladorr : MonoBehaviour {
 			    animacion.SetBool("gsalta", false);
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado",false);
-				rigidbody2D.AddForce(new Vector2(50, rigidbody2D.velocity.y));
+				rigidbody2D.AddForce(new Vector2(50, 0));
 			}
 			if (isHitd && tocado == false) {//anim
 				animacion.SetBool("kameja", false);
@@ -241,7 +241,7 @@ public class cotroladorr : MonoBehaviour {
 				animacion.SetBool("gsalta", false);
 				animacion.SetBool("atras", true);
 				animacion.SetBool("parado",false);
-				rigidbody2D.AddForce(new Vector2(-15, rigidbody2D.velocity.y));
+				rigidbody2D.AddForce(new Vector2(-15, 0));
 			}
 			//cubrirse
 			if (isHito) {//anim
