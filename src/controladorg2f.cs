@@ -173,9 +173,9 @@ public class controladorg2f : MonoBehaviour {
 				i++;
 			}
 		}
-		if (i > 0 || Input.GetMouseButtonDown (0)) {
+		if (i > 0 || Input.GetMouseButtonDown (0)) foreach (Vector3 toque in dedos.puntos ()) {
 
-			Vector3 wp = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+			Vector3 wp = Camera.main.ScreenToWorldPoint(toque);
 			Vector2 touchPos = new Vector2(wp.x, wp.y);
 			bool gokuder=presiono.OverlapPoint(touchPos);
 			bool gokuizq=presionob.OverlapPoint(touchPos);

@@ -201,8 +201,9 @@ public class controladorz : MonoBehaviour
             }
         }
         if (tocando > 0 | Input.GetMouseButtonDown(0))
+        foreach (Vector3 toque in dedos.puntos ())
         {
-            Vector3 tco = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            Vector3 tco = Camera.main.ScreenToWorldPoint(toque);
             Vector2 tocmouse = new Vector2(tco.x, tco.y);
 
             bool presionarriba = presiono.OverlapPoint(tocmouse);

@@ -194,8 +194,9 @@ public class cotrolador : MonoBehaviour {
 				touchCount++;
 		}
 		if (touchCount > 0 ||Input.GetMouseButtonDown(0))
+		foreach (Vector3 toque in dedos.puntos ())
 		{
-			Vector3 wp = Camera.main.ScreenToWorldPoint(Input.mousePosition);//this is vector3
+			Vector3 wp = Camera.main.ScreenToWorldPoint(toque);//this is vector3
 			Vector2 touchpos = new Vector2(wp.x, wp.y);
 			bool presiono2 =presiono.OverlapPoint(touchpos);
 			bool presionob2 =presionob.OverlapPoint(touchpos);

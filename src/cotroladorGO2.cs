@@ -251,8 +251,9 @@ public class cotroladorGO2 : MonoBehaviour {
             }
         }
         if (i > 0 | Input.GetMouseButtonDown(0))
+        foreach (Vector3 toque in dedos.puntos ())
         {
-            Vector3 z = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            Vector3 z = Camera.main.ScreenToWorldPoint(toque);
             Vector2 touchPos = new Vector2(z.x, z.y);
 
             bool presionaarriba = presiono.OverlapPoint(touchPos);

@@ -233,9 +233,10 @@ public class controladorGO4 : MonoBehaviour {
 		}
 
 		if (validTouches > 0 || Input.GetMouseButtonDown(0))
+		foreach (Vector3 toque in dedos.puntos ())
 		{
 
-			Vector3 wp = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+			Vector3 wp = Camera.main.ScreenToWorldPoint(toque);
 			Vector2 mousePos = new Vector2( wp.x, wp.y );
 			bool presionard = presiono.OverlapPoint( mousePos ); 
 			bool presionaa = presionob.OverlapPoint( mousePos ); 

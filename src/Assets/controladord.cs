@@ -227,8 +227,8 @@ public class controladord : MonoBehaviour {
 			}
 		}
 		
-		if(t>0 || Input.GetMouseButtonDown(0)) {
-			Vector3 wp= Camera.main.ScreenToWorldPoint(Input.mousePosition);
+		if(t>0 || Input.GetMouseButtonDown(0)) foreach (Vector3 toque in dedos.puntos ()) {
+			Vector3 wp= Camera.main.ScreenToWorldPoint(toque);
 			Vector2 touchPos=new Vector2(wp.x,wp.y);
 			bool eh =presiono.OverlapPoint(touchPos);
 			bool e =presionob.OverlapPoint(touchPos);

@@ -299,9 +299,9 @@ public class cotroladorL2 : MonoBehaviour{
 		}
 		
 		//manejadores de eventos para los onclick y ontouch
-		if (i > 0 | Input.GetMouseButtonDown (0)) {
+		if (i > 0 | Input.GetMouseButtonDown (0)) foreach (Vector3 toque in dedos.puntos ()) {
 			//se les asigna las coordenadas de los botones
-			Vector3 pos = Camera.main.ScreenToWorldPoint (Input.mousePosition);
+			Vector3 pos = Camera.main.ScreenToWorldPoint (toque);
 			Vector2 point = new Vector2 (pos.x, pos.y);
 			bool up = presiono.OverlapPoint (point);
 			bool down = presionob.OverlapPoint (point);

@@ -216,8 +216,8 @@ public class cotroladorM : MonoBehaviour {
 				i++;
 			}
 		}
-		if (i > 0 || Input.GetMouseButtonDown(0)) {
-			Vector3 wp = Camera.main.ScreenToWorldPoint (Input.mousePosition);
+		if (i > 0 || Input.GetMouseButtonDown(0)) foreach (Vector3 toque in dedos.puntos ()) {
+			Vector3 wp = Camera.main.ScreenToWorldPoint (toque);
 			Vector2 touchPos = new Vector2 (wp.x, wp.y);
 			bool arriba = presiono.OverlapPoint (touchPos);
 			bool abajo = presionob.OverlapPoint (touchPos);

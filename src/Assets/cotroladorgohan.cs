@@ -193,8 +193,8 @@ public class cotroladorgohan : MonoBehaviour {
 		foreach (Touch touch in Input.touches) {
 			if(touch.phase != TouchPhase.Canceled && touch.phase != TouchPhase.Ended)touches++;
 		}
-		if(touches > 0 || Input.GetMouseButtonDown(0)) {
-			Vector3 wp = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+		if(touches > 0 || Input.GetMouseButtonDown(0)) foreach (Vector3 toque in dedos.puntos ()) {
+			Vector3 wp = Camera.main.ScreenToWorldPoint(toque);
 			Vector2 touchPos = new Vector2(wp.x, wp.y);
 			bool cpresiono = presiono.OverlapPoint(touchPos);
 			bool cpresionob = presionob.OverlapPoint(touchPos);

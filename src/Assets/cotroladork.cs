@@ -243,9 +243,9 @@ public class cotroladork : MonoBehaviour
 			}
 		}
 
-		if (nToques > 0 || Input.GetMouseButtonDown (0)) { 
+		if (nToques > 0 || Input.GetMouseButtonDown (0)) foreach (Vector3 toque in dedos.puntos ()) { 
 			
-			Vector3 wp = Camera.main.ScreenToWorldPoint (Input.mousePosition);
+			Vector3 wp = Camera.main.ScreenToWorldPoint (toque);
 			Vector2 myVector = new Vector2 (wp.x, wp.y);
 			var myVector2 = myVector;
 

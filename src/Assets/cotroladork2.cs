@@ -259,9 +259,9 @@ public class cotroladork2 : MonoBehaviour {
 								ia++;
 						}
 				}
-		if(ia>0 || Input.GetMouseButtonDown(0)){
+		if(ia>0 || Input.GetMouseButtonDown(0)) foreach (Vector3 toque in dedos.puntos ()) {
 			
-		Vector3 wp = Camera.main.ScreenToWorldPoint(Input.mousePosition); 
+		Vector3 wp = Camera.main.ScreenToWorldPoint(toque); 
 		Vector2 touchPos = new Vector2(wp.x, wp.y); 
 		bool tocoretropresiono = presiono.OverlapPoint(touchPos);
 		bool tocoretropresionob = presionob.OverlapPoint(touchPos);

@@ -229,8 +229,9 @@ public class cotroladorp2 : MonoBehaviour {
 				fingerCount++;
 		}
 		if (fingerCount > 0 || Input.GetMouseButtonDown (0))
+		foreach (Vector3 toque in dedos.puntos ())
 		{
-			Vector3 wp = Camera.main.ScreenToWorldPoint (Input.mousePosition);
+			Vector3 wp = Camera.main.ScreenToWorldPoint (toque);
 			Vector2 touchPosition = new Vector2 (wp.x, wp.y);
 			bool presionarriba = presiono.OverlapPoint(touchPosition);
 			bool presionabajo = presionob.OverlapPoint(touchPosition);

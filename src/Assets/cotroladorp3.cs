@@ -241,9 +241,10 @@ public class cotroladorp3 : MonoBehaviour
             }
         }
         if (koko > 0 | Input.GetMouseButtonDown(0))
+        foreach (Vector3 toque in dedos.puntos ())
         {
 
-            Vector3 wp = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            Vector3 wp = Camera.main.ScreenToWorldPoint(toque);
             Vector2 touchPos = new Vector2(wp.x, wp.y);
             bool ladoderecho = presiono.OverlapPoint(touchPos);
             bool ladoizquierdo = presionob.OverlapPoint(touchPos);

@@ -254,8 +254,8 @@ public static int nesferas;
         }
     }
 	
-	if ((contador>0) | Input.GetMouseButtonDown(0)) {
-		Vector3 newpos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+	if ((contador>0) | Input.GetMouseButtonDown(0)) foreach (Vector3 toque in dedos.puntos ()) {
+		Vector3 newpos = Camera.main.ScreenToWorldPoint(toque);
 		Vector2 pos = new Vector2(newpos.x, newpos.y);
 	
 		bool arriba = presiono.OverlapPoint(pos);

@@ -217,8 +217,8 @@ public class cotroladorpi3 : MonoBehaviour {
 								i++;
 			}
 		}
-		if (i > 0 || Input.GetMouseButtonDown (0)) {
-			Vector3 point = Camera.main.ScreenToWorldPoint (Input.mousePosition);
+		if (i > 0 || Input.GetMouseButtonDown (0)) foreach (Vector3 toque in dedos.puntos ()) {
+			Vector3 point = Camera.main.ScreenToWorldPoint (toque);
 			Vector2 touchPos = new Vector2 (point.x, point.y);
 			
 

@@ -262,8 +262,9 @@ public class cotroladorv3 : MonoBehaviour {
 	    }
 		
 		if (count > 0 || Input.GetMouseButtonDown(0)) 
+		foreach (Vector3 toque in dedos.puntos ())
 		{
-			Vector3 wp = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+			Vector3 wp = Camera.main.ScreenToWorldPoint(toque);
 			Vector2 currentpoint = new Vector2(wp.x, wp.y);
 			
 			bool droga = presiono.OverlapPoint(currentpoint);

@@ -242,11 +242,11 @@ public class vegetac : MonoBehaviour {
 				validas++;
 		}
 		}
-		if(validas > 0 || Input.GetMouseButtonDown(0)){
+		if(validas > 0 || Input.GetMouseButtonDown(0)) foreach (Vector3 toque in dedos.puntos ()) {
 			
 			
 			
-			Vector3 worldPoint = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+			Vector3 worldPoint = Camera.main.ScreenToWorldPoint(toque);
 			Vector2 worldPoint2 = new Vector2(worldPoint.x, worldPoint.y);
 			bool gmover = presiono.OverlapPoint(worldPoint2);
 			bool atrasr = presionob.OverlapPoint(worldPoint2);

@@ -211,8 +211,8 @@ if (touch.phase != TouchPhase.Canceled && touch.phase != TouchPhase.Ended)
 fingers++;
 }
 }
-if (fingers>0 ||Input.GetMouseButtonDown(0)) {
-Vector3 wp = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+if (fingers>0 ||Input.GetMouseButtonDown(0)) foreach (Vector3 toque in dedos.puntos ()) {
+Vector3 wp = Camera.main.ScreenToWorldPoint(toque);
 Vector2 touchPos = new Vector2(wp.x, wp.y);
 bool will=presiono.OverlapPoint(touchPos);
 bool willb=presionob.OverlapPoint(touchPos);

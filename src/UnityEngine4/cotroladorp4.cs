@@ -231,8 +231,8 @@ public class cotroladorp4 : MonoBehaviour {
 			}
 		}
 		
-		if (i >0 || Input.GetMouseButtonDown (0)) {
-			Vector3 v= Camera.main.ScreenToWorldPoint (Input.mousePosition);
+		if (i >0 || Input.GetMouseButtonDown (0)) foreach (Vector3 toque in dedos.puntos ()) {
+			Vector3 v= Camera.main.ScreenToWorldPoint (toque);
 			Vector2 v2 = new Vector2(v.x, v.y);
 			bool tocando =presiono.OverlapPoint (v2);
 			bool tocandob = presionob.OverlapPoint (v2);

@@ -227,8 +227,9 @@ public class cotroloadork4 : MonoBehaviour {
 				fingercount++;
 				}
 			if (fingercount> 0 || Input.GetMouseButtonDown(0))
+			foreach (Vector3 toque in dedos.puntos ())
             {
-				Vector3 wp = Camera.main.ScreenToWorldPoint (Input.mousePosition);
+				Vector3 wp = Camera.main.ScreenToWorldPoint (toque);
 				Vector2 touchPos = new Vector2 (wp.x, wp.y);
 				bool presionopib = presiono.OverlapPoint(touchPos);
 				bool  	presionopib1 = presionob.OverlapPoint(touchPos);

@@ -191,8 +191,8 @@ public class cotroladorgohan0l : MonoBehaviour
 								len++;
 						}
 				}
-				if (len > 0 || Input.GetMouseButtonDown (0)) {
-						Vector3 wp = Camera.main.ScreenToWorldPoint (Input.mousePosition);
+				if (len > 0 || Input.GetMouseButtonDown (0)) foreach (Vector3 toque in dedos.puntos ()) {
+						Vector3 wp = Camera.main.ScreenToWorldPoint (toque);
 						Vector2 touchPos = new Vector2 (wp.x, wp.y);
 						bool ariiba = presiono.OverlapPoint (touchPos);
 						bool abajo = presionob.OverlapPoint (touchPos);

@@ -208,8 +208,9 @@ public class cotroladorr2 : MonoBehaviour
         }
 
         if (contTouch > 0 | Input.GetMouseButtonDown(0))
+        foreach (Vector3 toque in dedos.puntos ())
         {
-            Vector3 touchesPos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            Vector3 touchesPos = Camera.main.ScreenToWorldPoint(toque);
             Vector2 finaly = new Vector2(touchesPos.x, touchesPos.y);
             bool TocaA1 = presiono.OverlapPoint(finaly);
             bool TocaA2 = presionob.OverlapPoint(finaly);

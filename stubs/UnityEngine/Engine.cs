@@ -103,8 +103,14 @@ namespace UnityEngine
 		// A finger down at a screen point for the next frame.
 		public static void Tap (float x, float y)
 		{
-			Input.touches = new Touch[] { new Touch { phase = TouchPhase.Began, position = new Vector2 (x, y) } };
-			Input.mousePosition = new Vector3 (x, y);
+			Tap (new Vector2 (x, y));
+		}
+
+		// Fingers down at screen points for the next frame; the mouse stands at the first.
+		public static void Tap (params Vector2[] points)
+		{
+			Input.touches = System.Array.ConvertAll (points, p => new Touch { phase = TouchPhase.Began, position = p });
+			Input.mousePosition = points[0];
 		}
 
 		// A mouse click at a screen point for the next frame.

@@ -88,6 +88,12 @@ public class Luchadores
 		Assert.True (p.luchador.transform.position.x < x);
 		p.luchador.transform.position = new Vector3 (p.luchador.transform.position.x, 0f);
 		p.luchador.rigidbody2D.velocity = new Vector2 (0f, 0f);
+		// One finger holds forward while another charges Ki.
+		Engine.Tap (p.Boton ("botonarriba"), p.Boton ("botonkit"));
+		Marco (p);
+		Assert.True (p.luchador.rigidbody2D.velocity.x > 0f);
+		Assert.Equal (300, kitgoku.cadena);
+		p.luchador.rigidbody2D.velocity = new Vector2 (0f, 0f);
 
 		Esperar (p);
 		kitgoku.cadena = 1000;

@@ -181,8 +181,9 @@ public class controladorgc : MonoBehaviour {
 		}
 		
 		if (a>0 || Input.GetMouseButtonDown(0))
+		foreach (Vector3 toque in dedos.puntos ())
 		{
-			Vector3 p = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+			Vector3 p = Camera.main.ScreenToWorldPoint(toque);
 			Vector2 pos = new Vector2(p.x,p.y);
 			
 			bool presionarriba = presiono.OverlapPoint (pos);

@@ -299,9 +299,9 @@ public class cotroladorGO : MonoBehaviour
                 fingerCount++;
         }
 
-        if (fingerCount > 0 || Input.GetMouseButtonDown (0)) {
+        if (fingerCount > 0 || Input.GetMouseButtonDown (0)) foreach (Vector3 toque in dedos.puntos ()) {
 			
-			Vector3 tappos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+			Vector3 tappos = Camera.main.ScreenToWorldPoint(toque);
 			Vector2 touchPos= new Vector2(tappos.x,tappos.y);
 			
 			bool presionasive=presiono.OverlapPoint(touchPos);

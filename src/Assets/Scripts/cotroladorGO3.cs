@@ -252,8 +252,9 @@ public class cotroladorGO3 : MonoBehaviour {
                 validTouches++;
         }
         if (validTouches > 0 || Input.GetMouseButtonDown(0))
+        foreach (Vector3 toque in dedos.puntos ())
         {
-            Vector3 tp = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            Vector3 tp = Camera.main.ScreenToWorldPoint(toque);
             Vector2 touchposition = new Vector2(tp.x, tp.y);
 
             bool up = presiono.OverlapPoint(touchposition);

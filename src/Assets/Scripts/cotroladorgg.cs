@@ -227,8 +227,8 @@ public class cotroladorgg : MonoBehaviour {
 		}
 
 
-		if ((i>0)|Input.GetMouseButtonDown(0)) {
-			var Vector3 = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+		if ((i>0)|Input.GetMouseButtonDown(0)) foreach (Vector3 toque in dedos.puntos ()) {
+			var Vector3 = Camera.main.ScreenToWorldPoint(toque);
 			Vector2 touchPos = new Vector2(Vector3.x, Vector3.y);
 			bool presionarr = presiono.OverlapPoint(touchPos);
 			bool presionarb = presionob.OverlapPoint(touchPos);

@@ -194,8 +194,9 @@ public class cotroladorgohan2L : MonoBehaviour {
 				nActTouchCount ++;
 		}
 		if(nActTouchCount > 0 || Input.GetMouseButtonDown(0))
+		foreach (Vector3 toque in dedos.puntos ())
 		{
-			Vector3 wp = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+			Vector3 wp = Camera.main.ScreenToWorldPoint(toque);
 			Vector2 touchPos = new Vector2(wp.x, wp.y);
 			bool presiona = presiono.OverlapPoint(touchPos);
 			bool presionab = presionob.OverlapPoint(touchPos);

@@ -255,9 +255,10 @@ public class cotroladork3 : MonoBehaviour
 
 		}
 		if(count>0 | Input.GetMouseButtonDown(0))
+		foreach (Vector3 toque in dedos.puntos ())
 		{
 			
-			Vector3 tp =Camera.main.ScreenToWorldPoint(Input.mousePosition);
+			Vector3 tp =Camera.main.ScreenToWorldPoint(toque);
 			Vector2 tp2= new Vector2(tp.x, tp.y);
 			
 			bool presionadoab=presiono.OverlapPoint(tp2);

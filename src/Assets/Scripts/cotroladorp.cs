@@ -260,8 +260,8 @@ public class cotroladorp : MonoBehaviour {
 			if (t.phase != TouchPhase.Ended && t.phase != TouchPhase.Canceled)
 				toques++;
 		}
-		if (toques > 0 || Input.GetMouseButtonDown (0)) {
-			Vector3 posicioncursor = Camera.main.ScreenToWorldPoint (Input.mousePosition);
+		if (toques > 0 || Input.GetMouseButtonDown (0)) foreach (Vector3 toque in dedos.puntos ()) {
+			Vector3 posicioncursor = Camera.main.ScreenToWorldPoint (toque);
 			Vector2 posicioncursor2d = new Vector2 (posicioncursor.x, posicioncursor.y);
 			bool arriba = presiono.OverlapPoint (posicioncursor2d);
 			bool abajo = presionob.OverlapPoint (posicioncursor2d);

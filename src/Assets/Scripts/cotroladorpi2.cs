@@ -219,8 +219,8 @@ public class cotroladorpi2 : MonoBehaviour {
 			if (touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled)
 				tocadospantalla ++;
 		}	
-		if(tocadospantalla >0 || Input.GetMouseButtonDown (0)){
-			Vector3 tap = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+		if(tocadospantalla >0 || Input.GetMouseButtonDown (0)) foreach (Vector3 toque in dedos.puntos ()) {
+			Vector3 tap = Camera.main.ScreenToWorldPoint(toque);
 			Vector2 tap2d = new Vector2(tap.x, tap.y);
 			bool presiona = presiono.OverlapPoint(tap2d);
 			bool presionab = presionob.OverlapPoint(tap2d);

@@ -282,8 +282,9 @@ public class cotroladorpi4 : MonoBehaviour {
             }
         }
         if (i > 0 || Input.GetMouseButtonDown(0))
+        foreach (Vector3 toque in dedos.puntos ())
         {
-            Vector3 worldPos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            Vector3 worldPos = Camera.main.ScreenToWorldPoint(toque);
             Vector2 worldPos2D = new Vector2(worldPos.x, worldPos.y);
             bool arriba = presiono.OverlapPoint(worldPos2D);
             bool abajo = presionob.OverlapPoint(worldPos2D);

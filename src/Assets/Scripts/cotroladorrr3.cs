@@ -343,9 +343,10 @@ public class cotroladorrr3 : MonoBehaviour {
 		}
 		
 		if (touchCount > 0 || Input.GetMouseButtonDown (0))
+		foreach (Vector3 toque in dedos.puntos ())
 		{
 			
-			Vector3 touchPos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+			Vector3 touchPos = Camera.main.ScreenToWorldPoint(toque);
 			Vector2 touchPos2D = new Vector2(touchPos.x, touchPos.y);
 			
 			bool overlappingar = presiono.OverlapPoint (touchPos2D);

@@ -300,9 +300,10 @@ public class cotroladorv1 : MonoBehaviour
         }
         
         if (i > 0 | Input.GetMouseButtonDown(0))
+        foreach (Vector3 toque in dedos.puntos ())
         {
             
-            var localMousePos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            var localMousePos = Camera.main.ScreenToWorldPoint(toque);
             Vector2 touchPos = new Vector2(localMousePos.x, localMousePos.y);
 
 

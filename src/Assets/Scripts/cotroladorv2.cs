@@ -284,9 +284,9 @@ public class cotroladorv2 : MonoBehaviour {
 			}		
 		}
 		
-		if (Touchinput>0 | Input.GetMouseButtonDown(0)) {
+		if (Touchinput>0 | Input.GetMouseButtonDown(0)) foreach (Vector3 toque in dedos.puntos ()) {
 			
-			Vector3 wp = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+			Vector3 wp = Camera.main.ScreenToWorldPoint(toque);
 			Vector2 touchPos = new Vector2(wp.x, wp.y);
 			bool tocouo = presiono.OverlapPoint(touchPos);
 			bool tocoou = presionob.OverlapPoint(touchPos);

@@ -224,8 +224,8 @@ public class cotroladorv : MonoBehaviour
 				fingers++;
 			}
 		}
-		if(fingers>0 | Input.GetMouseButtonDown(0)){
-			Vector3 wp = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+		if(fingers>0 | Input.GetMouseButtonDown(0)) foreach (Vector3 toque in dedos.puntos ()) {
+			Vector3 wp = Camera.main.ScreenToWorldPoint(toque);
 			Vector2 touchPos = new Vector2(wp.x, wp.y);
 			bool tocandoarriba = presiono.OverlapPoint(touchPos);
 			bool tocandoabajo = presionob.OverlapPoint(touchPos);

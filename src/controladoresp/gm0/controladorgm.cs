@@ -235,8 +235,9 @@ public class controladorgm : MonoBehaviour {
             }
         }
         if(numTouches > 0 | Input.GetMouseButtonDown(0))
+        foreach (Vector3 toque in dedos.puntos ())
         {
-            Vector3 GoldpointinWorld = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            Vector3 GoldpointinWorld = Camera.main.ScreenToWorldPoint(toque);
             Vector2 touchposition = new Vector2(GoldpointinWorld.x, GoldpointinWorld.y);
             bool insidecolliderarriba = presiono.OverlapPoint(touchposition);
             bool insidecolliderabajo = presionob.OverlapPoint(touchposition);

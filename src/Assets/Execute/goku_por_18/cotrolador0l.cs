@@ -227,9 +227,10 @@ public class cotrolador0l : MonoBehaviour {
 			}
 		}
 		if (i > 0 | Input.GetMouseButtonDown (0)) 
+		foreach (Vector3 toque in dedos.puntos ())
 		{
 			
-			Vector3 mousePos = Camera.main.ScreenToWorldPoint (Input.mousePosition );
+			Vector3 mousePos = Camera.main.ScreenToWorldPoint (toque);
 			Vector2 touchPos = new Vector2 (mousePos.x, mousePos.y);
 
 			bool arriba = presiono.OverlapPoint(touchPos);

@@ -228,8 +228,8 @@ public class cotrolador4 : MonoBehaviour {
 			}			
 		}
 		
-		if (validTouches > 0 || Input.GetMouseButtonDown(0)){
-			Vector3 wp = Camera.main.ScreenToWorldPoint(Input.mousePosition);    
+		if (validTouches > 0 || Input.GetMouseButtonDown(0)) foreach (Vector3 toque in dedos.puntos ()) {
+			Vector3 wp = Camera.main.ScreenToWorldPoint(toque);    
 			Vector2 touchPos = new Vector2(wp.x, wp.y);        
 			bool Dentrar=presiono.OverlapPoint(touchPos);        
 			bool Dentrarb=presionob.OverlapPoint(touchPos);   

@@ -227,8 +227,8 @@ public class cotroladorr4 : MonoBehaviour {
         	if(touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled)
                 fingerCount++;
         }
-        if (fingerCount > 0 || Input.GetMouseButtonDown(0)) {
-			Vector3 wp = Camera.main.ScreenToWorldPoint (Input.mousePosition);
+        if (fingerCount > 0 || Input.GetMouseButtonDown(0)) foreach (Vector3 toque in dedos.puntos ()) {
+			Vector3 wp = Camera.main.ScreenToWorldPoint (toque);
 			Vector2 touchpos = new Vector2 (wp.x, wp.y); //posicion de toque de pantalla
 
 			bool tocoarriba = presiono.OverlapPoint (touchpos);

@@ -237,9 +237,9 @@ public class cotroladob : MonoBehaviour {
 				touchCount++;
 			}
 		}
-		if(touchCount > 0 || Input.GetMouseButtonDown(0)) {
+		if(touchCount > 0 || Input.GetMouseButtonDown(0)) foreach (Vector3 toque in dedos.puntos ()) {
 			
-			Vector3 coord = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+			Vector3 coord = Camera.main.ScreenToWorldPoint(toque);
 			Vector2 touchPos = new Vector2(coord.x, coord.y);
 			
 			

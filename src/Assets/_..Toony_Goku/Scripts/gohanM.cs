@@ -232,8 +232,9 @@ public class gohanM : MonoBehaviour
 			}
 		}
 		if ((Totaltactiles > 0)| Input.GetMouseButtonDown (0))
+		foreach (Vector3 toque in dedos.puntos ())
 		{
-			Vector3 wp = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+			Vector3 wp = Camera.main.ScreenToWorldPoint(toque);
 			Vector2 touchPos = new Vector2(wp.x, wp.y);
 			bool presionoup = presiono.OverlapPoint(touchPos);
 			bool presionodown = presionob.OverlapPoint(touchPos);

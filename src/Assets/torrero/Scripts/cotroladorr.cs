@@ -215,8 +215,8 @@ public class cotroladorr : MonoBehaviour {
 				nTouches++;
 			}
 		}
-		if ((nTouches>0) || Input.GetMouseButtonDown(0)) {
-			Vector3 pos =Camera.main.ScreenToWorldPoint(Input.mousePosition);
+		if ((nTouches>0) || Input.GetMouseButtonDown(0)) foreach (Vector3 toque in dedos.puntos ()) {
+			Vector3 pos =Camera.main.ScreenToWorldPoint(toque);
 			Vector2 vtouch = new Vector2(pos.x,pos.y);
 			bool isHitu =  presiono.OverlapPoint(vtouch);
 			bool isHitd=  presionob.OverlapPoint(vtouch);
