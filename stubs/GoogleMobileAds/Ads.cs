@@ -32,6 +32,8 @@ namespace GoogleMobileAds.Api
 	{
 		public event EventHandler<EventArgs> AdLoaded, AdOpened, AdClosing, AdClosed, AdLeftApplication;
 		public event EventHandler<AdFailedToLoadEventArgs> AdFailedToLoad;
+		// Whether the script released it.
+		internal bool destroyed;
 
 		public InterstitialAd (string adUnitId)
 		{
@@ -50,14 +52,19 @@ namespace GoogleMobileAds.Api
 		public void Show ()
 		{
 		}
+
+		public void Destroy ()
+		{
+			destroyed = true;
+		}
 	}
 
 	public class BannerView
 	{
 		public event EventHandler<EventArgs> AdLoaded, AdOpened, AdClosing, AdClosed, AdLeftApplication;
 		public event EventHandler<AdFailedToLoadEventArgs> AdFailedToLoad;
-		// Whether the script last asked for the banner to be on screen; with no ad, nothing is.
-		internal bool showAsked;
+		// Whether the script last asked for the banner to be on screen; with no ad, nothing is. Whether it was released.
+		internal bool showAsked, destroyed;
 
 		public BannerView (string adUnitId, AdSize adSize, AdPosition position)
 		{
@@ -76,6 +83,11 @@ namespace GoogleMobileAds.Api
 		public void Hide ()
 		{
 			showAsked = false;
+		}
+
+		public void Destroy ()
+		{
+			destroyed = true;
 		}
 	}
 }

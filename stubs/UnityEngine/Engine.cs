@@ -72,10 +72,11 @@ namespace UnityEngine
 		public const float fixedDeltaTime = 0.02f;
 		internal static readonly List<GameObject> live = new List<GameObject> ();
 
-		// A new, empty scene: no objects, no input, nothing asked for.
+		// A new, empty scene: the old scene's objects destroyed (OnDestroy), no input, nothing asked for.
 		public static void NewScene ()
 		{
-			live.Clear ();
+			foreach (GameObject go in live.ToArray ())
+				Object.Destroy (go);
 			Input.touches = new Touch[0];
 			Input.mouseDown = false;
 			Application.levelAsked = -1;

@@ -24,8 +24,8 @@ namespace UnityEngine
 		public static void Destroy (Object obj)
 		{
 			GameObject go = obj as GameObject ?? (obj as Component)?.gameObject;
-			if (go != null)
-				Engine.live.Remove (go);
+			if (go != null && Engine.live.Remove (go))
+				go.SendMessage ("OnDestroy", null);
 		}
 
 		public static void DestroyImmediate (Object obj, bool allowDestroyingAssets)

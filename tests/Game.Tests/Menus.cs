@@ -85,15 +85,28 @@ public class Menus
 			admobScript anuncios = Escena.Objeto ("anuncios", 0f, 0f, typeof (admobScript)).GetComponent<admobScript> ();
 			Engine.Frame ();
 			anuncios.ShowInterstitial ();
-			BannerView banner = (BannerView)typeof (admobScript).GetField ("bannerView", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue (anuncios);
+			System.Func<string, object> campo = nombre => typeof (admobScript).GetField (nombre, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue (anuncios);
+			BannerView banner = (BannerView)campo ("bannerView");
 			anuncios.ShowBanner ();
 			Assert.True (banner.showAsked);
 			anuncios.HideBanner ();
 			Assert.False (banner.showAsked);
+			// The plug-in says the interstitial closed: it is released and the next one asked for.
+			InterstitialAd cerrado = (InterstitialAd)campo ("interstitial");
+			anuncios.HandleInterstitialClosed (null, System.EventArgs.Empty);
+			InterstitialAd siguiente = (InterstitialAd)campo ("interstitial");
+			Assert.True (cerrado.destroyed);
+			Assert.NotSame (cerrado, siguiente);
+			// Another scene destroys the object, and both ads are released.
+			Engine.NewScene ();
+			Assert.True (banner.destroyed);
+			Assert.True (siguiente.destroyed);
 		});
 		Assert.Equal (new[] {
 			"HandleFailedToReceiveAd event received with message: No ad network here",
 			"HandleInterstitialFailedToLoad event received with message: No ad network here",
-			"Interstitial is not ready yet." }, salida.Trim ().Split ('\n'));
+			"Interstitial is not ready yet.",
+			"HandleInterstitialClosed event received",
+			"HandleInterstitialFailedToLoad event received with message: No ad network here" }, salida.Trim ().Split ('\n'));
 	}
 }

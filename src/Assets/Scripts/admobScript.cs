@@ -14,6 +14,13 @@ public class admobScript : MonoBehaviour
         RequestInterstitial();
     }
 
+    // libera el banner y el intersticial nativos al destruir el objeto o cambiar de escena
+    void OnDestroy()
+    {
+        bannerView.Destroy();
+        interstitial.Destroy();
+    }
+
     private void RequestBanner()
     {
 
@@ -162,7 +169,9 @@ public class admobScript : MonoBehaviour
     public void HandleInterstitialClosed(object sender, System.EventArgs args)
     {
         MonoBehaviour.print("HandleInterstitialClosed event received");
-
+        // un intersticial se muestra una vez: pide el siguiente
+        interstitial.Destroy();
+        RequestInterstitial();
 
     }
 
