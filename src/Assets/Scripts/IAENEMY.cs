@@ -304,7 +304,7 @@ public class IAENEMY : MonoBehaviour {
                     golpemono = false;
                 }
                 vidacell = vidacell - 20;
-                iquejido = (GameObject)Instantiate(squejido, new Vector2(transform.position.x, transform.position.y + (float)0.7), transform.rotation);
+                iquejido = (GameObject)Instantiate(squejido, new Vector2(transform.position.x, transform.position.y + 0.7f), transform.rotation);
                 tiempoq = 0;
                 quejidodestruido = false;
             }
