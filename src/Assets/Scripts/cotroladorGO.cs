@@ -301,11 +301,11 @@ public class cotroladorGO : MonoBehaviour
 
         if (fingerCount > 0 || Input.GetMouseButtonDown (0)) foreach (Vector3 toque in dedos.puntos ()) {
 			
-			Vector3 tappos = Camera.main.ScreenToWorldPoint(toque);
-			Vector2 touchPos= new Vector2(tappos.x,tappos.y);
+			Vector3 wp = Camera.main.ScreenToWorldPoint(toque);
+			Vector2 touchPos= new Vector2(wp.x,wp.y);
 			
-			bool presionasive=presiono.OverlapPoint(touchPos);
-			bool presionasiveb=presionob.OverlapPoint(touchPos);
+			bool presionaarriba=presiono.OverlapPoint(touchPos);
+			bool presionaabajo=presionob.OverlapPoint(touchPos);
 			bool presionacubrir=presionocubrir.OverlapPoint(touchPos);
 			bool presionapuño=presionopuño.OverlapPoint(touchPos);
 			bool presionapoder1=presionopoder1.OverlapPoint(touchPos);
@@ -313,7 +313,7 @@ public class cotroladorGO : MonoBehaviour
 			bool presionapatada=presionopatada.OverlapPoint(touchPos);
 			bool presionasy=presionosy.OverlapPoint(touchPos);
 			
-			if(presionasive==true && tocado == false)
+			if(presionaarriba==true && tocado == false)
 			{
 				
 				
@@ -327,7 +327,7 @@ public class cotroladorGO : MonoBehaviour
 				
 			}
 			
-			if(presionasiveb==true && tocado == false)
+			if(presionaabajo==true && tocado == false)
 			{
 			
 			animacion.SetBool("kameja", false);

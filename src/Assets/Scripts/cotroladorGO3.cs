@@ -254,8 +254,8 @@ public class cotroladorGO3 : MonoBehaviour {
         if (validTouches > 0 || Input.GetMouseButtonDown(0))
         foreach (Vector3 toque in dedos.puntos ())
         {
-            Vector3 tp = Camera.main.ScreenToWorldPoint(toque);
-            Vector2 touchposition = new Vector2(tp.x, tp.y);
+            Vector3 wp = Camera.main.ScreenToWorldPoint(toque);
+            Vector2 touchposition = new Vector2(wp.x, wp.y);
 
             bool up = presiono.OverlapPoint(touchposition);
             bool abajo = presionob.OverlapPoint(touchposition);

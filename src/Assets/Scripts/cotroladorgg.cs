@@ -228,8 +228,8 @@ public class cotroladorgg : MonoBehaviour {
 
 
 		if ((i>0)|Input.GetMouseButtonDown(0)) foreach (Vector3 toque in dedos.puntos ()) {
-			var Vector3 = Camera.main.ScreenToWorldPoint(toque);
-			Vector2 touchPos = new Vector2(Vector3.x, Vector3.y);
+			var wp = Camera.main.ScreenToWorldPoint(toque);
+			Vector2 touchPos = new Vector2(wp.x, wp.y);
 			bool presionarr = presiono.OverlapPoint(touchPos);
 			bool presionarb = presionob.OverlapPoint(touchPos);
 			bool presionarcubrir = presionocubrir.OverlapPoint(touchPos);

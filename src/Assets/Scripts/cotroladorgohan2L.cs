@@ -198,15 +198,15 @@ public class cotroladorgohan2L : MonoBehaviour {
 		{
 			Vector3 wp = Camera.main.ScreenToWorldPoint(toque);
 			Vector2 touchPos = new Vector2(wp.x, wp.y);
-			bool presiona = presiono.OverlapPoint(touchPos);
-			bool presionab = presionob.OverlapPoint(touchPos);
-			bool presionac = presionocubrir.OverlapPoint(touchPos);
-			bool presionap = presionopuño.OverlapPoint(touchPos);
-			bool presionape = presionopoder1.OverlapPoint(touchPos);
-			bool presionapk = presionokit.OverlapPoint(touchPos);
-			bool presionapt = presionopatada.OverlapPoint(touchPos);
-			bool presionasy = presionosy.OverlapPoint(touchPos);
-			if(presiona && tocado == false){
+			bool tocandoarriba = presiono.OverlapPoint(touchPos);
+			bool tocandoabajo = presionob.OverlapPoint(touchPos);
+			bool tocandocubrir = presionocubrir.OverlapPoint(touchPos);
+			bool tocandopuño = presionopuño.OverlapPoint(touchPos);
+			bool tocandopoder1 = presionopoder1.OverlapPoint(touchPos);
+			bool tocandokit = presionokit.OverlapPoint(touchPos);
+			bool tocandopatada = presionopatada.OverlapPoint(touchPos);
+			bool tocandosy = presionosy.OverlapPoint(touchPos);
+			if(tocandoarriba && tocado == false){
 				animacion.SetBool("kameja", false);
 				animacion.SetBool("gmove", true);
 				animacion.SetBool("gsalta", false);
@@ -215,7 +215,7 @@ public class cotroladorgohan2L : MonoBehaviour {
 				rigidbody2D.AddForce (new Vector2 (50, 0));
 
 			}
-			if(presionab && tocado == false){
+			if(tocandoabajo && tocado == false){
 				animacion.SetBool("kameja", false);
 				animacion.SetBool("gmove", false);
 				animacion.SetBool("gsalta", false);
@@ -223,7 +223,7 @@ public class cotroladorgohan2L : MonoBehaviour {
 				animacion.SetBool("parado", false);
 				rigidbody2D.AddForce (new Vector2 (-15, 0));
 			}
-			if(presionac)
+			if(tocandocubrir)
 			{
 				animacion.SetBool("kameja", false);
 				animacion.SetBool("gmove", false);
@@ -233,7 +233,7 @@ public class cotroladorgohan2L : MonoBehaviour {
 				animacion.SetBool("cubrir", true);
 				cubrir = true;
 			}
-			if(presionap && tocado == false){
+			if(tocandopuño && tocado == false){
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado", true);
 				animacion.SetBool("gmove", false);
@@ -244,7 +244,7 @@ public class cotroladorgohan2L : MonoBehaviour {
 					IAENEMYFR.gpuño = true;
 				}
 			}
-			if(presionape && fasesy==0 && kigoku > 1000 && enkit == false && podergk == false){
+			if(tocandopoder1 && fasesy==0 && kigoku > 1000 && enkit == false && podergk == false){
 				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado", true);
@@ -258,7 +258,7 @@ public class cotroladorgohan2L : MonoBehaviour {
 				poderkameja = 0;
 				podergk = true;
 			}
-			if(presionape && fasesy==1 && kigoku > 1000 && enkit == false && podergk == false){
+			if(tocandopoder1 && fasesy==1 && kigoku > 1000 && enkit == false && podergk == false){
 				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("gmove", false);
@@ -271,7 +271,7 @@ public class cotroladorgohan2L : MonoBehaviour {
 				poderkameja = 0;
 				podergk = true;
 			}
-			if (presionape && fasesy==2 && kigoku > 1000 && enkit==false && podergk == false){
+			if (tocandopoder1 && fasesy==2 && kigoku > 1000 && enkit==false && podergk == false){
 				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("gmove", false);
@@ -284,7 +284,7 @@ public class cotroladorgohan2L : MonoBehaviour {
 				poderkameja = 0;
 				podergk = true;
 			}
-			if(presionapk && tocado == false){
+			if(tocandokit && tocado == false){
 				kit = kit + 1;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado", true);
@@ -310,7 +310,7 @@ public class cotroladorgohan2L : MonoBehaviour {
 					ssj.sj = 4;
 				}
 			}
-			if(presionapt && tocado == false){
+			if(tocandopatada && tocado == false){
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado", true);
 				animacion.SetBool("gmove", false);
@@ -323,7 +323,7 @@ public class cotroladorgohan2L : MonoBehaviour {
 					IAENEMYFR.gpatada = true;
 				}
 			}
-			if(presionasy && fasesy == 0 && kitotal >50000){
+			if(tocandosy && fasesy == 0 && kitotal >50000){
 				fasesy = 1;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado", false);
@@ -335,7 +335,7 @@ public class cotroladorgohan2L : MonoBehaviour {
 				animacion.SetBool("patada", false);
 				animacion.SetBool("sy1", true);
 			}
-			else if(presionasy && fasesy == 1 && kitotal >100000){
+			else if(tocandosy && fasesy == 1 && kitotal >100000){
 				fasesy = 2;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado", false);

@@ -258,19 +258,19 @@ public class cotroladork3 : MonoBehaviour
 		foreach (Vector3 toque in dedos.puntos ())
 		{
 			
-			Vector3 tp =Camera.main.ScreenToWorldPoint(toque);
-			Vector2 tp2= new Vector2(tp.x, tp.y);
+			Vector3 wp =Camera.main.ScreenToWorldPoint(toque);
+			Vector2 touchPos= new Vector2(wp.x, wp.y);
 			
-			bool presionadoab=presiono.OverlapPoint(tp2);
-			bool presionadabajo=presionob.OverlapPoint(tp2);	
-			bool presionadocubrir=presionocubrir.OverlapPoint(tp2);
-			bool presionadopuño=presionopuño.OverlapPoint(tp2);
-			bool presionadoesfera=presionopoder1.OverlapPoint(tp2);
-			bool presionadokit=presionokit.OverlapPoint(tp2);
-			bool presionadopatada=presionopatada.OverlapPoint(tp2);	
-			bool presionadosy=presionosy.OverlapPoint(tp2);
+			bool presionadoarriba=presiono.OverlapPoint(touchPos);
+			bool presionadoabajo=presionob.OverlapPoint(touchPos);	
+			bool presionadocubrir=presionocubrir.OverlapPoint(touchPos);
+			bool presionadopuño=presionopuño.OverlapPoint(touchPos);
+			bool presionadopoder1=presionopoder1.OverlapPoint(touchPos);
+			bool presionadokit=presionokit.OverlapPoint(touchPos);
+			bool presionadopatada=presionopatada.OverlapPoint(touchPos);	
+			bool presionadosy=presionosy.OverlapPoint(touchPos);
 			
-			if (presionadoab && tocado==false)
+			if (presionadoarriba && tocado==false)
 			{			
 				animacion.SetBool("kameja", false);
 				animacion.SetBool("gmove", true);
@@ -280,7 +280,7 @@ public class cotroladork3 : MonoBehaviour
 				
 				GetComponent<Rigidbody2D>().AddForce(new Vector2 (50, 0));
 			}
-			if (presionadabajo && tocado==false)
+			if (presionadoabajo && tocado==false)
 			{	
 				animacion.SetBool("kameja", false);
 				animacion.SetBool("gmove", false);
@@ -336,7 +336,7 @@ public class cotroladork3 : MonoBehaviour
 			}
 
 			
-			if (presionadoesfera && fasesy==0 && kigoku>1000 && enkit==false && podergk==false)
+			if (presionadopoder1 && fasesy==0 && kigoku>1000 && enkit==false && podergk==false)
 			{
 				kitgoku.cadena=kigoku-1000;	
 				animacion.SetBool("atras", false);
@@ -360,7 +360,7 @@ public class cotroladork3 : MonoBehaviour
 					podergk=true;
 				}
 			}
-			if (presionadoesfera && fasesy==1 && kigoku>1000 && enkit==false && podergk==false)
+			if (presionadopoder1 && fasesy==1 && kigoku>1000 && enkit==false && podergk==false)
 			{	
 				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras", false);
@@ -384,7 +384,7 @@ public class cotroladork3 : MonoBehaviour
 				podergk=true;
 				}
 			}
-			if (presionadoesfera && fasesy==3 && kigoku>1000 && enkit==false && podergk==false)
+			if (presionadopoder1 && fasesy==3 && kigoku>1000 && enkit==false && podergk==false)
 			{
 				animacion.SetBool("atras", false);
 				kitgoku.cadena=kigoku-1000;
@@ -397,7 +397,7 @@ public class cotroladork3 : MonoBehaviour
 				poderkameja=0;
 				podergk=true;
 			}
-			if (presionadoesfera && fasesy==4 && kigoku>1000 && enkit==false && podergk==false)
+			if (presionadopoder1 && fasesy==4 && kigoku>1000 && enkit==false && podergk==false)
 			{
 				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras", false);
@@ -411,7 +411,7 @@ public class cotroladork3 : MonoBehaviour
 				podergk=true;
 			}
 			
-			if (presionadoesfera && fasesy==5 && kigoku>1000 && enkit==false && podergk==false)
+			if (presionadopoder1 && fasesy==5 && kigoku>1000 && enkit==false && podergk==false)
 			{
 				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras", false);

@@ -267,7 +267,7 @@ public class cotroladorp : MonoBehaviour {
 			bool abajo = presionob.OverlapPoint (posicioncursor2d);
 			bool cubrirf = presionocubrir.OverlapPoint (posicioncursor2d);
 			bool puño = presionopuño.OverlapPoint (posicioncursor2d);
-			bool kmj = presionopoder1.OverlapPoint (posicioncursor2d);
+			bool poder1 = presionopoder1.OverlapPoint (posicioncursor2d);
 			bool kitb = presionokit.OverlapPoint (posicioncursor2d);
 			bool patada = presionopatada.OverlapPoint (posicioncursor2d);
 			bool sy = presionosy.OverlapPoint (posicioncursor2d);
@@ -360,7 +360,7 @@ public class cotroladorp : MonoBehaviour {
 			}
 			
 			
-			if(kmj && fasesy==0 && kigoku>1000 && enkit == false && podergk == false ){
+			if(poder1 && fasesy==0 && kigoku>1000 && enkit == false && podergk == false ){
 				kitgoku.cadena = kigoku - 1000;
 				
 				animacion.SetBool ("atras", false);
@@ -389,7 +389,7 @@ public class cotroladorp : MonoBehaviour {
 					podergk=true;
 				}
 			}
-			if(kmj && fasesy==1 && kigoku>1000 && enkit == false && podergk == false ){
+			if(poder1 && fasesy==1 && kigoku>1000 && enkit == false && podergk == false ){
 				kitgoku.cadena = kigoku - 1000;
 				
 				animacion.SetBool ("atras", false);
@@ -415,7 +415,7 @@ public class cotroladorp : MonoBehaviour {
 					podergk=true;
 				}
 			}
-			if(kmj && fasesy==3  && kigoku>1000 && enkit == false && podergk == false){
+			if(poder1 && fasesy==3  && kigoku>1000 && enkit == false && podergk == false){
 				animacion.SetBool ("atras", false);
 				
 				kitgoku.cadena = kigoku - 1000;
@@ -433,7 +433,7 @@ public class cotroladorp : MonoBehaviour {
 				podergk=true;
 				
 			}
-			if(kmj && fasesy==4 && kigoku>1000 && enkit == false && podergk == false){
+			if(poder1 && fasesy==4 && kigoku>1000 && enkit == false && podergk == false){
 				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool ("atras", false);
 				
@@ -449,7 +449,7 @@ public class cotroladorp : MonoBehaviour {
 				poderkameja = 0;
 				podergk=true;
 			}
-			if(kmj && fasesy==5 && kigoku>1000 && enkit == false && podergk == false){
+			if(poder1 && fasesy==5 && kigoku>1000 && enkit == false && podergk == false){
 				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool ("atras", false);
 				

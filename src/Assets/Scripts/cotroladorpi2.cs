@@ -224,9 +224,9 @@ public class cotroladorpi2 : MonoBehaviour {
 			Vector2 tap2d = new Vector2(tap.x, tap.y);
 			bool presiona = presiono.OverlapPoint(tap2d);
 			bool presionab = presionob.OverlapPoint(tap2d);
-			bool preioncubrir = presionocubrir.OverlapPoint (tap2d);
-			bool preionopuño = presionopuño.OverlapPoint(tap2d);
-			bool presiopoder1 = presionopoder1.OverlapPoint(tap2d);
+			bool presioncubrir = presionocubrir.OverlapPoint (tap2d);
+			bool presionpuño = presionopuño.OverlapPoint(tap2d);
+			bool presionpoder1 = presionopoder1.OverlapPoint(tap2d);
 			bool presionkit = presionokit.OverlapPoint(tap2d);
 			bool presionpatada = presionopatada.OverlapPoint(tap2d);
 			bool presionsy = presionosy.OverlapPoint(tap2d);
@@ -246,7 +246,7 @@ public class cotroladorpi2 : MonoBehaviour {
 				animacion.SetBool ("parado",false);
 				rigidbody2D.AddForce(new Vector2(-15f, 0));
 			}
-			if (preioncubrir ){
+			if (presioncubrir ){
 				animacion.SetBool ("kameja",false);
 				animacion.SetBool ("gmove",false);
 				animacion.SetBool ("gsalta",false);
@@ -255,7 +255,7 @@ public class cotroladorpi2 : MonoBehaviour {
 				animacion.SetBool ("cubrir",true);
 				cubrir = true;
 			}			
-			if (preionopuño && tocado == true){
+			if (presionpuño && tocado == true){
 				animacion.SetBool ("atras",false);
 				animacion.SetBool ("parado",true);
 				animacion.SetBool ("gmove",false);
@@ -264,7 +264,7 @@ public class cotroladorpi2 : MonoBehaviour {
 				animacion.SetBool ("kameja",false);
 				animacion.SetBool ("golpeado",true);
 			}
-			if (preionopuño && tocado == false){
+			if (presionpuño && tocado == false){
 				animacion.SetBool ("atras",false);
 				animacion.SetBool ("parado",true);
 				animacion.SetBool ("gmove",false);
@@ -278,7 +278,7 @@ public class cotroladorpi2 : MonoBehaviour {
 					cellposition.rigidbody2D.AddForce(new Vector2(500 , rigidbody2D.velocity.y));
 				}				
 			}		
-			if (presiopoder1 && fasesy == 0 && kigoku > 1000 && enkit == false && podergk == false){
+			if (presionpoder1 && fasesy == 0 && kigoku > 1000 && enkit == false && podergk == false){
 				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool ("atras",false);
 				animacion.SetBool ("parado",true);
@@ -299,7 +299,7 @@ public class cotroladorpi2 : MonoBehaviour {
 				}			
 				
 			}
-			if (presiopoder1 && fasesy == 1 && kigoku > 1000 && enkit == false && podergk == false){
+			if (presionpoder1 && fasesy == 1 && kigoku > 1000 && enkit == false && podergk == false){
 				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool ("atras",false);
 				animacion.SetBool ("gmove",false);
@@ -319,7 +319,7 @@ public class cotroladorpi2 : MonoBehaviour {
 				}			
 				
 			}	
-			if (presiopoder1 && fasesy == 3 && kigoku > 1000 && enkit == false && podergk == false){
+			if (presionpoder1 && fasesy == 3 && kigoku > 1000 && enkit == false && podergk == false){
 				animacion.SetBool ("atras",false);
 				kitgoku.cadena = kigoku - 1000;				
 				animacion.SetBool ("gmove",false);
@@ -332,7 +332,7 @@ public class cotroladorpi2 : MonoBehaviour {
 				podergk = true;
 				
 			}
-			if (presiopoder1 && fasesy == 4 && kigoku > 1000 && enkit == false && podergk == false){
+			if (presionpoder1 && fasesy == 4 && kigoku > 1000 && enkit == false && podergk == false){
 				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool ("atras",false);
 				animacion.SetBool ("gmove",false);
@@ -345,7 +345,7 @@ public class cotroladorpi2 : MonoBehaviour {
 				podergk = true;
 
 			}			
-			if (presiopoder1 && fasesy == 5 && kigoku > 1000 && enkit == false && podergk == false){
+			if (presionpoder1 && fasesy == 5 && kigoku > 1000 && enkit == false && podergk == false){
 				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool ("atras",false);
 				animacion.SetBool ("gmove",false);

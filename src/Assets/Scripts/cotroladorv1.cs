@@ -303,27 +303,27 @@ public class cotroladorv1 : MonoBehaviour
         foreach (Vector3 toque in dedos.puntos ())
         {
             
-            var localMousePos = Camera.main.ScreenToWorldPoint(toque);
-            Vector2 touchPos = new Vector2(localMousePos.x, localMousePos.y);
+            var wp = Camera.main.ScreenToWorldPoint(toque);
+            Vector2 touchPos = new Vector2(wp.x, wp.y);
 
 
-            bool camoverpsh = presiono.OverlapPoint(touchPos);
+            bool tocandoarriba = presiono.OverlapPoint(touchPos);
 
-            bool camoverpshb = presionob.OverlapPoint(touchPos);
+            bool tocandoabajo = presionob.OverlapPoint(touchPos);
 
-            bool camoverpshc = presionocubrir.OverlapPoint(touchPos);
+            bool tocandocubrir = presionocubrir.OverlapPoint(touchPos);
 
-            bool camoverpshpuño = presionopuño.OverlapPoint(touchPos);
+            bool tocandopuño = presionopuño.OverlapPoint(touchPos);
 
-            bool camoverpshpoder1 = presionopoder1.OverlapPoint(touchPos);
+            bool tocandopoder1 = presionopoder1.OverlapPoint(touchPos);
 
-            bool camoverpshkit = presionokit.OverlapPoint(touchPos);
+            bool tocandokit = presionokit.OverlapPoint(touchPos);
 
-            bool camoverpshpatada = presionopatada.OverlapPoint(touchPos);
+            bool tocandopatada = presionopatada.OverlapPoint(touchPos);
 
-            bool camoverpshsy = presionosy.OverlapPoint(touchPos);
+            bool tocandosy = presionosy.OverlapPoint(touchPos);
 
-            if (camoverpsh && tocado == false)
+            if (tocandoarriba && tocado == false)
             {
                 animacion.SetBool("kameja", false);
                 animacion.SetBool("gmove", true);
@@ -334,7 +334,7 @@ public class cotroladorv1 : MonoBehaviour
 
 
             }
-            if (camoverpshb && tocado == false)
+            if (tocandoabajo && tocado == false)
             {
                 animacion.SetBool("kameja", false);
                 animacion.SetBool("gmove", false);
@@ -344,7 +344,7 @@ public class cotroladorv1 : MonoBehaviour
                 GetComponent<Rigidbody2D>().AddForce(new Vector2(-15, 0));
             }
 
-            if (camoverpshc)
+            if (tocandocubrir)
             {
                 animacion.SetBool("kameja", false);
                 animacion.SetBool("gmove",  false);
@@ -354,7 +354,7 @@ public class cotroladorv1 : MonoBehaviour
                 animacion.SetBool("cubrir",  true);
                 cubrir = true;
             }
-            if (camoverpshpuño == true && tocado == true)
+            if (tocandopuño == true && tocado == true)
             {
                 animacion.SetBool("atras",false);
                 animacion.SetBool("parado",true);
@@ -364,7 +364,7 @@ public class cotroladorv1 : MonoBehaviour
                 animacion.SetBool("kameja",false);
                 animacion.SetBool("golpeado", true);
             }
-            if (camoverpshpuño == true && tocado == false)
+            if (tocandopuño == true && tocado == false)
             {
                 animacion.SetBool("atras",false);
                 animacion.SetBool("parado",true);
@@ -384,7 +384,7 @@ public class cotroladorv1 : MonoBehaviour
                 }
 
             }
-            if (camoverpshpoder1 && fasesy == 0 && kigoku > 1000&&enkit==false&&podergk==false)
+            if (tocandopoder1 && fasesy == 0 && kigoku > 1000&&enkit==false&&podergk==false)
             {
                 kitgoku.cadena = kigoku - 1000;
                 animacion.SetBool("atras",false);
@@ -409,7 +409,7 @@ public class cotroladorv1 : MonoBehaviour
                 }
 
             }
-            if (camoverpshpoder1 && fasesy == 1 && kigoku > 1000 && enkit == false && podergk == false)
+            if (tocandopoder1 && fasesy == 1 && kigoku > 1000 && enkit == false && podergk == false)
             {
                 kitgoku.cadena = kigoku - 1000;
                 animacion.SetBool("atras", false);
@@ -432,7 +432,7 @@ public class cotroladorv1 : MonoBehaviour
                     podergk = true;
                 }
             }
-            if (camoverpshpoder1 && fasesy == 3 && kigoku > 1000 && enkit == false && podergk == false)
+            if (tocandopoder1 && fasesy == 3 && kigoku > 1000 && enkit == false && podergk == false)
             {
                 animacion.SetBool("atras", false);
                 kitgoku.cadena = kigoku - 1000;
@@ -446,7 +446,7 @@ public class cotroladorv1 : MonoBehaviour
                 poderkameja = 0;
                 podergk = true;
             }
-            if (camoverpshpoder1 && fasesy == 4 && kigoku > 1000 && enkit == false && podergk == false)
+            if (tocandopoder1 && fasesy == 4 && kigoku > 1000 && enkit == false && podergk == false)
             {
                 kitgoku.cadena = kigoku - 1000;
                 animacion.SetBool("atras", false);
@@ -460,7 +460,7 @@ public class cotroladorv1 : MonoBehaviour
                 poderkameja = 0;
                 podergk = true;
             }
-            if (camoverpshpoder1 && fasesy == 5 && kigoku > 1000 && enkit == false && podergk == false)
+            if (tocandopoder1 && fasesy == 5 && kigoku > 1000 && enkit == false && podergk == false)
             {
                 kitgoku.cadena = kigoku - 1000;
                 animacion.SetBool("atras", false);
@@ -474,7 +474,7 @@ public class cotroladorv1 : MonoBehaviour
                 poderkameja = 0;
                 podergk = true;
             }
-            if (camoverpshkit && tocado == false)
+            if (tocandokit && tocado == false)
             {
                 kit = kit + 1;
                 animacion.SetBool("atras", false);
@@ -504,7 +504,7 @@ public class cotroladorv1 : MonoBehaviour
                     ssj.sj = 4;
                 }
             }
-            if (camoverpshpatada && tocado == false)
+            if (tocandopatada && tocado == false)
             {
                 animacion.SetBool("atras",false);
                 animacion.SetBool("parado",true);
@@ -525,7 +525,7 @@ public class cotroladorv1 : MonoBehaviour
 
                 }
             }
-            if (camoverpshsy&&fasesy == 0 && kitotal > 50000)
+            if (tocandosy&&fasesy == 0 && kitotal > 50000)
             {
                 fasesy = 1;
                 animacion.SetBool("atras",false);
@@ -538,7 +538,7 @@ public class cotroladorv1 : MonoBehaviour
                 animacion.SetBool("patada",false);
                 animacion.SetBool("sy1",true);
             }
-            else if (camoverpshsy&&fasesy == 1 && kitotal > 100000)
+            else if (tocandosy&&fasesy == 1 && kitotal > 100000)
             {
                 fasesy = 3;
                 animacion.SetBool("atras", false);
@@ -551,7 +551,7 @@ public class cotroladorv1 : MonoBehaviour
                 animacion.SetBool("patada", false);
                 animacion.SetBool("sy3", true);
             }
-            else if (camoverpshsy && fasesy == 3 &&  kitotal > 150000)
+            else if (tocandosy && fasesy == 3 &&  kitotal > 150000)
             {
                 fasesy = 4;
                 animacion.SetBool("atras", false);
@@ -564,7 +564,7 @@ public class cotroladorv1 : MonoBehaviour
                 animacion.SetBool("patada", false);
                 animacion.SetBool("sy4", true);
             }
-            else if (camoverpshsy && fasesy == 4 && compradossj5)
+            else if (tocandosy && fasesy == 4 && compradossj5)
             {
                 fasesy = 5;
                 animacion.SetBool("atras", false);

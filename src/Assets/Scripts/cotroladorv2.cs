@@ -288,16 +288,16 @@ public class cotroladorv2 : MonoBehaviour {
 			
 			Vector3 wp = Camera.main.ScreenToWorldPoint(toque);
 			Vector2 touchPos = new Vector2(wp.x, wp.y);
-			bool tocouo = presiono.OverlapPoint(touchPos);
-			bool tocoou = presionob.OverlapPoint(touchPos);
-			bool tocoouq = presionocubrir.OverlapPoint(touchPos);
-			bool tocoouy = presionopuño.OverlapPoint(touchPos);
-			bool tocoouyy = presionopoder1.OverlapPoint(touchPos);
-			bool tocooul = presionokit.OverlapPoint(touchPos);
-			bool tocoouk = presionopatada.OverlapPoint(touchPos);
-			bool tocoouj = presionosy.OverlapPoint(touchPos);
+			bool tocandoarriba = presiono.OverlapPoint(touchPos);
+			bool tocandoabajo = presionob.OverlapPoint(touchPos);
+			bool tocandocubrir = presionocubrir.OverlapPoint(touchPos);
+			bool tocandopuño = presionopuño.OverlapPoint(touchPos);
+			bool tocandopoder1 = presionopoder1.OverlapPoint(touchPos);
+			bool tocandokit = presionokit.OverlapPoint(touchPos);
+			bool tocandopatada = presionopatada.OverlapPoint(touchPos);
+			bool tocandosy = presionosy.OverlapPoint(touchPos);
 			
-			if(tocouo && tocado==false){
+			if(tocandoarriba && tocado==false){
 				animacion.SetBool("kameja",false);
 				animacion.SetBool("gmove",true);
 				animacion.SetBool("gsalta",false);
@@ -305,7 +305,7 @@ public class cotroladorv2 : MonoBehaviour {
 				animacion.SetBool("parado",false);
 				rigidbody2D.AddForce(new Vector2(50,0));
 			}
-			if (tocoou && tocado==false){
+			if (tocandoabajo && tocado==false){
 				animacion.SetBool("kameja",false);
 				animacion.SetBool("gmove",false);
 				animacion.SetBool("gsalta",false);
@@ -313,7 +313,7 @@ public class cotroladorv2 : MonoBehaviour {
 				animacion.SetBool("parado",false);
 				rigidbody2D.AddForce(new Vector2(-15,0));
 			}
-			if (tocoouq){
+			if (tocandocubrir){
 				animacion.SetBool("kameja",false);
 				animacion.SetBool("gmove",false);
 				animacion.SetBool("gsalta",false);
@@ -322,7 +322,7 @@ public class cotroladorv2 : MonoBehaviour {
 				animacion.SetBool("cubrir",true);
 				cubrir = true;
 			}
-			if(tocoouy && tocado == true){
+			if(tocandopuño && tocado == true){
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",true);
 				animacion.SetBool("gmove",false);
@@ -331,7 +331,7 @@ public class cotroladorv2 : MonoBehaviour {
 				animacion.SetBool("kameja",false);
 				animacion.SetBool("golpeado",true);
 			}
-			if (tocoouy && tocado==false){
+			if (tocandopuño && tocado==false){
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",true);
 				animacion.SetBool("gmove",false);
@@ -345,7 +345,7 @@ public class cotroladorv2 : MonoBehaviour {
 					cellposition.rigidbody2D.AddForce(new Vector2(500,rigidbody2D.velocity.y));
 				}
 			}
-			if (tocoouyy && fasesy == 0 && kigoku>1000 && enkit == false && podergk == false){
+			if (tocandopoder1 && fasesy == 0 && kigoku>1000 && enkit == false && podergk == false){
 				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",true);
@@ -366,7 +366,7 @@ public class cotroladorv2 : MonoBehaviour {
 					podergk = true;
 				}
 			}
-			if (tocoouyy && fasesy == 1 && kigoku>1000 && enkit == false && podergk == false){
+			if (tocandopoder1 && fasesy == 1 && kigoku>1000 && enkit == false && podergk == false){
 				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("gmove",false);
@@ -386,7 +386,7 @@ public class cotroladorv2 : MonoBehaviour {
 					podergk = true;
 				}
 			}
-			if (tocoouyy && fasesy == 3 && kigoku>1000 && enkit == false && podergk == false){
+			if (tocandopoder1 && fasesy == 3 && kigoku>1000 && enkit == false && podergk == false){
 				animacion.SetBool("atras",false);
 				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool("gmove",false);
@@ -398,7 +398,7 @@ public class cotroladorv2 : MonoBehaviour {
 				poderkameja = 0;
 				podergk = true;
 			}
-			if (tocoouyy && fasesy == 4 && kigoku>1000 && enkit == false && podergk == false){
+			if (tocandopoder1 && fasesy == 4 && kigoku>1000 && enkit == false && podergk == false){
 				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("gmove",false);
@@ -410,7 +410,7 @@ public class cotroladorv2 : MonoBehaviour {
 				poderkameja = 0;
 				podergk = true;
 			}
-			if (tocoouyy && fasesy == 5 && kigoku>1000 && enkit == false && podergk == false){
+			if (tocandopoder1 && fasesy == 5 && kigoku>1000 && enkit == false && podergk == false){
 				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("gmove",false);
@@ -422,7 +422,7 @@ public class cotroladorv2 : MonoBehaviour {
 				poderkameja = 0;
 				podergk = true;
 			}
-			if (tocooul && tocado == false){
+			if (tocandokit && tocado == false){
 			
 				kit = kit + 1;
 				animacion.SetBool("atras",false);
@@ -449,7 +449,7 @@ public class cotroladorv2 : MonoBehaviour {
 					ssj.sj = 4;
 				}
 			}
-			if(tocoouk && tocado==false){
+			if(tocandopatada && tocado==false){
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",true);
 				animacion.SetBool("gmove",false);
@@ -465,7 +465,7 @@ public class cotroladorv2 : MonoBehaviour {
 					cellposition.rigidbody2D.AddForce(new Vector2(500,rigidbody2D.velocity.y));
 				}
 			}
-			if(tocoouj && fasesy == 0 && kitotal >50000){
+			if(tocandosy && fasesy == 0 && kitotal >50000){
 				fasesy = 1;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);
@@ -477,7 +477,7 @@ public class cotroladorv2 : MonoBehaviour {
 				animacion.SetBool("patada",false);
 				animacion.SetBool("sy1",true);
 			}
-			else if(tocoouj && fasesy == 1 && kitotal >100000){
+			else if(tocandosy && fasesy == 1 && kitotal >100000){
 				fasesy = 3;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);
@@ -489,7 +489,7 @@ public class cotroladorv2 : MonoBehaviour {
 				animacion.SetBool("patada",false);
 				animacion.SetBool("sy3",true);
 			}
-			else if(tocoouj && fasesy ==3 && kitotal>150000){
+			else if(tocandosy && fasesy ==3 && kitotal>150000){
 				fasesy = 4;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);
@@ -501,7 +501,7 @@ public class cotroladorv2 : MonoBehaviour {
 				animacion.SetBool("patada",false);
 				animacion.SetBool("sy4",true);
 			}
-			else if(tocoouj && fasesy ==4 && compradossj5 == true){
+			else if(tocandosy && fasesy ==4 && compradossj5 == true){
 				fasesy = 5;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);

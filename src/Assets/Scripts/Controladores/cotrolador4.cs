@@ -231,18 +231,18 @@ public class cotrolador4 : MonoBehaviour {
 		if (validTouches > 0 || Input.GetMouseButtonDown(0)) foreach (Vector3 toque in dedos.puntos ()) {
 			Vector3 wp = Camera.main.ScreenToWorldPoint(toque);    
 			Vector2 touchPos = new Vector2(wp.x, wp.y);        
-			bool Dentrar=presiono.OverlapPoint(touchPos);        
-			bool Dentrarb=presionob.OverlapPoint(touchPos);   
-			bool Dentrarcubrir=presionocubrir.OverlapPoint(touchPos);
-			bool Dentrarpuño=presionopuño.OverlapPoint(touchPos);  
-			bool Dentrarpoder1=presionopoder1.OverlapPoint(touchPos);            
-			bool Dentrarkit=presionokit.OverlapPoint(touchPos);
-			bool Dentrarpatada=presionopatada.OverlapPoint(touchPos);  
-			bool DentrarSY=presionosy.OverlapPoint(touchPos);        
+			bool tocandoarriba=presiono.OverlapPoint(touchPos);        
+			bool tocandoabajo=presionob.OverlapPoint(touchPos);   
+			bool tocandocubrir=presionocubrir.OverlapPoint(touchPos);
+			bool tocandopuño=presionopuño.OverlapPoint(touchPos);  
+			bool tocandopoder1=presionopoder1.OverlapPoint(touchPos);            
+			bool tocandokit=presionokit.OverlapPoint(touchPos);
+			bool tocandopatada=presionopatada.OverlapPoint(touchPos);  
+			bool tocandosy=presionosy.OverlapPoint(touchPos);        
 		
 			//ataques del personaje
 			//mover a la derecha 
-			if (Dentrar & tocado==false) {			  
+			if (tocandoarriba & tocado==false) {			  
 				animacion.SetBool("kameja",false);				
 				animacion.SetBool("gmove",true);
 				animacion.SetBool("gsalta",false);
@@ -251,7 +251,7 @@ public class cotrolador4 : MonoBehaviour {
 				GetComponent<Rigidbody2D>().AddForce(new Vector2(50,0));	
 			}	
 			//mover a la izquierda
-			if (Dentrarb & tocado==false) {				
+			if (tocandoabajo & tocado==false) {				
 				animacion.SetBool("kameja",false);				
 				animacion.SetBool("gmove",false);
 				animacion.SetBool("gsalta",false);
@@ -260,7 +260,7 @@ public class cotrolador4 : MonoBehaviour {
 				GetComponent<Rigidbody2D>().AddForce(new Vector2(-15,0));
 			}
 
-			if (Dentrarcubrir){
+			if (tocandocubrir){
 				animacion.SetBool("kameja",false);				
 				animacion.SetBool("gmove",false);
 				animacion.SetBool("gsalta",false);
@@ -271,7 +271,7 @@ public class cotrolador4 : MonoBehaviour {
 				
 			}
 
-			if (Dentrarpuño & tocado==true) {
+			if (tocandopuño & tocado==true) {
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",true);
 				animacion.SetBool("gmove",false);
@@ -280,7 +280,7 @@ public class cotrolador4 : MonoBehaviour {
 				animacion.SetBool("kameja",false);
 				animacion.SetBool("golpeado",true);
 			}
-			if (Dentrarpuño & tocado==false) {
+			if (tocandopuño & tocado==false) {
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",true);
 				animacion.SetBool("gmove",false);
@@ -294,7 +294,7 @@ public class cotrolador4 : MonoBehaviour {
 					cellposition.GetComponent<Rigidbody2D>().AddForce(new Vector2(500,GetComponent<Rigidbody2D>().velocity.y));
 			}
 			//para el kameja
-			if (Dentrarpoder1 & fasesy==0 & kigoku>1000 & enkit==false & podergk==false) {
+			if (tocandopoder1 & fasesy==0 & kigoku>1000 & enkit==false & podergk==false) {
 				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",true);
@@ -316,7 +316,7 @@ public class cotrolador4 : MonoBehaviour {
 					podergk=true;
 				}
 			}
-			if (Dentrarpoder1 & fasesy==1 & kigoku>1000 & enkit==false & podergk==false){
+			if (tocandopoder1 & fasesy==1 & kigoku>1000 & enkit==false & podergk==false){
 				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("gmove",false);
@@ -338,7 +338,7 @@ public class cotrolador4 : MonoBehaviour {
 				}				
 			}
 			
-			if (Dentrarpoder1 & fasesy==3 & kigoku>1000 & enkit==false & podergk==false)
+			if (tocandopoder1 & fasesy==3 & kigoku>1000 & enkit==false & podergk==false)
 			{
 				animacion.SetBool("atras",false);
 				kitgoku.cadena=kigoku-1000;
@@ -352,7 +352,7 @@ public class cotrolador4 : MonoBehaviour {
 				podergk=true;			
 			}
 
-			if (Dentrarpoder1 & fasesy==4 & kigoku>1000 & enkit==false & podergk==false)
+			if (tocandopoder1 & fasesy==4 & kigoku>1000 & enkit==false & podergk==false)
 			{
 				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras",false);
@@ -365,7 +365,7 @@ public class cotrolador4 : MonoBehaviour {
 				poderkameja=0;
 				podergk=true;			
 			}
-			if (Dentrarpoder1 & fasesy==5 & kigoku>1000 & enkit==false & podergk==false)
+			if (tocandopoder1 & fasesy==5 & kigoku>1000 & enkit==false & podergk==false)
 			{
 				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras",false);
@@ -379,7 +379,7 @@ public class cotrolador4 : MonoBehaviour {
 				podergk=true;			
 			}
 			//para la esfera de kit
-			if (Dentrarkit & tocado==false) {
+			if (tocandokit & tocado==false) {
 				kit=kit+1;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",true);
@@ -405,7 +405,7 @@ public class cotrolador4 : MonoBehaviour {
 				}
 			}
 			//para patada de caracter
-			if (Dentrarpatada & tocado==false) {
+			if (tocandopatada & tocado==false) {
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",true);
 				animacion.SetBool("gmove",false);
@@ -422,7 +422,7 @@ public class cotrolador4 : MonoBehaviour {
 			}
 			
 			//SUPER SAYAJIN
-			if (DentrarSY & fasesy==0 & kitotal>50000){
+			if (tocandosy & fasesy==0 & kitotal>50000){
 				fasesy=1;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);
@@ -434,7 +434,7 @@ public class cotrolador4 : MonoBehaviour {
 				animacion.SetBool("patada",false);
 				animacion.SetBool("sy1",true);
 			}
-			else if (DentrarSY & fasesy==1 & kitotal>100000){
+			else if (tocandosy & fasesy==1 & kitotal>100000){
 				fasesy=3;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);
@@ -446,7 +446,7 @@ public class cotrolador4 : MonoBehaviour {
 				animacion.SetBool("patada",false);
 				animacion.SetBool("sy3",true);
 			}
-			else if (DentrarSY & fasesy==3 & kitotal>150000){
+			else if (tocandosy & fasesy==3 & kitotal>150000){
 				fasesy=4;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);
@@ -458,7 +458,7 @@ public class cotrolador4 : MonoBehaviour {
 				animacion.SetBool("patada",false);
 				animacion.SetBool("sy4",true);
 			}
-			else if (DentrarSY & fasesy==4 & compradossj5==true){
+			else if (tocandosy & fasesy==4 & compradossj5==true){
 				fasesy=5;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);

@@ -20,7 +20,7 @@ public class cotroladorr4 : MonoBehaviour {
 	public GameObject botonarriba;
 	public GameObject botonabajo;
 	public GameObject botonup;
-	public GameObject botonpu\u00f1o;
+	public GameObject botonpuño;
 	public GameObject botonpoder1;
 	public GameObject kpoder;
 	public GameObject kpoder1;
@@ -35,7 +35,7 @@ public class cotroladorr4 : MonoBehaviour {
 	private BoxCollider2D presionob;
 	private BoxCollider2D presionocubrir;
 	private BoxCollider2D presionoup;
-	private BoxCollider2D presionopu\u00f1o;
+	private BoxCollider2D presionopuño;
 	private BoxCollider2D presionopoder1;
 	private BoxCollider2D presionokit;
 	private BoxCollider2D presionopatada;
@@ -72,7 +72,7 @@ public class cotroladorr4 : MonoBehaviour {
 	private int kigoku;
 	private int kitotal;
 	private bool podergk= false;
-	public static bool cpu\u00f1o = false;
+	public static bool cpuño = false;
 	public static bool cpatada = false;
 	private GameObject iquejido;
 	private bool cubrir = false;
@@ -87,7 +87,7 @@ public class cotroladorr4 : MonoBehaviour {
 		presionocubrir = botoncubrir.GetComponent<BoxCollider2D> ();
 		presionokit = botonkit.GetComponent<BoxCollider2D> ();
 		presionopoder1 = botonpoder1.GetComponent<BoxCollider2D> ();
-		presionopu\u00f1o = botonpu\u00f1o.GetComponent<BoxCollider2D> ();
+		presionopuño = botonpuño.GetComponent<BoxCollider2D> ();
 		presiono = botonarriba.GetComponent<BoxCollider2D> ();
 		presionob = botonabajo.GetComponent<BoxCollider2D> ();
 		cellposition = GameObject.Find ("maji");//localizar al objeto negro
@@ -106,13 +106,13 @@ public class cotroladorr4 : MonoBehaviour {
 			animacion.SetBool ("cubrir", false);
 			animacion.SetBool("gmove", false);
 			animacion.SetBool("atras", false);
-			animacion.SetBool("pu\u00f1o", false);
+			animacion.SetBool("puño", false);
 			animacion.SetBool("parado", true);
 			animacion.SetBool("kameja", false);
 			animacion.SetBool("kit", false);
 			animacion.SetBool("patada", false);
 			animacion.SetBool("golpeado", false);
-			cpu\u00f1o = false;
+			cpuño = false;
 			cubrir = false;
 			tocado = false;
 			podergk = false;
@@ -153,7 +153,7 @@ public class cotroladorr4 : MonoBehaviour {
 				quejidodestruido = false;
 			}
 		}
-		if (cpu\u00f1o && !cubrir) {//recibe daño de p-punio
+		if (cpuño && !cubrir) {//recibe daño de p-punio
 			tocado = true;
 			animacion.SetBool ("golpeado", true);
 			if (quejidodestruido == true) {
@@ -207,7 +207,7 @@ public class cotroladorr4 : MonoBehaviour {
             animacion.SetBool("cubrir", false);
             animacion.SetBool("gmove", false);
             animacion.SetBool("atras", false);
-            animacion.SetBool("pu\u00f1o", false);
+            animacion.SetBool("puño", false);
             animacion.SetBool("parado", true);
             animacion.SetBool("kameja", false);
             animacion.SetBool("kit", false);
@@ -234,7 +234,7 @@ public class cotroladorr4 : MonoBehaviour {
 			bool tocoarriba = presiono.OverlapPoint (touchpos);
 			bool tocoabajo = presionob.OverlapPoint (touchpos);
 			bool tococubrir = presionocubrir.OverlapPoint (touchpos);
-			bool tocopu\u00f1o = presionopu\u00f1o.OverlapPoint (touchpos);
+			bool tocopuño = presionopuño.OverlapPoint (touchpos);
 			bool tocopoder = presionopoder1.OverlapPoint (touchpos);
 			bool tocokit = presionokit.OverlapPoint (touchpos);
 			bool tocopatada = presionopatada.OverlapPoint (touchpos);
@@ -267,24 +267,24 @@ public class cotroladorr4 : MonoBehaviour {
 				cubrir = true;
 			}
 			//PUÑO
-			if(tocopu\u00f1o&tocado){
+			if(tocopuño&tocado){
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado", true);
 				animacion.SetBool ("gmove", false);
 				animacion.SetBool ("gsalta", false);
-				animacion.SetBool ("pu\u00f1o", false);
+				animacion.SetBool ("puño", false);
 				animacion.SetBool("kameja", false);
 				animacion.SetBool ("golpeado", true);
 			}
-			if (tocopu\u00f1o&!tocado) {
+			if (tocopuño&!tocado) {
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado", true);
                 animacion.SetBool("gmove", false);
 				animacion.SetBool ("gsalta", false);
-				animacion.SetBool ("pu\u00f1o", true);
+				animacion.SetBool ("puño", true);
 				animacion.SetBool ("kameja", false);
 				if (dc < 2f) {
-					IAENEMIMG.gpu\u00f1o = true;
+					IAENEMIMG.gpuño = true;
 				}
 				if (monogoku) {
 					cellposition.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (500, GetComponent<Rigidbody2D> ().velocity.y));
@@ -298,7 +298,7 @@ public class cotroladorr4 : MonoBehaviour {
 				animacion.SetBool("parado", true);
 				animacion.SetBool ("gmove", false);
 				animacion.SetBool ("gsalta", false);
-				animacion.SetBool ("pu\u00f1o", false);
+				animacion.SetBool ("puño", false);
 				animacion.SetBool("kameja", true);
 				if (monogoku) {
 					kamejai = (GameObject)Instantiate (kamejamono, new Vector2 (transform.position.x + 2, transform.position.y), transform.rotation);
@@ -318,7 +318,7 @@ public class cotroladorr4 : MonoBehaviour {
 				animacion.SetBool("atras", false);
 				animacion.SetBool ("gmove", false);
 				animacion.SetBool ("gsalta", false);
-				animacion.SetBool ("pu\u00f1o", false);
+				animacion.SetBool ("puño", false);
 				animacion.SetBool("kameja", true);
 				if (monogoku) {
 					kamejai = (GameObject)Instantiate (kamejamono, new Vector2 (transform.position.x + 2, transform.position.y), transform.rotation);
@@ -338,7 +338,7 @@ public class cotroladorr4 : MonoBehaviour {
 				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool ("gmove", false);
 				animacion.SetBool ("gsalta", false);
-				animacion.SetBool ("pu\u00f1o", false);
+				animacion.SetBool ("puño", false);
 				animacion.SetBool("kameja", true);
 				kameja3 = (GameObject)Instantiate (kpoder3, new Vector2 (transform.position.x + 2, transform.position.y), transform.rotation);
 				kameja3.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (300, GetComponent<Rigidbody2D> ().velocity.y));
@@ -351,7 +351,7 @@ public class cotroladorr4 : MonoBehaviour {
 				animacion.SetBool("atras", false);
 				animacion.SetBool ("gmove", false);
 				animacion.SetBool ("gsalta", false);
-				animacion.SetBool ("pu\u00f1o", false);
+				animacion.SetBool ("puño", false);
 				animacion.SetBool("kameja", true);
 				s4 = (GameObject)Instantiate (kpoder4, new Vector2 (transform.position.x + 2, transform.position.y), transform.rotation);
 				s4.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (300, GetComponent<Rigidbody2D> ().velocity.y));
@@ -364,7 +364,7 @@ public class cotroladorr4 : MonoBehaviour {
 				animacion.SetBool("atras", false);
 				animacion.SetBool ("gmove", false);
 				animacion.SetBool ("gsalta", false);
-				animacion.SetBool ("pu\u00f1o", false);
+				animacion.SetBool ("puño", false);
 				animacion.SetBool("kameja", true);
 				kameja55 = (GameObject)Instantiate (kpoder5, new Vector2 (transform.position.x + 2, transform.position.y), transform.rotation);
 				kameja55.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (300, GetComponent<Rigidbody2D> ().velocity.y));
@@ -378,7 +378,7 @@ public class cotroladorr4 : MonoBehaviour {
 				animacion.SetBool("parado", true);
 				animacion.SetBool("gmove", false);
 				animacion.SetBool("gsalta", false);
-				animacion.SetBool("pu\u00f1o", false);
+				animacion.SetBool("puño", false);
 				animacion.SetBool("kameja", false);
 				animacion.SetBool("kit", true);
 				poderkameja=poderkameja+1;
@@ -403,7 +403,7 @@ public class cotroladorr4 : MonoBehaviour {
 				animacion.SetBool("parado", true);
                 animacion.SetBool("gmove", false);
 				animacion.SetBool("gsalta", false);
-				animacion.SetBool ("pu\u00f1o", false);
+				animacion.SetBool ("puño", false);
 				animacion.SetBool ("kameja", false);
 				animacion.SetBool ("kit", false);
 				animacion.SetBool("patada", true);
@@ -422,7 +422,7 @@ public class cotroladorr4 : MonoBehaviour {
 				animacion.SetBool ("parado", false);
 				animacion.SetBool ("gmove", false);
 				animacion.SetBool ("gsalta", false);
-				animacion.SetBool ("pu\u00f1o", false);
+				animacion.SetBool ("puño", false);
 				animacion.SetBool ("kameja", false);
 				animacion.SetBool ("kit", false);
 				animacion.SetBool ("patada", false);
@@ -435,7 +435,7 @@ public class cotroladorr4 : MonoBehaviour {
 				animacion.SetBool("parado", false);
 				animacion.SetBool("gmove", false);
 				animacion.SetBool("gsalta", false);
-				animacion.SetBool ("pu\u00f1o", false);
+				animacion.SetBool ("puño", false);
 				animacion.SetBool ("kameja", false);
 				animacion.SetBool ("kit", false);
 				animacion.SetBool ("patada", false);
@@ -448,7 +448,7 @@ public class cotroladorr4 : MonoBehaviour {
 				animacion.SetBool("parado", false);
 				animacion.SetBool("gmove", false);
 				animacion.SetBool("gsalta", false);
-				animacion.SetBool ("pu\u00f1o", false);
+				animacion.SetBool ("puño", false);
 				animacion.SetBool ("kameja", false);
 				animacion.SetBool ("kit", false);
 				animacion.SetBool ("patada", false);
@@ -461,7 +461,7 @@ public class cotroladorr4 : MonoBehaviour {
 				animacion.SetBool("parado", false);
 				animacion.SetBool("gmove", false);
 				animacion.SetBool("gsalta", false);
-				animacion.SetBool ("pu\u00f1o", false);
+				animacion.SetBool ("puño", false);
 				animacion.SetBool ("kameja", false);
 				animacion.SetBool ("kit", false);
 				animacion.SetBool ("patada", false);
