@@ -237,17 +237,17 @@ public class controladorGO4 : MonoBehaviour {
 		{
 
 			Vector3 wp = Camera.main.ScreenToWorldPoint(toque);
-			Vector2 mousePos = new Vector2( wp.x, wp.y );
-			bool presionard = presiono.OverlapPoint( mousePos ); 
-			bool presionaa = presionob.OverlapPoint( mousePos ); 
-			bool presionarub = presionocubrir.OverlapPoint( mousePos ); 
-			bool presionapuñob = presionopuño.OverlapPoint( mousePos ); 
-			bool presionapoder = presionopoder1.OverlapPoint( mousePos );
-			bool presionakitb = presionokit.OverlapPoint( mousePos );
-			bool presionapatbad = presionopatada.OverlapPoint( mousePos );
-			bool presionasyd = presionosy.OverlapPoint( mousePos );
+			Vector2 touchPos = new Vector2( wp.x, wp.y );
+			bool tocandoarriba = presiono.OverlapPoint( touchPos ); 
+			bool tocandoabajo = presionob.OverlapPoint( touchPos ); 
+			bool tocandocubrir = presionocubrir.OverlapPoint( touchPos ); 
+			bool tocandopuño = presionopuño.OverlapPoint( touchPos ); 
+			bool tocandopoder1 = presionopoder1.OverlapPoint( touchPos );
+			bool tocandokit = presionokit.OverlapPoint( touchPos );
+			bool tocandopatada = presionopatada.OverlapPoint( touchPos );
+			bool tocandosy = presionosy.OverlapPoint( touchPos );
 
-			if (presionard && !(tocado))
+			if (tocandoarriba && !(tocado))
 			{
 				animacion.SetBool("kameja", false);
 				animacion.SetBool("gmove", true);
@@ -258,7 +258,7 @@ public class controladorGO4 : MonoBehaviour {
 
 			}
 
-			if (presionaa && !(tocado))
+			if (tocandoabajo && !(tocado))
 			{
 				animacion.SetBool("kameja", false);
 				animacion.SetBool("gmove", false);
@@ -270,7 +270,7 @@ public class controladorGO4 : MonoBehaviour {
 			}
 
 
-			if (presionarub)
+			if (tocandocubrir)
 			{
 				animacion.SetBool("kameja", false);
 				animacion.SetBool("gmove", false);
@@ -281,7 +281,7 @@ public class controladorGO4 : MonoBehaviour {
 				cubrir = true;   
 			}
 
-			if (presionapuñob && tocado)
+			if (tocandopuño && tocado)
 			{
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado", true);
@@ -294,7 +294,7 @@ public class controladorGO4 : MonoBehaviour {
 			}
 
 
-			if (presionapuñob && !(tocado))
+			if (tocandopuño && !(tocado))
 			{
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado", true);
@@ -312,7 +312,7 @@ public class controladorGO4 : MonoBehaviour {
 				}
 			}
 
-			if(presionapoder && fasesy == 0 && kigoku > 1000 && enkit == false && podergk == false)
+			if(tocandopoder1 && fasesy == 0 && kigoku > 1000 && enkit == false && podergk == false)
 			{
 				kitgoku.cadena = kigoku - 1000;
 
@@ -339,7 +339,7 @@ public class controladorGO4 : MonoBehaviour {
 
 			}
 			
-			if(presionapoder && fasesy == 1 && kigoku > 1000 && enkit == false  && podergk == false)
+			if(tocandopoder1 && fasesy == 1 && kigoku > 1000 && enkit == false  && podergk == false)
 			{
 
 				kitgoku.cadena = kigoku - 1000;
@@ -365,7 +365,7 @@ public class controladorGO4 : MonoBehaviour {
 				}
 			}
 			
-			if(presionapoder && fasesy == 3 && kigoku > 1000 && enkit == false  && podergk == false)
+			if(tocandopoder1 && fasesy == 3 && kigoku > 1000 && enkit == false  && podergk == false)
 			{
 				animacion.SetBool("atras", false);
 
@@ -380,7 +380,7 @@ public class controladorGO4 : MonoBehaviour {
 				podergk = true;
 			}
 			
-			if(presionapoder && fasesy == 4 && kigoku > 1000 && enkit == false  && podergk == false)
+			if(tocandopoder1 && fasesy == 4 && kigoku > 1000 && enkit == false  && podergk == false)
 			{
 				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool("atras", false);
@@ -394,7 +394,7 @@ public class controladorGO4 : MonoBehaviour {
 				podergk = true;
 			}
 			
-			if(presionapoder && fasesy == 5 && kigoku > 1000 && enkit == false  && podergk == false)
+			if(tocandopoder1 && fasesy == 5 && kigoku > 1000 && enkit == false  && podergk == false)
 			{
 				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool("atras", false);
@@ -408,7 +408,7 @@ public class controladorGO4 : MonoBehaviour {
 				podergk = true;
 			}
 			
-			if(presionakitb && !(tocado))
+			if(tocandokit && !(tocado))
 			{
 				kit = kit + 1;
 				animacion.SetBool("atras", false);
@@ -439,7 +439,7 @@ public class controladorGO4 : MonoBehaviour {
 			
 			}
 
-			if(presionapatbad && !(tocado))
+			if(tocandopatada && !(tocado))
 			{
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado", true);
@@ -460,7 +460,7 @@ public class controladorGO4 : MonoBehaviour {
 
 			}
 
-			if(presionasyd && fasesy == 0 && kitotal > 50000)
+			if(tocandosy && fasesy == 0 && kitotal > 50000)
 			{
 				fasesy = 1;
 				animacion.SetBool("atras", false);
@@ -475,7 +475,7 @@ public class controladorGO4 : MonoBehaviour {
 			}
 
 
-			else if(presionasyd && fasesy == 1 && kitotal > 100000)
+			else if(tocandosy && fasesy == 1 && kitotal > 100000)
 			{
 				fasesy = 3;
 				animacion.SetBool("atras", false);
@@ -489,7 +489,7 @@ public class controladorGO4 : MonoBehaviour {
 				animacion.SetBool("sy3", true);
 			}
 
-			else if(presionasyd && fasesy == 3 && kitotal > 150000)
+			else if(tocandosy && fasesy == 3 && kitotal > 150000)
 			{
 				fasesy = 4;
 				animacion.SetBool("atras", false);
@@ -503,7 +503,7 @@ public class controladorGO4 : MonoBehaviour {
 				animacion.SetBool("sy4", true);
 			}
 
-			else if(presionasyd && fasesy == 4 && compradossj5)
+			else if(tocandosy && fasesy == 4 && compradossj5)
 			{
 				fasesy = 5;
 				animacion.SetBool("atras", false);

@@ -230,16 +230,16 @@ public class controladord : MonoBehaviour {
 		if(t>0 || Input.GetMouseButtonDown(0)) foreach (Vector3 toque in dedos.puntos ()) {
 			Vector3 wp= Camera.main.ScreenToWorldPoint(toque);
 			Vector2 touchPos=new Vector2(wp.x,wp.y);
-			bool eh =presiono.OverlapPoint(touchPos);
-			bool e =presionob.OverlapPoint(touchPos);
-			bool ehcubrir=presionocubrir.OverlapPoint(touchPos);
-			bool ehpuño=presionopuño.OverlapPoint(touchPos);
-			bool ehpoder1=presionopoder1.OverlapPoint(touchPos);
-			bool ehkit=presionokit.OverlapPoint(touchPos);
-			bool ehpatada=presionopatada.OverlapPoint(touchPos);
-			bool ehsy=presionosy.OverlapPoint(touchPos);
+			bool tocandoarriba =presiono.OverlapPoint(touchPos);
+			bool tocandoabajo =presionob.OverlapPoint(touchPos);
+			bool tocandocubrir=presionocubrir.OverlapPoint(touchPos);
+			bool tocandopuño=presionopuño.OverlapPoint(touchPos);
+			bool tocandopoder1=presionopoder1.OverlapPoint(touchPos);
+			bool tocandokit=presionokit.OverlapPoint(touchPos);
+			bool tocandopatada=presionopatada.OverlapPoint(touchPos);
+			bool tocandosy=presionosy.OverlapPoint(touchPos);
 
-			if (eh==true && tocado==false) {
+			if (tocandoarriba==true && tocado==false) {
 
 				animacion.SetBool ("kameja", false);
 				animacion.SetBool ("gmove", true);
@@ -249,7 +249,7 @@ public class controladord : MonoBehaviour {
 				this.rigidbody2D.AddForce (new Vector2 (50f, 0));
 			}
 
-			if (e==true && tocado==false) {
+			if (tocandoabajo==true && tocado==false) {
 
 				animacion.SetBool ("kameja", false);
 				animacion.SetBool ("gmove", false);
@@ -259,7 +259,7 @@ public class controladord : MonoBehaviour {
 				this.rigidbody2D.AddForce (new Vector2 (-15f, 0));
 			}
 			
-			if (ehcubrir==true) {
+			if (tocandocubrir==true) {
 				animacion.SetBool ("kameja", false);
 				animacion.SetBool ("gmove", false);
 				animacion.SetBool ("gsalta", false);
@@ -269,7 +269,7 @@ public class controladord : MonoBehaviour {
 				cubrir=true;
 			}
 			
-			if (ehpuño==true && tocado==true) {
+			if (tocandopuño==true && tocado==true) {
 				
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", true);
@@ -280,7 +280,7 @@ public class controladord : MonoBehaviour {
 				animacion.SetBool ("golpeado", true);
 				
 			}
-			if (ehpuño==true && tocado==false) {
+			if (tocandopuño==true && tocado==false) {
 				
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", true);
@@ -296,7 +296,7 @@ public class controladord : MonoBehaviour {
 					cellposition.rigidbody2D.AddForce (new Vector2 (500f, this.rigidbody2D.velocity.y));
 				}
 			}
-			if (ehpoder1==true && fasesy==0 && kigoku>1000 && enkit==false && podergk==false){
+			if (tocandopoder1==true && fasesy==0 && kigoku>1000 && enkit==false && podergk==false){
 
 				kitgoku.cadena = kigoku-1000;
 				animacion.SetBool ("atras", false);
@@ -315,7 +315,7 @@ public class controladord : MonoBehaviour {
 					poderkameja=0; podergk=true;
 				}
 			}
-			if (ehpoder1==true && fasesy==1 && kigoku>1000 && enkit==false && podergk==false) {
+			if (tocandopoder1==true && fasesy==1 && kigoku>1000 && enkit==false && podergk==false) {
 				kitgoku.cadena = kigoku-1000;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("gmove", false);
@@ -333,7 +333,7 @@ public class controladord : MonoBehaviour {
 				poderkameja=0; podergk=true;
 				}
 			}
-			if (ehpoder1==true && fasesy==3 && kigoku>1000 && enkit==false && podergk==false){
+			if (tocandopoder1==true && fasesy==3 && kigoku>1000 && enkit==false && podergk==false){
 				animacion.SetBool ("atras", false);
 				kitgoku.cadena = kigoku-1000;
 				animacion.SetBool ("gmove", false);
@@ -344,7 +344,7 @@ public class controladord : MonoBehaviour {
 				kameja3.rigidbody2D.AddForce (new Vector2 (300f, this.rigidbody2D.velocity.y));
 				poderkameja=0; podergk=true;
 			}
-			if (ehpoder1==true && fasesy==4 && kigoku>1000 && enkit==false && podergk==false){
+			if (tocandopoder1==true && fasesy==4 && kigoku>1000 && enkit==false && podergk==false){
 				kitgoku.cadena = kigoku-1000;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("gmove", false);
@@ -355,7 +355,7 @@ public class controladord : MonoBehaviour {
 				s4.rigidbody2D.AddForce (new Vector2 (300f, this.rigidbody2D.velocity.y));
 				poderkameja=0; podergk=true;
 			}
-			if (ehpoder1==true && fasesy==5 && kigoku>1000 && enkit==false && podergk==false){
+			if (tocandopoder1==true && fasesy==5 && kigoku>1000 && enkit==false && podergk==false){
 				kitgoku.cadena = kigoku-1000;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("gmove", false);
@@ -366,7 +366,7 @@ public class controladord : MonoBehaviour {
 				kameja55.rigidbody2D.AddForce (new Vector2 (300f, this.rigidbody2D.velocity.y));
 				poderkameja=0; podergk=true;
 			}
-			if (ehkit==true&& tocado==false) {
+			if (tocandokit==true&& tocado==false) {
 			    kit=kit+1;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", true);
@@ -392,7 +392,7 @@ public class controladord : MonoBehaviour {
 					ssj.sj=4;
 				}
 			}
-			if (ehpatada==true && tocado==false) {
+			if (tocandopatada==true && tocado==false) {
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", true);
 				animacion.SetBool ("gmove", false);
@@ -409,7 +409,7 @@ public class controladord : MonoBehaviour {
 					cellposition.rigidbody2D.AddForce (new Vector2 (500f, this.rigidbody2D.velocity.y));
 				}
 			}
-			if (ehsy==true && fasesy==0 && kitotal>50000) {
+			if (tocandosy==true && fasesy==0 && kitotal>50000) {
 				fasesy=1;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);
@@ -421,7 +421,7 @@ public class controladord : MonoBehaviour {
 				animacion.SetBool ("patada", false);
 				animacion.SetBool ("sy1",true);
 			}
-			else if (ehsy==true && fasesy==1 && kitotal>100000) {
+			else if (tocandosy==true && fasesy==1 && kitotal>100000) {
 				fasesy=3;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);
@@ -433,7 +433,7 @@ public class controladord : MonoBehaviour {
 				animacion.SetBool ("patada", false);
 				animacion.SetBool ("sy3",true);
 			}
-			else if (ehsy==true && fasesy==3 && kitotal>150000) {
+			else if (tocandosy==true && fasesy==3 && kitotal>150000) {
 				fasesy=4;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);
@@ -445,7 +445,7 @@ public class controladord : MonoBehaviour {
 				animacion.SetBool ("patada", false);
 				animacion.SetBool ("sy4",true);
 			}
-			else if (ehsy==true && fasesy==4 && compradossj5==true) {
+			else if (tocandosy==true && fasesy==4 && compradossj5==true) {
 				fasesy=5;
 				animacion.SetBool ("atras", false);
 				animacion.SetBool ("parado", false);

@@ -303,17 +303,17 @@ public class cotroladorL2 : MonoBehaviour{
 			//se les asigna las coordenadas de los botones
 			Vector3 pos = Camera.main.ScreenToWorldPoint (toque);
 			Vector2 point = new Vector2 (pos.x, pos.y);
-			bool up = presiono.OverlapPoint (point);
-			bool down = presionob.OverlapPoint (point);
-			bool por = presionocubrir.OverlapPoint (point);
-			bool pup=presionopuño.OverlapPoint(point);
-			bool ppoder1=presionopoder1.OverlapPoint (point);
-			bool pkit=presionokit.OverlapPoint (point);
-			bool ppatada=presionopatada.OverlapPoint (point);
-			bool py= presionosy.OverlapPoint (point);
+			bool tocandoarriba = presiono.OverlapPoint (point);
+			bool tocandoabajo = presionob.OverlapPoint (point);
+			bool tocandocubrir = presionocubrir.OverlapPoint (point);
+			bool tocandopuño=presionopuño.OverlapPoint(point);
+			bool tocandopoder1=presionopoder1.OverlapPoint (point);
+			bool tocandokit=presionokit.OverlapPoint (point);
+			bool tocandopatada=presionopatada.OverlapPoint (point);
+			bool tocandosy= presionosy.OverlapPoint (point);
 			
 			//si se preciona el boton que mueve el personaje para derecha y no esta tocado
-			if(up&&!tocado)
+			if(tocandoarriba&&!tocado)
 			{
 				animacion.SetBool ("kameja",false);
 				animacion.SetBool ("gmove",true);
@@ -325,7 +325,7 @@ public class cotroladorL2 : MonoBehaviour{
 			}
 			
 			//si se preciona el boton que mueve el personaje para izquierda, el boton es abajo
-			if(down&&!tocado)
+			if(tocandoabajo&&!tocado)
 			{
 				animacion.SetBool ("kameja",false);
 				animacion.SetBool ("gmove",false);
@@ -338,7 +338,7 @@ public class cotroladorL2 : MonoBehaviour{
 			
 			
 			//si se preciona el boton que cubre al personaje
-			if(por)
+			if(tocandocubrir)
 			{
 				animacion.SetBool ("kameja",false);
 				animacion.SetBool ("gmove",false);
@@ -350,7 +350,7 @@ public class cotroladorL2 : MonoBehaviour{
 			}
 			
 			//si se preciona el boton de puño pero el personaje ya fue tocado
-			if(pup && tocado)
+			if(tocandopuño && tocado)
 			{
 				animacion.SetBool ("atras",false);
 				animacion.SetBool ("parado",true);
@@ -363,7 +363,7 @@ public class cotroladorL2 : MonoBehaviour{
 			}
 			
 			//si se preciona el boton para dar puño y no esta tocado
-			if(pup && !tocado)
+			if(tocandopuño && !tocado)
 			{
 				animacion.SetBool ("atras",false);
 				animacion.SetBool ("parado",true);
@@ -385,7 +385,7 @@ public class cotroladorL2 : MonoBehaviour{
 			}
 			
 			//si se preciona el boton de poder en la fase normal y hay ki suficiente
-			if (ppoder1 && fasesy==0 && kigoku>1000 &&!enkit && !podergk)
+			if (tocandopoder1 && fasesy==0 && kigoku>1000 &&!enkit && !podergk)
 			{
 				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool ("atras",false);
@@ -409,7 +409,7 @@ public class cotroladorL2 : MonoBehaviour{
 				}
 			}
 			//super saiyajin fase 1 entonces el kameja es otro tipo
-			if(ppoder1 && fasesy==1  && kigoku>1000 &&!enkit && !podergk)
+			if(tocandopoder1 && fasesy==1  && kigoku>1000 &&!enkit && !podergk)
 			{
 				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool ("atras",false);
@@ -432,7 +432,7 @@ public class cotroladorL2 : MonoBehaviour{
 				}
 			}
 			//si estamos en super saiyajin de la tercera en adelante no hay kameja de oz
-			if(ppoder1 && fasesy==3 && kigoku>1000 &&!enkit && !podergk)
+			if(tocandopoder1 && fasesy==3 && kigoku>1000 &&!enkit && !podergk)
 			{
 				animacion.SetBool ("atras",false);
 				kitgoku.cadena=kigoku-1000;
@@ -447,7 +447,7 @@ public class cotroladorL2 : MonoBehaviour{
 			}
 			
 			//kameja de la super saiyajin 4
-			if(ppoder1 && fasesy==4 && kigoku>1000 &&!enkit && !podergk)
+			if(tocandopoder1 && fasesy==4 && kigoku>1000 &&!enkit && !podergk)
 			{
 				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool ("atras",false);
@@ -462,7 +462,7 @@ public class cotroladorL2 : MonoBehaviour{
 			}
 			
 			//kameja de la super saiyajin 5
-			if(ppoder1 && fasesy==5 && kigoku>1000 &&!enkit && !podergk)
+			if(tocandopoder1 && fasesy==5 && kigoku>1000 &&!enkit && !podergk)
 			{
 				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool ("atras",false);
@@ -477,7 +477,7 @@ public class cotroladorL2 : MonoBehaviour{
 			}
 			
 			//si se preciona en boton de kit y no esta tocado
-			if(pkit&& !tocado)
+			if(tocandokit&& !tocado)
 			{
 				kit=kit+1; // acumulador de carga de ki
 				animacion.SetBool ("atras",false);
@@ -510,7 +510,7 @@ public class cotroladorL2 : MonoBehaviour{
 			}
 			
 			//si se preciona el boton de patada y no esta tocado
-			if (ppatada && !tocado)
+			if (tocandopatada && !tocado)
 			{
 				animacion.SetBool ("atras",false);
 				animacion.SetBool ("parado",true);
@@ -535,7 +535,7 @@ public class cotroladorL2 : MonoBehaviour{
 			
 			
 			//si se preciona el boton para cambio de fase de goku 
-			if(py &&fasesy==0&& kitotal>50000)
+			if(tocandosy &&fasesy==0&& kitotal>50000)
 			{
 				fasesy=1;
 				animacion.SetBool ("atras",false);
@@ -549,7 +549,7 @@ public class cotroladorL2 : MonoBehaviour{
 				animacion.SetBool ("sy1",true);
 				
 			}
-			else if(py &&fasesy==1&& kitotal>100000)
+			else if(tocandosy &&fasesy==1&& kitotal>100000)
 			{
 				//le cambiamos su propiedad a la animacion sy3
 				fasesy=3;
@@ -564,7 +564,7 @@ public class cotroladorL2 : MonoBehaviour{
 				animacion.SetBool ("sy3",true);
 				
 			}
-			else if(py && fasesy==3&& kitotal>150000)
+			else if(tocandosy && fasesy==3&& kitotal>150000)
 			{
 				//le cambiamos su propiedad a la animacion sy4
 				fasesy=4;
@@ -581,7 +581,7 @@ public class cotroladorL2 : MonoBehaviour{
 				
 			}
 			
-			else if(py && fasesy==4&& compradossj5)
+			else if(tocandosy && fasesy==4&& compradossj5)
 			{
 				//lecambiamos su propiedad a la animacion sy5
 				fasesy=5;

@@ -246,17 +246,16 @@ public class cotroladork : MonoBehaviour
 		if (nToques > 0 || Input.GetMouseButtonDown (0)) foreach (Vector3 toque in dedos.puntos ()) { 
 			
 			Vector3 wp = Camera.main.ScreenToWorldPoint (toque);
-			Vector2 myVector = new Vector2 (wp.x, wp.y);
-			var myVector2 = myVector;
+			Vector2 touchPos = new Vector2 (wp.x, wp.y);
 
-			var pre = presiono.OverlapPoint (myVector2);
-			var preb = presionob.OverlapPoint (myVector2);
-			var precub = presionocubrir.OverlapPoint (myVector2);
-			var prepuño = presionopuño.OverlapPoint (myVector2);
-			var prepoder1 = presionopoder1.OverlapPoint (myVector2);
-			var prekit = presionokit.OverlapPoint (myVector2);
-			var prepatada = presionopatada.OverlapPoint (myVector2);
-			var presy = presionosy.OverlapPoint (myVector2);
+			var pre = presiono.OverlapPoint (touchPos);
+			var preb = presionob.OverlapPoint (touchPos);
+			var precub = presionocubrir.OverlapPoint (touchPos);
+			var prepuño = presionopuño.OverlapPoint (touchPos);
+			var prepoder1 = presionopoder1.OverlapPoint (touchPos);
+			var prekit = presionokit.OverlapPoint (touchPos);
+			var prepatada = presionopatada.OverlapPoint (touchPos);
+			var presy = presionosy.OverlapPoint (touchPos);
 
 			if (pre == true && tocado == false) {
 				animacion.SetBool ("kameja", false);

@@ -267,17 +267,17 @@ public class cotroladorv3 : MonoBehaviour {
 			Vector3 wp = Camera.main.ScreenToWorldPoint(toque);
 			Vector2 currentpoint = new Vector2(wp.x, wp.y);
 			
-			bool droga = presiono.OverlapPoint(currentpoint);
+			bool tocandoarriba = presiono.OverlapPoint(currentpoint);
 			
-			bool reversa = presionob.OverlapPoint(currentpoint);
-			bool puño = presionopuño.OverlapPoint(currentpoint);
-			bool patada = presionopatada.OverlapPoint(currentpoint);
-			bool poderkame = presionopoder1.OverlapPoint(currentpoint);
-			bool cubr = presionocubrir.OverlapPoint(currentpoint);
-			bool ko = presionokit.OverlapPoint(currentpoint);
-			bool sy = presionosy.OverlapPoint(currentpoint);
+			bool tocandoabajo = presionob.OverlapPoint(currentpoint);
+			bool tocandopuño = presionopuño.OverlapPoint(currentpoint);
+			bool tocandopatada = presionopatada.OverlapPoint(currentpoint);
+			bool tocandopoder1 = presionopoder1.OverlapPoint(currentpoint);
+			bool tocandocubrir = presionocubrir.OverlapPoint(currentpoint);
+			bool tocandokit = presionokit.OverlapPoint(currentpoint);
+			bool tocandosy = presionosy.OverlapPoint(currentpoint);
 		
-			if(droga==true && tocado==false)
+			if(tocandoarriba==true && tocado==false)
 			{
 				animacion.SetBool("kameja",false);
 				animacion.SetBool("gmove",true);
@@ -289,7 +289,7 @@ public class cotroladorv3 : MonoBehaviour {
 			
 			
 			
-			if(reversa==true && tocado==false)
+			if(tocandoabajo==true && tocado==false)
 			{
 				animacion.SetBool("kameja",false);
 				animacion.SetBool("gmove",false);
@@ -298,7 +298,7 @@ public class cotroladorv3 : MonoBehaviour {
 				animacion.SetBool("parado",false);
 				rigidbody2D.AddForce(new Vector2(-15f,0));
 			}
-			if(cubr==true )
+			if(tocandocubrir==true )
 			{
 				animacion.SetBool("kameja",false);
 				animacion.SetBool("gmove",false);
@@ -309,7 +309,7 @@ public class cotroladorv3 : MonoBehaviour {
 				cubrir=true;
 			}
 			
-			if(puño==true && tocado==true )
+			if(tocandopuño==true && tocado==true )
 			{
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",true);
@@ -319,7 +319,7 @@ public class cotroladorv3 : MonoBehaviour {
 				animacion.SetBool("kameja",false);
 				animacion.SetBool("golpeado",true);
 			}
-			if(puño==true && tocado==false)
+			if(tocandopuño==true && tocado==false)
 			{
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",true);
@@ -341,7 +341,7 @@ public class cotroladorv3 : MonoBehaviour {
 			}
 			
 			
-			if(poderkame==true && fasesy==0 && kigoku>1000 && enkit==false && podergk==false)
+			if(tocandopoder1==true && fasesy==0 && kigoku>1000 && enkit==false && podergk==false)
 			{
 				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras",false);
@@ -366,7 +366,7 @@ public class cotroladorv3 : MonoBehaviour {
 				}
 			}
 			
-			if(poderkame==true && fasesy==1 && kigoku>1000 && enkit==false && podergk==false)
+			if(tocandopoder1==true && fasesy==1 && kigoku>1000 && enkit==false && podergk==false)
 			{
 				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras",false);
@@ -390,7 +390,7 @@ public class cotroladorv3 : MonoBehaviour {
 				}
 			}
 			
-			if(poderkame==true && fasesy==3 && kigoku>1000 && enkit==false && podergk==false)
+			if(tocandopoder1==true && fasesy==3 && kigoku>1000 && enkit==false && podergk==false)
 			{
 				animacion.SetBool("atras",false);
 				kitgoku.cadena=kigoku-1000;
@@ -404,7 +404,7 @@ public class cotroladorv3 : MonoBehaviour {
 				podergk=true;
 			}
 			
-			if(poderkame==true && fasesy==4 && kigoku>1000 && enkit==false && podergk==false)
+			if(tocandopoder1==true && fasesy==4 && kigoku>1000 && enkit==false && podergk==false)
 			{
 				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras",false);
@@ -418,7 +418,7 @@ public class cotroladorv3 : MonoBehaviour {
 				podergk=true;
 			}
 			
-			if(poderkame==true && fasesy==5 && kigoku>1000 && enkit==false && podergk==false)
+			if(tocandopoder1==true && fasesy==5 && kigoku>1000 && enkit==false && podergk==false)
 			{
 				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras",false);
@@ -433,7 +433,7 @@ public class cotroladorv3 : MonoBehaviour {
 			}
 			
 			
-			if(ko==true && tocado==false)
+			if(tocandokit==true && tocado==false)
 			{
 				kit=kit+1;
 				animacion.SetBool("atras",false);
@@ -464,7 +464,7 @@ public class cotroladorv3 : MonoBehaviour {
 			}
 			
 			
-			if(patada==true && tocado==false)
+			if(tocandopatada==true && tocado==false)
 			{
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",true);
@@ -487,7 +487,7 @@ public class cotroladorv3 : MonoBehaviour {
 			
 			
 			
-			if(sy==true && fasesy==0 && kitotal>50000)
+			if(tocandosy==true && fasesy==0 && kitotal>50000)
 			{
 				fasesy=1;
 				animacion.SetBool("atras",false);
@@ -502,7 +502,7 @@ public class cotroladorv3 : MonoBehaviour {
 			}
 			
 			
-			else if(sy==true && fasesy==1 && kitotal>100000)
+			else if(tocandosy==true && fasesy==1 && kitotal>100000)
 			{
 				fasesy=3;
 				animacion.SetBool("atras",false);
@@ -517,7 +517,7 @@ public class cotroladorv3 : MonoBehaviour {
 			}
 			
 			
-			else if(sy==true && fasesy==3 && kitotal>150000)
+			else if(tocandosy==true && fasesy==3 && kitotal>150000)
 			{
 				fasesy=4;
 				animacion.SetBool("atras",false);
@@ -531,7 +531,7 @@ public class cotroladorv3 : MonoBehaviour {
 				animacion.SetBool("sy4",true);
 			}
 			
-			else if(sy==true && fasesy==4 && compradossj5==true)
+			else if(tocandosy==true && fasesy==4 && compradossj5==true)
 			{
 				fasesy=5;
 				animacion.SetBool("atras",false);

@@ -214,15 +214,15 @@ fingers++;
 if (fingers>0 ||Input.GetMouseButtonDown(0)) foreach (Vector3 toque in dedos.puntos ()) {
 Vector3 wp = Camera.main.ScreenToWorldPoint(toque);
 Vector2 touchPos = new Vector2(wp.x, wp.y);
-bool will=presiono.OverlapPoint(touchPos);
-bool willb=presionob.OverlapPoint(touchPos);
-bool willcubrir=presionocubrir.OverlapPoint(touchPos);
-bool willpuño=presionopuño.OverlapPoint(touchPos);
-bool willpoder1=presionopoder1.OverlapPoint(touchPos);
-bool willkit=presionokit.OverlapPoint(touchPos);
-bool willpatada=presionopatada.OverlapPoint(touchPos);
-bool willsy=presionosy.OverlapPoint(touchPos);
-if (will==true&&tocado==false)
+bool tocandoarriba=presiono.OverlapPoint(touchPos);
+bool tocandoabajo=presionob.OverlapPoint(touchPos);
+bool tocandocubrir=presionocubrir.OverlapPoint(touchPos);
+bool tocandopuño=presionopuño.OverlapPoint(touchPos);
+bool tocandopoder1=presionopoder1.OverlapPoint(touchPos);
+bool tocandokit=presionokit.OverlapPoint(touchPos);
+bool tocandopatada=presionopatada.OverlapPoint(touchPos);
+bool tocandosy=presionosy.OverlapPoint(touchPos);
+if (tocandoarriba==true&&tocado==false)
 {
 animacion.SetBool("kameja",false);
 animacion.SetBool("gmove",true);
@@ -231,7 +231,7 @@ animacion.SetBool("atras",false);
 animacion.SetBool("parado",false);
 GetComponent<Rigidbody2D>().AddForce(new Vector2(50,0));
 }
-if (willb==true&&tocado==false)
+if (tocandoabajo==true&&tocado==false)
 {
 animacion.SetBool("kameja",false);
 animacion.SetBool("gmove",false);
@@ -240,7 +240,7 @@ animacion.SetBool("atras",true);
 animacion.SetBool("parado",false);
 GetComponent<Rigidbody2D>().AddForce(new Vector2(-15,0));
 }
-if (willcubrir==true)
+if (tocandocubrir==true)
 {
 animacion.SetBool("kameja",false);
 animacion.SetBool("gmove",false);
@@ -250,7 +250,7 @@ animacion.SetBool("parado",true);
 animacion.SetBool("cubrir",true);
 cubrir=true;
 }
-if (willpuño==true&&tocado==false)
+if (tocandopuño==true&&tocado==false)
 {
 animacion.SetBool("atras",false);
 animacion.SetBool("parado",true);
@@ -263,7 +263,7 @@ if (dc<2)
 IAENEMY.gpuño=true;
 }
 }
-if (willpoder1==true&&fasesy==0&&kigoku>1000&&enkit==false&&podergk==false)
+if (tocandopoder1==true&&fasesy==0&&kigoku>1000&&enkit==false&&podergk==false)
 {
 kitgoku.cadena=kigoku-1000;
 animacion.SetBool("atras",false);
@@ -277,7 +277,7 @@ kamejai.GetComponent<Rigidbody2D>().AddForce(new Vector2(300,GetComponent<Rigidb
 poderkameja=0;
 podergk=true;
 }
-if (willpoder1==true&&fasesy==1&&kigoku>1000&&enkit==false&&podergk==false)
+if (tocandopoder1==true&&fasesy==1&&kigoku>1000&&enkit==false&&podergk==false)
 {
 kitgoku.cadena=kigoku-1000;
 animacion.SetBool("atras",false);
@@ -290,7 +290,7 @@ kameja2.GetComponent<Rigidbody2D>().AddForce(new Vector2(300,GetComponent<Rigidb
 poderkameja=0;
 podergk=true;
 }
-if (willkit==true&&tocado==false)
+if (tocandokit==true&&tocado==false)
 {
 kit=kit+1;
 animacion.SetBool("atras",false);
@@ -319,7 +319,7 @@ if (kitotal>500000)
 ssj.sj=4;
 }
 }
-if (willpatada==true&&tocado==false)
+if (tocandopatada==true&&tocado==false)
 {
 animacion.SetBool("atras",false);
 animacion.SetBool("parado",true);
@@ -334,7 +334,7 @@ if (dc<2)
 IAENEMY.gpatada=true;
 }
 }
-if (willsy==true&&kitotal>50000)
+if (tocandosy==true&&kitotal>50000)
 {
 fasesy=1;
 animacion.SetBool("atras",false);

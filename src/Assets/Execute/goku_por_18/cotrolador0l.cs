@@ -230,18 +230,18 @@ public class cotrolador0l : MonoBehaviour {
 		foreach (Vector3 toque in dedos.puntos ())
 		{
 			
-			Vector3 mousePos = Camera.main.ScreenToWorldPoint (toque);
-			Vector2 touchPos = new Vector2 (mousePos.x, mousePos.y);
+			Vector3 wp = Camera.main.ScreenToWorldPoint (toque);
+			Vector2 touchPos = new Vector2 (wp.x, wp.y);
 
-			bool arriba = presiono.OverlapPoint(touchPos);
-			bool abajo = presionob.OverlapPoint(touchPos);
-			bool cubir = presionocubrir.OverlapPoint(touchPos);
-			bool puñog = presionopuño.OverlapPoint(touchPos);
-			bool poder1 = presionopoder1.OverlapPoint(touchPos);
-			bool kitv = presionokit.OverlapPoint(touchPos);
-			bool patadag = presionopatada.OverlapPoint(touchPos);
-			bool syv = presionosy.OverlapPoint(touchPos);
-			if (arriba && !tocado) 
+			bool tocandoarriba = presiono.OverlapPoint(touchPos);
+			bool tocandoabajo = presionob.OverlapPoint(touchPos);
+			bool tocandocubrir = presionocubrir.OverlapPoint(touchPos);
+			bool tocandopuño = presionopuño.OverlapPoint(touchPos);
+			bool tocandopoder1 = presionopoder1.OverlapPoint(touchPos);
+			bool tocandokit = presionokit.OverlapPoint(touchPos);
+			bool tocandopatada = presionopatada.OverlapPoint(touchPos);
+			bool tocandosy = presionosy.OverlapPoint(touchPos);
+			if (tocandoarriba && !tocado) 
 			{
 				animacion.SetBool("kameja", false);
 				animacion.SetBool("gmove", true);
@@ -251,7 +251,7 @@ public class cotrolador0l : MonoBehaviour {
 
 				GetComponent<Rigidbody2D> ().AddForce (new Vector2 (50F, 0));
 			}
-			if (abajo && !tocado) 
+			if (tocandoabajo && !tocado) 
 			{
 				animacion.SetBool("kameja", false);
 				animacion.SetBool("gmove", false);
@@ -260,7 +260,7 @@ public class cotrolador0l : MonoBehaviour {
 				animacion.SetBool("parado", false);
 				GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-15F, 0));
 			}
-			if (cubir) 
+			if (tocandocubrir) 
 			{
 				animacion.SetBool("kameja", false);
 				animacion.SetBool("gmove", false);
@@ -271,7 +271,7 @@ public class cotrolador0l : MonoBehaviour {
 				
 				cubrir = true;
 			}
-			if (puñog && tocado) 
+			if (tocandopuño && tocado) 
 			{
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado", true);
@@ -282,7 +282,7 @@ public class cotrolador0l : MonoBehaviour {
 				animacion.SetBool("golpeado", true);
 			}
 
-			if (puñog && !tocado) 
+			if (tocandopuño && !tocado) 
 			{
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado", true);
@@ -301,7 +301,7 @@ public class cotrolador0l : MonoBehaviour {
 			}
 
 
-			if (poder1 && fasesy == 0 && kigoku > 1000 && !enkit && !podergk) 
+			if (tocandopoder1 && fasesy == 0 && kigoku > 1000 && !enkit && !podergk) 
 			{
 				kitgoku.cadena = kigoku - 1000; 
 				animacion.SetBool("atras", false);
@@ -327,7 +327,7 @@ public class cotrolador0l : MonoBehaviour {
 					podergk = true;
 				}
 			}
-			if (poder1 && fasesy == 1 && kigoku > 1000 && !enkit && !podergk) 
+			if (tocandopoder1 && fasesy == 1 && kigoku > 1000 && !enkit && !podergk) 
 			{
 				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool("atras", false);
@@ -351,7 +351,7 @@ public class cotrolador0l : MonoBehaviour {
 					podergk = true;
 				}
 			}
-			if (poder1 && fasesy == 3 && kigoku > 1000 && !enkit && !podergk) 
+			if (tocandopoder1 && fasesy == 3 && kigoku > 1000 && !enkit && !podergk) 
 			{	
 				animacion.SetBool("atras", false);
 				kitgoku.cadena = kigoku - 1000;
@@ -364,7 +364,7 @@ public class cotrolador0l : MonoBehaviour {
 				poderkameja = 0;
                 podergk = true;
 			}
-            if (poder1 && fasesy == 4 && kigoku > 1000 && !enkit && !podergk) 
+            if (tocandopoder1 && fasesy == 4 && kigoku > 1000 && !enkit && !podergk) 
 			{	
 				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool("atras", false);
@@ -377,7 +377,7 @@ public class cotrolador0l : MonoBehaviour {
 				poderkameja = 0;
                 podergk = true;
 			}
-			if (poder1 && fasesy == 5 && kigoku > 1000 && !enkit  && !podergk) 
+			if (tocandopoder1 && fasesy == 5 && kigoku > 1000 && !enkit  && !podergk) 
 			{	
 				kitgoku.cadena = kigoku - 1000;
 				animacion.SetBool("atras", false);
@@ -390,7 +390,7 @@ public class cotrolador0l : MonoBehaviour {
 				poderkameja = 0;
                 podergk = true;
             }
-			if (kitv && !tocado) 
+			if (tocandokit && !tocado) 
 			{
 				kit = kit + 1;
 				animacion.SetBool("atras", false);
@@ -420,7 +420,7 @@ public class cotrolador0l : MonoBehaviour {
 				}
 			}
 
-			if (patadag && !tocado) 
+			if (tocandopatada && !tocado) 
 			{
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado", true);
@@ -440,7 +440,7 @@ public class cotrolador0l : MonoBehaviour {
 				}
 			}
 
-			if (syv && fasesy == 0 && kitotal > 50000) 
+			if (tocandosy && fasesy == 0 && kitotal > 50000) 
 			{
 				fasesy = 1;
 				animacion.SetBool("atras", false);
@@ -453,7 +453,7 @@ public class cotrolador0l : MonoBehaviour {
 				animacion.SetBool("patada", false);
 				animacion.SetBool("sy1", true);	
 			}
-			else if (syv && fasesy == 1 && kitotal > 100000) 
+			else if (tocandosy && fasesy == 1 && kitotal > 100000) 
 			{
 				fasesy = 3;
 				animacion.SetBool("atras", false);
@@ -466,7 +466,7 @@ public class cotrolador0l : MonoBehaviour {
 				animacion.SetBool("patada", false);
 				animacion.SetBool("sy3", true);	
 			}
-			else if (syv && fasesy == 3 && kitotal > 150000) 
+			else if (tocandosy && fasesy == 3 && kitotal > 150000) 
 			{
 				fasesy = 4;
 				animacion.SetBool("atras", false);
@@ -479,7 +479,7 @@ public class cotrolador0l : MonoBehaviour {
 				animacion.SetBool("patada", false);
 				animacion.SetBool("sy4", true);	
 			}
-            else if (syv && fasesy == 4 && compradossj5) 
+            else if (tocandosy && fasesy == 4 && compradossj5) 
             {
                 fasesy = 5;
                 animacion.SetBool("atras", false);

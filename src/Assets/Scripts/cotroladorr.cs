@@ -218,16 +218,16 @@ public class cotroladorr : MonoBehaviour {
 		if ((nTouches>0) || Input.GetMouseButtonDown(0)) foreach (Vector3 toque in dedos.puntos ()) {
 			Vector3 pos =Camera.main.ScreenToWorldPoint(toque);
 			Vector2 vtouch = new Vector2(pos.x,pos.y);
-			bool isHitu =  presiono.OverlapPoint(vtouch);
-			bool isHitd=  presionob.OverlapPoint(vtouch);
-			bool isHito=  presionocubrir.OverlapPoint(vtouch);
-			bool isHitpuño=  presionopuño.OverlapPoint(vtouch);
-			bool isHitpoder1 =  presionopoder1.OverlapPoint(vtouch);
-			bool isHitkit =  presionokit.OverlapPoint(vtouch);
-			bool isHitpatada =  presionopatada.OverlapPoint(vtouch);
-			bool isHitsy =  presionosy.OverlapPoint(vtouch);
+			bool tocandoarriba =  presiono.OverlapPoint(vtouch);
+			bool tocandoabajo=  presionob.OverlapPoint(vtouch);
+			bool tocandocubrir=  presionocubrir.OverlapPoint(vtouch);
+			bool tocandopuño=  presionopuño.OverlapPoint(vtouch);
+			bool tocandopoder1 =  presionopoder1.OverlapPoint(vtouch);
+			bool tocandokit =  presionokit.OverlapPoint(vtouch);
+			bool tocandopatada =  presionopatada.OverlapPoint(vtouch);
+			bool tocandosy =  presionosy.OverlapPoint(vtouch);
 			//mover
-			if (isHitu && tocado == false) {//anim
+			if (tocandoarriba && tocado == false) {//anim
 				animacion.SetBool("kameja", false);
 				animacion.SetBool("gmove", true);
 			    animacion.SetBool("gsalta", false);
@@ -235,7 +235,7 @@ public class cotroladorr : MonoBehaviour {
 				animacion.SetBool("parado",false);
 				rigidbody2D.AddForce(new Vector2(50, 0));
 			}
-			if (isHitd && tocado == false) {//anim
+			if (tocandoabajo && tocado == false) {//anim
 				animacion.SetBool("kameja", false);
 				animacion.SetBool("gmove", false);
 				animacion.SetBool("gsalta", false);
@@ -244,7 +244,7 @@ public class cotroladorr : MonoBehaviour {
 				rigidbody2D.AddForce(new Vector2(-15, 0));
 			}
 			//cubrirse
-			if (isHito) {//anim
+			if (tocandocubrir) {//anim
 				animacion.SetBool("kameja", false);
 				animacion.SetBool("gmove", false);
 				animacion.SetBool("gsalta", false);
@@ -254,7 +254,7 @@ public class cotroladorr : MonoBehaviour {
 				cubrir=true;
 			}
 			//atacar
-			if (isHitpuño && tocado == true) {//anim
+			if (tocandopuño && tocado == true) {//anim
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado",true);
 				animacion.SetBool("gmove", false);
@@ -263,7 +263,7 @@ public class cotroladorr : MonoBehaviour {
 			    animacion.SetBool("kameja",false);
 			    animacion.SetBool("golpeado",true);
 			}
-			if (isHitpuño && tocado == false) {//anim
+			if (tocandopuño && tocado == false) {//anim
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado",true);
 				animacion.SetBool("gmove", false); 
@@ -278,7 +278,7 @@ public class cotroladorr : MonoBehaviour {
 				}
 			}
 			//poderg
-			if (isHitpoder1 && fasesy== 0&& kigoku > 1000 && enkit == false && podergk == false) {//anim
+			if (tocandopoder1 && fasesy== 0&& kigoku > 1000 && enkit == false && podergk == false) {//anim
 				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado",true);
@@ -298,7 +298,7 @@ public class cotroladorr : MonoBehaviour {
 					podergk=true;
 				}
 			}
-			if (isHitpoder1 && fasesy== 1 && kigoku > 1000 && enkit == false && podergk == false) {//anim
+			if (tocandopoder1 && fasesy== 1 && kigoku > 1000 && enkit == false && podergk == false) {//anim
 				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("gmove", false); 
@@ -317,7 +317,7 @@ public class cotroladorr : MonoBehaviour {
 					podergk=true;
 				}
 			}
-			if (isHitpoder1 && fasesy== 3 &&kigoku > 1000 && enkit == false && podergk == false) {//anim
+			if (tocandopoder1 && fasesy== 3 &&kigoku > 1000 && enkit == false && podergk == false) {//anim
 				animacion.SetBool("atras", false);
 				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("gmove", false);
@@ -329,7 +329,7 @@ public class cotroladorr : MonoBehaviour {
 				poderkameja=0;
 				podergk=true;
 			}
-			if(isHitpoder1 && fasesy== 4 &&kigoku > 1000 && enkit == false && podergk == false){//anim
+			if(tocandopoder1 && fasesy== 4 &&kigoku > 1000 && enkit == false && podergk == false){//anim
 				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("gmove", false); 
@@ -341,7 +341,7 @@ public class cotroladorr : MonoBehaviour {
 				poderkameja=0;
 				podergk=true;
 			}
-			if(isHitpoder1 && fasesy== 5 && kigoku > 1000 && enkit == false && podergk == false){//anim
+			if(tocandopoder1 && fasesy== 5 && kigoku > 1000 && enkit == false && podergk == false){//anim
 				kitgoku.cadena=kigoku-1000;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("gmove", false);
@@ -354,7 +354,7 @@ public class cotroladorr : MonoBehaviour {
 				podergk=true;
 			}
 			//kit
-			if (isHitkit && tocado==false) {//anim
+			if (tocandokit && tocado==false) {//anim
 				kit=kit + 1;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado",true);
@@ -381,7 +381,7 @@ public class cotroladorr : MonoBehaviour {
 				}
 			}
 			//patada
-			if (isHitpatada && tocado==false) {//anim
+			if (tocandopatada && tocado==false) {//anim
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado",true);
 			    animacion.SetBool("gmove", false);
@@ -398,7 +398,7 @@ public class cotroladorr : MonoBehaviour {
 				}
 			}
 			//super yamcha
-			if (isHitsy && fasesy== 0 && kitotal>50000) {//anim
+			if (tocandosy && fasesy== 0 && kitotal>50000) {//anim
                 fasesy=1;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado",false);
@@ -410,7 +410,7 @@ public class cotroladorr : MonoBehaviour {
 			    animacion.SetBool("patada",false);
 			    animacion.SetBool("sy1",true);
 			}
-			else if (isHitsy && fasesy== 1 && kitotal>100000) {//anim
+			else if (tocandosy && fasesy== 1 && kitotal>100000) {//anim
                 fasesy=3;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado",false);
@@ -423,7 +423,7 @@ public class cotroladorr : MonoBehaviour {
 			    animacion.SetBool("sy3",true);
 
 			}
-			else if (isHitsy && fasesy== 3 && kitotal>150000) {//anim
+			else if (tocandosy && fasesy== 3 && kitotal>150000) {//anim
                 fasesy=4;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado",false);
@@ -435,7 +435,7 @@ public class cotroladorr : MonoBehaviour {
 			    animacion.SetBool("patada",false);
 				animacion.SetBool("sy4",true);
 			}
-			else if (isHitsy && fasesy== 4 && compradossj5 == true) {//anim
+			else if (tocandosy && fasesy== 4 && compradossj5 == true) {//anim
                 fasesy=5;
 				animacion.SetBool("atras", false);
 				animacion.SetBool("parado",false);
