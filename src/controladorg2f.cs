@@ -168,8 +168,8 @@ public class controladorg2f : MonoBehaviour {
         }
     
 		int i=0;
-		foreach (Touch oteam in Input.touches) {
-			if((oteam.phase != TouchPhase.Ended) && (oteam.phase != TouchPhase.Canceled)){
+		foreach (Touch touch in Input.touches) {
+			if((touch.phase != TouchPhase.Ended) && (touch.phase != TouchPhase.Canceled)){
 				i++;
 			}
 		}
@@ -177,15 +177,15 @@ public class controladorg2f : MonoBehaviour {
 
 			Vector3 wp = Camera.main.ScreenToWorldPoint(toque);
 			Vector2 touchPos = new Vector2(wp.x, wp.y);
-			bool gokuder=presiono.OverlapPoint(touchPos);
-			bool gokuizq=presionob.OverlapPoint(touchPos);
-			bool gokupuño=presionocubrir.OverlapPoint(touchPos);
-			bool gpuño=presionopuño.OverlapPoint(touchPos);
-			bool gpoder1=presionopoder1.OverlapPoint(touchPos);
-			bool gkit=presionokit.OverlapPoint(touchPos);
-			bool gpatada=presionopatada.OverlapPoint(touchPos);
-			bool gsy=presionosy.OverlapPoint(touchPos);
-                if (gokuder == true&&tocado==false)
+			bool tocandoarriba=presiono.OverlapPoint(touchPos);
+			bool tocandoabajo=presionob.OverlapPoint(touchPos);
+			bool tocandocubrir=presionocubrir.OverlapPoint(touchPos);
+			bool tocandopuño=presionopuño.OverlapPoint(touchPos);
+			bool tocandopoder1=presionopoder1.OverlapPoint(touchPos);
+			bool tocandokit=presionokit.OverlapPoint(touchPos);
+			bool tocandopatada=presionopatada.OverlapPoint(touchPos);
+			bool tocandosy=presionosy.OverlapPoint(touchPos);
+                if (tocandoarriba == true&&tocado==false)
                 {
 				    animacion.SetBool ("kameja", false);
 				    animacion.SetBool ("gmove", true);
@@ -194,7 +194,7 @@ public class controladorg2f : MonoBehaviour {
                 	animacion.SetBool ("parado", false);
 				    GetComponent<Rigidbody2D>().AddForce(new Vector2(50, 0));//para q avance
                 }
-                if (gokuizq == true&&tocado==false)
+                if (tocandoabajo == true&&tocado==false)
                 {
 				    animacion.SetBool ("kameja", false);
 				    animacion.SetBool ("gmove", false);
@@ -203,7 +203,7 @@ public class controladorg2f : MonoBehaviour {
                     animacion.SetBool("parado", false);
 				    GetComponent<Rigidbody2D>().AddForce(new Vector2(-15, 0));//para q retroceda
                 }
-				if (gokupuño == true) {
+				if (tocandocubrir == true) {
 					animacion.SetBool ("kameja", false);
 					animacion.SetBool ("gmove", false);
 					animacion.SetBool ("gsalta", false);
@@ -212,7 +212,7 @@ public class controladorg2f : MonoBehaviour {
 					animacion.SetBool ("cubrir", true);
 					cubrir =true;
 				}
-				if (gpuño == true&&tocado==false) {
+				if (tocandopuño == true&&tocado==false) {
 					animacion.SetBool ("atras", false);
 					animacion.SetBool ("parado", true);
 					animacion.SetBool ("gmove", false);
@@ -223,7 +223,7 @@ public class controladorg2f : MonoBehaviour {
 						IAENEMYFR.gpuño =true;
 					}
 				}
-				if (gpoder1 == true && fasesy==0 && kigoku>1000 && !enkit && !podergk ) {
+				if (tocandopoder1 == true && fasesy==0 && kigoku>1000 && !enkit && !podergk ) {
 					kitgoku.cadena= kigoku-1000;
 					animacion.SetBool ("atras", false);
 					animacion.SetBool ("parado", true);
@@ -236,7 +236,7 @@ public class controladorg2f : MonoBehaviour {
 							poderkameja = 0;
 					podergk =true;
 						}
-				if (gpoder1 == true && fasesy==1 && kigoku>1000 && !enkit && !podergk) {
+				if (tocandopoder1 == true && fasesy==1 && kigoku>1000 && !enkit && !podergk) {
 					kitgoku.cadena= kigoku-1000;
 					animacion.SetBool ("atras", false);
 					animacion.SetBool ("gmove", false);
@@ -248,7 +248,7 @@ public class controladorg2f : MonoBehaviour {
 							poderkameja = 0;
 					podergk=true;
 					}
-				if (gkit == true && tocado==false) {
+				if (tocandokit == true && tocado==false) {
 					kit = kit + 1;
 					animacion.SetBool ("atras", false);
 					animacion.SetBool ("parado", true);
@@ -273,7 +273,7 @@ public class controladorg2f : MonoBehaviour {
                         ssj.sj = 4;
                     }
                 }
-				if (gpatada == true && tocado==false) {
+				if (tocandopatada == true && tocado==false) {
 					animacion.SetBool ("atras", false);
 					animacion.SetBool ("parado", true);
 					animacion.SetBool ("gmove", false);
@@ -286,7 +286,7 @@ public class controladorg2f : MonoBehaviour {
 						IAENEMYFR.gpatada=true;
 					}
             }
-            if (gsy == true&&kitotal>50000)
+            if (tocandosy == true&&kitotal>50000)
             {
                 fasesy = 1;
 					animacion.SetBool ("atras", false);

@@ -203,17 +203,17 @@ public class controladorz : MonoBehaviour
         if (tocando > 0 | Input.GetMouseButtonDown(0))
         foreach (Vector3 toque in dedos.puntos ())
         {
-            Vector3 tco = Camera.main.ScreenToWorldPoint(toque);
-            Vector2 tocmouse = new Vector2(tco.x, tco.y);
+            Vector3 wp = Camera.main.ScreenToWorldPoint(toque);
+            Vector2 touchPos = new Vector2(wp.x, wp.y);
 
-            bool presionarriba = presiono.OverlapPoint(tocmouse);
-            bool presionarabajo = presionob.OverlapPoint(tocmouse);
-            bool presionarcubrir = presionocubrir.OverlapPoint(tocmouse);
-            bool presionarpuño = presionopuño.OverlapPoint(tocmouse);
-            bool presionarpoder = presionopoder1.OverlapPoint(tocmouse);
-            bool presionarkit = presionokit.OverlapPoint(tocmouse);
-            bool presionarpatada = presionopatada.OverlapPoint(tocmouse);
-            bool presionarsy = presionosy.OverlapPoint(tocmouse);
+            bool presionarriba = presiono.OverlapPoint(touchPos);
+            bool presionarabajo = presionob.OverlapPoint(touchPos);
+            bool presionarcubrir = presionocubrir.OverlapPoint(touchPos);
+            bool presionarpuño = presionopuño.OverlapPoint(touchPos);
+            bool presionarpoder = presionopoder1.OverlapPoint(touchPos);
+            bool presionarkit = presionokit.OverlapPoint(touchPos);
+            bool presionarpatada = presionopatada.OverlapPoint(touchPos);
+            bool presionarsy = presionosy.OverlapPoint(touchPos);
 
             if (presionarriba && tocado == false)
             {

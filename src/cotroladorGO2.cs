@@ -253,8 +253,8 @@ public class cotroladorGO2 : MonoBehaviour {
         if (i > 0 | Input.GetMouseButtonDown(0))
         foreach (Vector3 toque in dedos.puntos ())
         {
-            Vector3 z = Camera.main.ScreenToWorldPoint(toque);
-            Vector2 touchPos = new Vector2(z.x, z.y);
+            Vector3 wp = Camera.main.ScreenToWorldPoint(toque);
+            Vector2 touchPos = new Vector2(wp.x, wp.y);
 
             bool presionaarriba = presiono.OverlapPoint(touchPos);
             bool presionaabajo	= presionob.OverlapPoint(touchPos);

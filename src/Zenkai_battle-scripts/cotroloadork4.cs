@@ -231,15 +231,15 @@ public class cotroloadork4 : MonoBehaviour {
             {
 				Vector3 wp = Camera.main.ScreenToWorldPoint (toque);
 				Vector2 touchPos = new Vector2 (wp.x, wp.y);
-				bool presionopib = presiono.OverlapPoint(touchPos);
-				bool  	presionopib1 = presionob.OverlapPoint(touchPos);
-                bool    presionopib2 = presionocubrir.OverlapPoint(touchPos);
-                bool presionopib3 = presionopuño.OverlapPoint(touchPos);
-                bool presionopib4 = presionopoder1.OverlapPoint(touchPos);
-                bool presionopib5 = presionokit.OverlapPoint(touchPos);
-                bool presionopib6 = presionopatada.OverlapPoint(touchPos);
-                bool presionopib7 = presionosy.OverlapPoint(touchPos);
-				if (presionopib & tocado==false)
+				bool tocandoarriba = presiono.OverlapPoint(touchPos);
+				bool  	tocandoabajo = presionob.OverlapPoint(touchPos);
+                bool    tocandocubrir = presionocubrir.OverlapPoint(touchPos);
+                bool tocandopuño = presionopuño.OverlapPoint(touchPos);
+                bool tocandopoder1 = presionopoder1.OverlapPoint(touchPos);
+                bool tocandokit = presionokit.OverlapPoint(touchPos);
+                bool tocandopatada = presionopatada.OverlapPoint(touchPos);
+                bool tocandosy = presionosy.OverlapPoint(touchPos);
+				if (tocandoarriba & tocado==false)
                 {
                     animacion.SetBool("kameja", false);
 					animacion.SetBool ("gmove", true);
@@ -249,7 +249,7 @@ public class cotroloadork4 : MonoBehaviour {
                     
                     GetComponent<Rigidbody2D>().AddForce(new Vector2(50, 0));
 				}
-				if (presionopib1 & tocado==false)
+				if (tocandoabajo & tocado==false)
                 {
                     animacion.SetBool("kameja", false);
 					animacion.SetBool ("gmove", false);
@@ -260,7 +260,7 @@ public class cotroloadork4 : MonoBehaviour {
 					
                     GetComponent<Rigidbody2D>().AddForce(new Vector2(-15, 0));
 				}
-                if (presionopib2)
+                if (tocandocubrir)
                 {
                     animacion.SetBool("kameja", false);
                     animacion.SetBool("gmove", false);
@@ -270,7 +270,7 @@ public class cotroloadork4 : MonoBehaviour {
                     animacion.SetBool("cubrir", true);
                     cubrir = true;
                 }
-                if (presionopib3 & tocado)
+                if (tocandopuño & tocado)
                 {
                     animacion.SetBool("atras", false);
                     animacion.SetBool("parado", true);
@@ -281,7 +281,7 @@ public class cotroloadork4 : MonoBehaviour {
                     animacion.SetBool("kameja", false);
                     animacion.SetBool("golpeado", true);
                 }
-                if (presionopib3 & tocado==false )
+                if (tocandopuño & tocado==false )
                 {
                     animacion.SetBool("atras", false);
                     animacion.SetBool("parado", true);
@@ -299,7 +299,7 @@ public class cotroloadork4 : MonoBehaviour {
                         cellposition.GetComponent<Rigidbody2D>().AddForce(new Vector2(500, GetComponent<Rigidbody2D>().velocity.y));
                     }
                 }
-                if (presionopib4 &fasesy==0 & kigoku>1000 & enkit==false & podergk==false)
+                if (tocandopoder1 &fasesy==0 & kigoku>1000 & enkit==false & podergk==false)
                 {
                     kitgoku.cadena=kigoku-1000;
                     animacion.SetBool("atras", false);
@@ -324,7 +324,7 @@ public class cotroloadork4 : MonoBehaviour {
                     }
                     
                 }
-                if (presionopib4 &fasesy==1 & kigoku>1000 & enkit==false & podergk==false)
+                if (tocandopoder1 &fasesy==1 & kigoku>1000 & enkit==false & podergk==false)
                 {
                     kitgoku.cadena=kigoku-1000;
                     animacion.SetBool("atras", false);
@@ -348,7 +348,7 @@ public class cotroloadork4 : MonoBehaviour {
                     }
                     
                 }
-                if (presionopib4 &fasesy==3 & kigoku>1000 & enkit==false & podergk==false)
+                if (tocandopoder1 &fasesy==3 & kigoku>1000 & enkit==false & podergk==false)
                 {
                     animacion.SetBool("atras", false);
                     kitgoku.cadena=kigoku-1000;
@@ -361,7 +361,7 @@ public class cotroloadork4 : MonoBehaviour {
                     poderkameja=0;
                     podergk=true;
                 }
-                if (presionopib4 &fasesy==4 & kigoku>1000 & enkit==false & podergk==false)
+                if (tocandopoder1 &fasesy==4 & kigoku>1000 & enkit==false & podergk==false)
                 {
                     kitgoku.cadena=kigoku-1000;
                     animacion.SetBool("atras", false);
@@ -374,7 +374,7 @@ public class cotroloadork4 : MonoBehaviour {
                     poderkameja=0;
                     podergk=true;
                 }
-                if (presionopib4 &fasesy==5 & kigoku>1000 & enkit==false & podergk==false)
+                if (tocandopoder1 &fasesy==5 & kigoku>1000 & enkit==false & podergk==false)
                 {
                     kitgoku.cadena=kigoku-1000;
                     animacion.SetBool("atras", false);
@@ -387,7 +387,7 @@ public class cotroloadork4 : MonoBehaviour {
                     poderkameja=0;
                     podergk=true;
                 }
-                if (presionopib5 & tocado==false)
+                if (tocandokit & tocado==false)
                 {
                     kit=kit+1;
                     animacion.SetBool("atras", false);
@@ -416,7 +416,7 @@ public class cotroloadork4 : MonoBehaviour {
                         ssj.sj=4;
                     }
                 }
-                if (presionopib6 & tocado==false)
+                if (tocandopatada & tocado==false)
                 {
                     animacion.SetBool("atras", false);
                     animacion.SetBool("parado", true);
@@ -435,7 +435,7 @@ public class cotroloadork4 : MonoBehaviour {
                         cellposition.GetComponent<Rigidbody2D>().AddForce(new Vector2(500, GetComponent<Rigidbody2D>().velocity.y));
                     }
                 }
-                if (presionopib7 && fasesy==0 && kitotal>50000)
+                if (tocandosy && fasesy==0 && kitotal>50000)
                 {
                     fasesy=1;
                     animacion.SetBool("atras", false);
@@ -448,7 +448,7 @@ public class cotroloadork4 : MonoBehaviour {
                     animacion.SetBool("patada", false);
                     animacion.SetBool("sy1", true);
                 }
-                else if (presionopib7 && fasesy==1 && kitotal>100000)
+                else if (tocandosy && fasesy==1 && kitotal>100000)
                 {
                     fasesy=3;
                     animacion.SetBool("atras", false);
@@ -461,7 +461,7 @@ public class cotroloadork4 : MonoBehaviour {
                     animacion.SetBool("patada", false);
                     animacion.SetBool("sy3", true);
                 }
-                else if (presionopib7 && fasesy==3 && kitotal>150000)
+                else if (tocandosy && fasesy==3 && kitotal>150000)
                 {
                     fasesy=4;
                     animacion.SetBool("atras", false);
@@ -474,7 +474,7 @@ public class cotroloadork4 : MonoBehaviour {
                     animacion.SetBool("patada", false);
                     animacion.SetBool("sy4", true);
                 }
-                else if (presionopib7 && fasesy==4 && compradossj5==true)
+                else if (tocandosy && fasesy==4 && compradossj5==true)
                 {
                     fasesy=5;
                     animacion.SetBool("atras", false);

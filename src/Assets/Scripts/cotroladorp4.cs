@@ -232,19 +232,19 @@ public class cotroladorp4 : MonoBehaviour {
 		}
 		
 		if (i >0 || Input.GetMouseButtonDown (0)) foreach (Vector3 toque in dedos.puntos ()) {
-			Vector3 v= Camera.main.ScreenToWorldPoint (toque);
-			Vector2 v2 = new Vector2(v.x, v.y);
-			bool tocando =presiono.OverlapPoint (v2);
-			bool tocandob = presionob.OverlapPoint (v2);
-			bool tocandocubrir = presionocubrir.OverlapPoint (v2);
+			Vector3 wp= Camera.main.ScreenToWorldPoint (toque);
+			Vector2 touchPos = new Vector2(wp.x, wp.y);
+			bool tocando =presiono.OverlapPoint (touchPos);
+			bool tocandob = presionob.OverlapPoint (touchPos);
+			bool tocandocubrir = presionocubrir.OverlapPoint (touchPos);
 			
-			bool tocandopuño = presionopuño.OverlapPoint (v2);
+			bool tocandopuño = presionopuño.OverlapPoint (touchPos);
 			
-			bool tocandopoder1 = presionopoder1.OverlapPoint (v2);
-			bool tocandokit = presionokit.OverlapPoint (v2);
+			bool tocandopoder1 = presionopoder1.OverlapPoint (touchPos);
+			bool tocandokit = presionokit.OverlapPoint (touchPos);
 			
-			bool tocandopatada = presionopatada.OverlapPoint (v2);
-			bool tocandosy = presionosy.OverlapPoint (v2);
+			bool tocandopatada = presionopatada.OverlapPoint (touchPos);
+			bool tocandosy = presionosy.OverlapPoint (touchPos);
 			
 			if (tocando && tocado==false) {
 				animacion.SetBool ("kameja", false);

@@ -201,26 +201,26 @@ public class cotroladorr2 : MonoBehaviour
         }
         int contTouch = 0;
         
-        foreach (Touch TactilL in Input.touches)
+        foreach (Touch touch in Input.touches)
         {
-            if (TactilL.phase != TouchPhase.Ended && TactilL.phase != TouchPhase.Canceled)
+            if (touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled)
             { contTouch++; }
         }
 
         if (contTouch > 0 | Input.GetMouseButtonDown(0))
         foreach (Vector3 toque in dedos.puntos ())
         {
-            Vector3 touchesPos = Camera.main.ScreenToWorldPoint(toque);
-            Vector2 finaly = new Vector2(touchesPos.x, touchesPos.y);
-            bool TocaA1 = presiono.OverlapPoint(finaly);
-            bool TocaA2 = presionob.OverlapPoint(finaly);
-            bool TocaA3 = presionocubrir.OverlapPoint(finaly);
-            bool TocaA4 = presionopuño.OverlapPoint(finaly);
-            bool TocaA5 = presionopoder1.OverlapPoint(finaly);
-            bool TocaA6 = presionokit.OverlapPoint(finaly);
-            bool TocaA7 = presionopatada.OverlapPoint(finaly);
-            bool TocaA8 = presionosy.OverlapPoint(finaly);
-            if (TocaA1 & tocado == false)
+            Vector3 wp = Camera.main.ScreenToWorldPoint(toque);
+            Vector2 touchPos = new Vector2(wp.x, wp.y);
+            bool tocandoarriba = presiono.OverlapPoint(touchPos);
+            bool tocandoabajo = presionob.OverlapPoint(touchPos);
+            bool tocandocubrir = presionocubrir.OverlapPoint(touchPos);
+            bool tocandopuño = presionopuño.OverlapPoint(touchPos);
+            bool tocandopoder1 = presionopoder1.OverlapPoint(touchPos);
+            bool tocandokit = presionokit.OverlapPoint(touchPos);
+            bool tocandopatada = presionopatada.OverlapPoint(touchPos);
+            bool tocandosy = presionosy.OverlapPoint(touchPos);
+            if (tocandoarriba & tocado == false)
             {
 
                 animacion.SetBool("kameja", false);
@@ -230,7 +230,7 @@ public class cotroladorr2 : MonoBehaviour
                 animacion.SetBool("parado", false);
                 GetComponent<Rigidbody2D>().AddForce(new Vector2(50f, 0));
             }
-            if (TocaA2 & tocado == false)
+            if (tocandoabajo & tocado == false)
             {
                 animacion.SetBool("kameja", false);
                 animacion.SetBool("gmove", false);
@@ -239,7 +239,7 @@ public class cotroladorr2 : MonoBehaviour
                 animacion.SetBool("parado", false);
                 GetComponent<Rigidbody2D>().AddForce(new Vector2(-15f, 0));
             }
-            if (TocaA3)
+            if (tocandocubrir)
             {
                 animacion.SetBool("kameja", false);
                 animacion.SetBool("gmove", false);
@@ -249,7 +249,7 @@ public class cotroladorr2 : MonoBehaviour
                 animacion.SetBool("cubrir", true);
                 cubrir = true;
             }
-            if (TocaA4 & tocado == true)
+            if (tocandopuño & tocado == true)
             {
                 animacion.SetBool("atras", false);
                 animacion.SetBool("parado", true);
@@ -260,7 +260,7 @@ public class cotroladorr2 : MonoBehaviour
                 animacion.SetBool("golpeado", true);
 
             }
-            if (TocaA4 & tocado == false)
+            if (tocandopuño & tocado == false)
             {
                 animacion.SetBool("atras", false);
                 animacion.SetBool("parado", true);
@@ -279,7 +279,7 @@ public class cotroladorr2 : MonoBehaviour
                 }
 
             }
-            if (TocaA5 & fasesy == 0 & kigoku>1000 & enkit == false & podergk == false)
+            if (tocandopoder1 & fasesy == 0 & kigoku>1000 & enkit == false & podergk == false)
             {
                 kitgoku.cadena = kigoku - 1000;
                 animacion.SetBool("atras", false);
@@ -306,7 +306,7 @@ public class cotroladorr2 : MonoBehaviour
 
 
             }
-            if (TocaA5 & fasesy == 1 & kigoku > 1000 & enkit == false & podergk == false)
+            if (tocandopoder1 & fasesy == 1 & kigoku > 1000 & enkit == false & podergk == false)
             {
                 kitgoku.cadena = kigoku - 1000;
                 animacion.SetBool("atras", false);
@@ -334,7 +334,7 @@ public class cotroladorr2 : MonoBehaviour
 
 
             }
-            if (TocaA5 & fasesy == 3 & kigoku > 1000 & enkit == false & podergk == false)
+            if (tocandopoder1 & fasesy == 3 & kigoku > 1000 & enkit == false & podergk == false)
             {
                 animacion.SetBool("atras", false);
                 
@@ -351,7 +351,7 @@ public class cotroladorr2 : MonoBehaviour
                 poderkameja = 0;
                 podergk = true;
             }
-            if (TocaA5 & fasesy == 4 & kigoku > 1000 & enkit == false & podergk == false)
+            if (tocandopoder1 & fasesy == 4 & kigoku > 1000 & enkit == false & podergk == false)
             {
                 kitgoku.cadena = kigoku - 1000;
                 
@@ -368,7 +368,7 @@ public class cotroladorr2 : MonoBehaviour
                 podergk = true;
             }
 
-            if (TocaA5 & fasesy == 5 & kigoku > 1000 & enkit == false & podergk == false)
+            if (tocandopoder1 & fasesy == 5 & kigoku > 1000 & enkit == false & podergk == false)
             {
                 kitgoku.cadena = kigoku - 1000;
                 animacion.SetBool("atras", false);
@@ -384,7 +384,7 @@ public class cotroladorr2 : MonoBehaviour
                 podergk = true;
             }
 
-            if (TocaA6 & tocado == false)
+            if (tocandokit & tocado == false)
             {
                 kit = kit + 1;
 
@@ -423,7 +423,7 @@ public class cotroladorr2 : MonoBehaviour
 
 
             }
-            if (TocaA7 & tocado == false)
+            if (tocandopatada & tocado == false)
             {
                 
                 animacion.SetBool("atras", false);
@@ -444,7 +444,7 @@ public class cotroladorr2 : MonoBehaviour
                 }
             }
 
-           if(TocaA8 & fasesy == 0 & kitotal > 50000)
+           if(tocandosy & fasesy == 0 & kitotal > 50000)
             {
                 fasesy = 1;
                 animacion.SetBool("atras", false);
@@ -459,7 +459,7 @@ public class cotroladorr2 : MonoBehaviour
 
 
             }
-           else if(TocaA8 & fasesy == 1 & kitotal > 100000)
+           else if(tocandosy & fasesy == 1 & kitotal > 100000)
             {
                 fasesy = 3;
                 animacion.SetBool("atras", false);
@@ -474,7 +474,7 @@ public class cotroladorr2 : MonoBehaviour
 
             }
 
-            else if(TocaA8 & fasesy == 3 & kitotal > 150000)
+            else if(tocandosy & fasesy == 3 & kitotal > 150000)
             {
                 fasesy = 4;
                 animacion.SetBool("atras", false);
@@ -488,7 +488,7 @@ public class cotroladorr2 : MonoBehaviour
                 animacion.SetBool("sy4",true);
 
             }
-            else if(TocaA8 & fasesy == 4 & compradossj5==true)
+            else if(tocandosy & fasesy == 4 & compradossj5==true)
             {
                 fasesy = 5;
                 animacion.SetBool("atras", false);

@@ -237,8 +237,8 @@ public class controladorgm : MonoBehaviour {
         if(numTouches > 0 | Input.GetMouseButtonDown(0))
         foreach (Vector3 toque in dedos.puntos ())
         {
-            Vector3 GoldpointinWorld = Camera.main.ScreenToWorldPoint(toque);
-            Vector2 touchposition = new Vector2(GoldpointinWorld.x, GoldpointinWorld.y);
+            Vector3 wp = Camera.main.ScreenToWorldPoint(toque);
+            Vector2 touchposition = new Vector2(wp.x, wp.y);
             bool insidecolliderarriba = presiono.OverlapPoint(touchposition);
             bool insidecolliderabajo = presionob.OverlapPoint(touchposition);
             bool insidecollidercubrir = presionocubrir.OverlapPoint(touchposition);
@@ -246,7 +246,7 @@ public class controladorgm : MonoBehaviour {
             bool insidecolliderpoder1 = presionopoder1.OverlapPoint(touchposition);
             bool insidecolliderkit = presionokit.OverlapPoint(touchposition);
             bool insidecollidersy = presionosy.OverlapPoint(touchposition);
-            bool insidecollidepatada = presionopatada.OverlapPoint(touchposition);
+            bool insidecolliderpatada = presionopatada.OverlapPoint(touchposition);
             if (insidecolliderarriba == true && tocado == false)
             {
                 animacion.SetBool("kameja", false);
@@ -417,7 +417,7 @@ public class controladorgm : MonoBehaviour {
                     ssj.sj = 4;
                 }
             }
-            if (insidecollidepatada == true && tocado == false)
+            if (insidecolliderpatada == true && tocado == false)
             {
                 animacion.SetBool("atras", false);
                 animacion.SetBool("parado", true);

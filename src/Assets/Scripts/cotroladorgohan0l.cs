@@ -194,7 +194,7 @@ public class cotroladorgohan0l : MonoBehaviour
 				if (len > 0 || Input.GetMouseButtonDown (0)) foreach (Vector3 toque in dedos.puntos ()) {
 						Vector3 wp = Camera.main.ScreenToWorldPoint (toque);
 						Vector2 touchPos = new Vector2 (wp.x, wp.y);
-						bool ariiba = presiono.OverlapPoint (touchPos);
+						bool arriba = presiono.OverlapPoint (touchPos);
 						bool abajo = presionob.OverlapPoint (touchPos);
 						bool cubrir = presionocubrir.OverlapPoint (touchPos);
 						bool puño = presionopuño.OverlapPoint (touchPos);
@@ -202,7 +202,7 @@ public class cotroladorgohan0l : MonoBehaviour
 						bool kits = presionokit.OverlapPoint (touchPos);
 						bool patada = presionopatada.OverlapPoint (touchPos);
 						bool sy = presionosy.OverlapPoint (touchPos);
-				if (ariiba & !tocado) {
+				if (arriba & !tocado) {
 						animacion.SetBool ("kameja", false);
 						animacion.SetBool ("gmove", true);
 						animacion.SetBool ("gsalta", false);
