@@ -253,27 +253,27 @@ public class cotroladork2 : MonoBehaviour {
 		}
 
 
-		int ia=0;
-		foreach (Touch fing in Input.touches) {
-						if (fing.phase != TouchPhase.Ended && fing.phase != TouchPhase.Canceled) {
-								ia++;
+		int toques=0;
+		foreach (Touch touch in Input.touches) {
+						if (touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled) {
+								toques++;
 						}
 				}
-		if(ia>0 || Input.GetMouseButtonDown(0)) foreach (Vector3 toque in dedos.puntos ()) {
+		if(toques>0 || Input.GetMouseButtonDown(0)) foreach (Vector3 toque in dedos.puntos ()) {
 			
 		Vector3 wp = Camera.main.ScreenToWorldPoint(toque); 
 		Vector2 touchPos = new Vector2(wp.x, wp.y); 
-		bool tocoretropresiono = presiono.OverlapPoint(touchPos);
-		bool tocoretropresionob = presionob.OverlapPoint(touchPos);
-		bool tocoretropresionocubrir = presionocubrir.OverlapPoint(touchPos);
-		bool tocoretropresionopuño = presionopuño.OverlapPoint(touchPos);
-		bool tocoretropresionopoder1 = presionopoder1.OverlapPoint(touchPos);
-		bool tocoretropresionokit = presionokit.OverlapPoint(touchPos);
-		bool tocoretropresionopatada = presionopatada.OverlapPoint(touchPos);
-		bool tocoretropresionosy = presionosy.OverlapPoint(touchPos);
+		bool tocandoarriba = presiono.OverlapPoint(touchPos);
+		bool tocandoabajo = presionob.OverlapPoint(touchPos);
+		bool tocandocubrir = presionocubrir.OverlapPoint(touchPos);
+		bool tocandopuño = presionopuño.OverlapPoint(touchPos);
+		bool tocandopoder1 = presionopoder1.OverlapPoint(touchPos);
+		bool tocandokit = presionokit.OverlapPoint(touchPos);
+		bool tocandopatada = presionopatada.OverlapPoint(touchPos);
+		bool tocandosy = presionosy.OverlapPoint(touchPos);
 
 				
-		if(tocoretropresiono&&tocado==false){
+		if(tocandoarriba&&tocado==false){
 			animacion.SetBool("kameja",false);
 			animacion.SetBool("gmove",true);
 			animacion.SetBool("gsalta",false);
@@ -286,7 +286,7 @@ public class cotroladork2 : MonoBehaviour {
 		} 
 		
 
-		if(tocoretropresionob&&tocado==false){
+		if(tocandoabajo&&tocado==false){
 			animacion.SetBool("kameja",false);
 			animacion.SetBool("gmove",false);
 			animacion.SetBool("gsalta",false);
@@ -297,7 +297,7 @@ public class cotroladork2 : MonoBehaviour {
 			
 		}
 		//cubrir
-		if (tocoretropresionocubrir) {
+		if (tocandocubrir) {
 			animacion.SetBool("kameja",false);
 			animacion.SetBool("gmove",false);
 			animacion.SetBool("gsalta",false);
@@ -309,7 +309,7 @@ public class cotroladork2 : MonoBehaviour {
 		
 		}
 
-		if (tocoretropresionopuño&&tocado) {
+		if (tocandopuño&&tocado) {
 			animacion.SetBool("atras",false);
 			animacion.SetBool("parado",true);
 			animacion.SetBool("gmove",false);
@@ -321,7 +321,7 @@ public class cotroladork2 : MonoBehaviour {
 			
 		}
 
-		if (tocoretropresionopuño&&tocado==false) {
+		if (tocandopuño&&tocado==false) {
 			animacion.SetBool("atras",false);
 			animacion.SetBool("parado",true);
 			animacion.SetBool("gmove",false);
@@ -341,7 +341,7 @@ public class cotroladork2 : MonoBehaviour {
 
 		}
 
-		if(tocoretropresionopoder1&&fasesy==0&&kigoku>1000&&enkit==false&&podergk==false){
+		if(tocandopoder1&&fasesy==0&&kigoku>1000&&enkit==false&&podergk==false){
 			kitgoku.cadena=kigoku-1000;
 			
 			animacion.SetBool("atras",false);
@@ -369,7 +369,7 @@ public class cotroladork2 : MonoBehaviour {
 		}
 
 
-		if(tocoretropresionopoder1&&fasesy==1&&kigoku>1000&&enkit==false&&podergk==false){
+		if(tocandopoder1&&fasesy==1&&kigoku>1000&&enkit==false&&podergk==false){
 			kitgoku.cadena=kigoku-1000;
 			animacion.SetBool("atras",false);
 			animacion.SetBool("gmove",false);
@@ -394,7 +394,7 @@ public class cotroladork2 : MonoBehaviour {
 			}
 		}
 
-		if(tocoretropresionopoder1&&fasesy==3&&kigoku>1000&&enkit==false&&podergk==false){
+		if(tocandopoder1&&fasesy==3&&kigoku>1000&&enkit==false&&podergk==false){
 			animacion.SetBool("atras",false);
 			kitgoku.cadena=kigoku-1000;
 			animacion.SetBool("gmove",false);
@@ -410,7 +410,7 @@ public class cotroladork2 : MonoBehaviour {
 		}
 
 
-		if(tocoretropresionopoder1&&fasesy==4&&kigoku>1000&&enkit==false&&podergk==false){
+		if(tocandopoder1&&fasesy==4&&kigoku>1000&&enkit==false&&podergk==false){
 			kitgoku.cadena=kigoku-1000;
 			animacion.SetBool("atras",false);
 			animacion.SetBool("gmove",false);
@@ -426,7 +426,7 @@ public class cotroladork2 : MonoBehaviour {
 			podergk=true;
 		}
 
-		if(tocoretropresionopoder1&&fasesy==5&&kigoku>1000&&enkit==false&&podergk==false){
+		if(tocandopoder1&&fasesy==5&&kigoku>1000&&enkit==false&&podergk==false){
 			kitgoku.cadena=kigoku-1000;
 			animacion.SetBool("atras",false);
 			animacion.SetBool("gmove",false);
@@ -440,7 +440,7 @@ public class cotroladork2 : MonoBehaviour {
 			podergk=true;
 		}
 
-		if(tocoretropresionokit&&tocado==false){
+		if(tocandokit&&tocado==false){
 			kit=kit+1;
 			animacion.SetBool("atras",false);
 			animacion.SetBool("parado",true);
@@ -477,7 +477,7 @@ public class cotroladork2 : MonoBehaviour {
 
 		}
 
-		if(tocoretropresionopatada&&tocado==false){
+		if(tocandopatada&&tocado==false){
 			animacion.SetBool("atras",false);
 			animacion.SetBool("parado",true);
 			animacion.SetBool("gmove",false);
@@ -496,7 +496,7 @@ public class cotroladork2 : MonoBehaviour {
 		
 		}
 
-			if(tocoretropresionosy&&fasesy==0&&kitotal>50000){
+			if(tocandosy&&fasesy==0&&kitotal>50000){
 				fasesy=1;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);
@@ -511,7 +511,7 @@ public class cotroladork2 : MonoBehaviour {
 
 
 
-		else if(tocoretropresionosy&&fasesy==1&&kitotal>100000){
+		else if(tocandosy&&fasesy==1&&kitotal>100000){
 			fasesy=3;
 			animacion.SetBool("atras",false);
 			animacion.SetBool("parado",false);
@@ -523,7 +523,7 @@ public class cotroladork2 : MonoBehaviour {
 			animacion.SetBool("patada",false);
 			animacion.SetBool("sy3",true);
 		}
-		else if(tocoretropresionosy&&fasesy==3&&kitotal>150000){
+		else if(tocandosy&&fasesy==3&&kitotal>150000){
 			fasesy=4;
 			animacion.SetBool("atras",false);
 			animacion.SetBool("parado",false);
@@ -536,7 +536,7 @@ public class cotroladork2 : MonoBehaviour {
 			animacion.SetBool("sy4",true);
 		}
 
-			else if(tocoretropresionosy&&fasesy==4&&compradossj5){
+			else if(tocandosy&&fasesy==4&&compradossj5){
 				fasesy=5;
 				animacion.SetBool("atras",false);
 				animacion.SetBool("parado",false);

@@ -232,15 +232,15 @@ public class cotroladorp3 : MonoBehaviour
                 Application.LoadLevel(2);
             }
         }
-        var koko = 0;
+        var toques = 0;
         foreach (Touch touch in Input.touches)
         {
             if (touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled)
             {
-                koko++;
+                toques++;
             }
         }
-        if (koko > 0 | Input.GetMouseButtonDown(0))
+        if (toques > 0 | Input.GetMouseButtonDown(0))
         foreach (Vector3 toque in dedos.puntos ())
         {
 
