@@ -193,9 +193,9 @@ public class controladorz : MonoBehaviour
         }
 
         int tocando = 0;
-        foreach (Touch tocto in Input.touches)
+        foreach (Touch touch in Input.touches)
         {
-            if (tocto.phase != TouchPhase.Ended && tocto.phase != TouchPhase.Canceled)
+            if (touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled)
             {
                 tocando++;
             }
